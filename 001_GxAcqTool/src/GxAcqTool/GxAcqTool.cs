@@ -378,7 +378,7 @@ namespace GxAcqTool
             {
                 // The name is written to the camera's DeviceUserID node before being cached; the
                 // cached value is updated whether or not the write succeeds.
-                SetEnumValue("DeviceUserID", value);
+                m_objMyDevice.GXSetStringValue_NET("DeviceUserID", value);
                 m_strDeviceUserID = value;
             }
         }
@@ -1054,7 +1054,7 @@ namespace GxAcqTool
 
             // The masked bits of the format code carry its bit depth, so this is true for any
             // 8-bit format and the frame can be used without conversion.
-            if ((nPixelFormat & GxMyDevice.GX_PIXEL_BIT_32_FF) == GxMyDevice.GX_PIXEL_8BIT)
+            if ((nPixelFormat & GxMyDevice.PIXEL_FORMATE_BIT) == GxMyDevice.GX_PIXEL_8BIT)
             {
                 bRet = true;
             }

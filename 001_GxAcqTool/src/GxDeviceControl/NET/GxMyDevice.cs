@@ -33,6 +33,9 @@ namespace GxDeviceControl.NET
             GX_STATUS_TIMEOUT = -14,                                 ///< 访问超时
         }
 
+        public const int GX_STATUS_SUCCESS = (int)GX_STATUS_LIST.GX_STATUS_SUCCESS;
+        public const int GX_STATUS_INVALID_PARAMETER = (int)GX_STATUS_LIST.GX_STATUS_INVALID_PARAMETER;
+
         /// <summary>
         /// GX_ACCESS_MODE
         /// </summary>
@@ -848,6 +851,19 @@ namespace GxDeviceControl.NET
         public int GXSetFloatValue_NET(string strName, double dValue)
         {
             int status = GXSetFloatValue(m_pDevHandleRemote, strName, dValue);
+
+            return status;
+        }
+
+        /// <summary>
+        /// 设置字符串值
+        /// </summary>
+        /// <param name="strName"></param>
+        /// <param name="strValue"></param>
+        /// <returns></returns>
+        public int GXSetStringValue_NET(string strName, string strValue)
+        {
+            int status = GXSetStringValue(m_pDevHandleRemote, strName, strValue);
 
             return status;
         }
