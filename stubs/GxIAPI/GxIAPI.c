@@ -326,17 +326,19 @@ static Camera *camera_of(void *handle, int *is_stream)
     return 0;
 }
 
-/* Looks up an open, present camera by its device handle (or either handle when any_port). */
-static int32_t open_camera(void *handle, int any_port, Camera **cam)
+/* Takes the lock and looks up an open, present camera by its device handle (or either handle when
+ * any_port); on failure the lock is given back. */
+static int32_t lock_camera(void *handle, int any_port, Camera **cam)
 {
     int is_stream = 0;
+    pthread_mutex_lock(&g_lock);
     if (!g_initialized)
-        return fail(GX_STATUS_NOT_INIT_API, "The library is not initialized");
+        return unlock_with(fail(GX_STATUS_NOT_INIT_API, "The library is not initialized"));
     *cam = camera_of(handle, &is_stream);
     if (!*cam || (is_stream && !any_port))
-        return fail(GX_STATUS_INVALID_HANDLE, "Invalid handle");
+        return unlock_with(fail(GX_STATUS_INVALID_HANDLE, "Invalid handle"));
     if (!(*cam)->present)
-        return fail(GX_STATUS_OFFLINE, "Camera %s is offline", (*cam)->sn);
+        return unlock_with(fail(GX_STATUS_OFFLINE, "Camera %s is offline", (*cam)->sn));
     return GX_STATUS_SUCCESS;
 }
 
@@ -454,10 +456,9 @@ static int access_mode(const Camera *cam, const NodeDef *node)
 static int32_t lock_node(void *port, const char *name, int type, int write, Camera **cam, const NodeDef **node)
 {
     int is_stream = 0;
-    pthread_mutex_lock(&g_lock);
-    int32_t status = open_camera(port, 1, cam);
+    int32_t status = lock_camera(port, 1, cam);
     if (status != GX_STATUS_SUCCESS)
-        return unlock_with(status);
+        return status;
     camera_of(port, &is_stream);
     *node = 0;
     for (size_t i = 0; name && i < sizeof NODES / sizeof NODES[0]; i++)
@@ -646,20 +647,20 @@ int32_t GXCloseDevice(void *hDevice)
 int32_t GXGetDataStreamNumFromDev(void *hDevice, uint32_t *pnDSNum)
 {
     Camera *cam;
-    pthread_mutex_lock(&g_lock);
-    int32_t status = open_camera(hDevice, 0, &cam);
-    if (status == GX_STATUS_SUCCESS && pnDSNum)
+    int32_t status = lock_camera(hDevice, 0, &cam);
+    if (status != GX_STATUS_SUCCESS)
+        return status;
+    if (pnDSNum)
         *pnDSNum = 1;
-    return unlock_with(status);
+    return unlock_with(GX_STATUS_SUCCESS);
 }
 
 int32_t GXGetDataStreamHandleFromDev(void *hDevice, uint32_t nDSIndex, void **phDS)
 {
     Camera *cam;
-    pthread_mutex_lock(&g_lock);
-    int32_t status = open_camera(hDevice, 0, &cam);
+    int32_t status = lock_camera(hDevice, 0, &cam);
     if (status != GX_STATUS_SUCCESS)
-        return unlock_with(status);
+        return status;
     if (nDSIndex != 1 || !phDS)
         return unlock_with(fail(GX_STATUS_INVALID_PARAMETER, "No data stream %u", nDSIndex));
     *phDS = (void *)cam->stream;
@@ -670,10 +671,9 @@ int32_t GXGetNodeAccessMode(void *hPort, const char *strName, int32_t *pemAccess
 {
     Camera *cam;
     int is_stream = 0;
-    pthread_mutex_lock(&g_lock);
-    int32_t status = open_camera(hPort, 1, &cam);
+    int32_t status = lock_camera(hPort, 1, &cam);
     if (status != GX_STATUS_SUCCESS)
-        return unlock_with(status);
+        return status;
     if (!strName || !pemAccessMode)
         return unlock_with(fail(GX_STATUS_INVALID_PARAMETER, "No node named"));
     camera_of(hPort, &is_stream);
@@ -822,10 +822,9 @@ int32_t GXSetCommandValue(void *hPort, const char *strName)
 int32_t GXRegisterCaptureCallback(void *hDevice, void *pUserParam, GXCaptureCallBack callBackFun)
 {
     Camera *cam;
-    pthread_mutex_lock(&g_lock);
-    int32_t status = open_camera(hDevice, 0, &cam);
+    int32_t status = lock_camera(hDevice, 0, &cam);
     if (status != GX_STATUS_SUCCESS)
-        return unlock_with(status);
+        return status;
     if (!callBackFun)
         return unlock_with(fail(GX_STATUS_INVALID_PARAMETER, "No callback given"));
     if (cam->acquiring)
@@ -838,10 +837,9 @@ int32_t GXRegisterCaptureCallback(void *hDevice, void *pUserParam, GXCaptureCall
 int32_t GXUnregisterCaptureCallback(void *hDevice)
 {
     Camera *cam;
-    pthread_mutex_lock(&g_lock);
-    int32_t status = open_camera(hDevice, 0, &cam);
+    int32_t status = lock_camera(hDevice, 0, &cam);
     if (status != GX_STATUS_SUCCESS)
-        return unlock_with(status);
+        return status;
     if (cam->acquiring)
         return unlock_with(fail(GX_STATUS_INVALID_CALL, "Camera %s is acquiring", cam->sn));
     cam->callback = 0;
@@ -853,10 +851,9 @@ int32_t GXUnregisterCaptureCallback(void *hDevice)
 int32_t GXGetImage(void *hDevice, GX_FRAME_DATA *pFrameData, uint32_t nTimeout)
 {
     Camera *cam;
-    pthread_mutex_lock(&g_lock);
-    int32_t status = open_camera(hDevice, 0, &cam);
+    int32_t status = lock_camera(hDevice, 0, &cam);
     if (status != GX_STATUS_SUCCESS)
-        return unlock_with(status);
+        return status;
     if (!pFrameData || !pFrameData->pImgBuf)
         return unlock_with(fail(GX_STATUS_INVALID_PARAMETER, "No image buffer given"));
     if (cam->callback)
@@ -891,10 +888,9 @@ int32_t GXGetImage(void *hDevice, GX_FRAME_DATA *pFrameData, uint32_t nTimeout)
 int32_t GXGetOptimalPacketSize(void *hDevice, uint32_t *punPacketSize)
 {
     Camera *cam;
-    pthread_mutex_lock(&g_lock);
-    int32_t status = open_camera(hDevice, 0, &cam);
+    int32_t status = lock_camera(hDevice, 0, &cam);
     if (status != GX_STATUS_SUCCESS)
-        return unlock_with(status);
+        return status;
     if (cam->device_class != GX_DEVICE_CLASS_GEV)
         return unlock_with(fail(GX_STATUS_NOT_IMPLEMENTED, "Camera %s is not a GEV camera", cam->sn));
     if (punPacketSize)
@@ -905,10 +901,9 @@ int32_t GXGetOptimalPacketSize(void *hDevice, uint32_t *punPacketSize)
 int32_t GXSetAcqusitionBufferNumber(void *hDevice, uint64_t nBufferNum)
 {
     Camera *cam;
-    pthread_mutex_lock(&g_lock);
-    int32_t status = open_camera(hDevice, 0, &cam);
+    int32_t status = lock_camera(hDevice, 0, &cam);
     if (status != GX_STATUS_SUCCESS)
-        return unlock_with(status);
+        return status;
     if (cam->acquiring)
         return unlock_with(fail(GX_STATUS_INVALID_CALL, "Camera %s is acquiring", cam->sn));
     if (nBufferNum < 1 || nBufferNum > MAX_BUFFERS)
@@ -920,9 +915,10 @@ int32_t GXSetAcqusitionBufferNumber(void *hDevice, uint64_t nBufferNum)
 int32_t GXGetPayLoadSize(void *hStream, uint32_t *punPayloadSize)
 {
     Camera *cam;
-    pthread_mutex_lock(&g_lock);
-    int32_t status = open_camera(hStream, 1, &cam);
-    if (status == GX_STATUS_SUCCESS && punPayloadSize)
+    int32_t status = lock_camera(hStream, 1, &cam);
+    if (status != GX_STATUS_SUCCESS)
+        return status;
+    if (punPayloadSize)
         *punPayloadSize = (uint32_t)cam->payload;
-    return unlock_with(status);
+    return unlock_with(GX_STATUS_SUCCESS);
 }
