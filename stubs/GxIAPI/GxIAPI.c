@@ -452,18 +452,23 @@ static int access_mode(const Camera *cam, const NodeDef *node)
     return ACCESS_RW;
 }
 
+/* The node of that name on the port's side: the device or its data stream. */
+static const NodeDef *find_node(const Camera *cam, void *port, const char *name)
+{
+    int on_stream = cam->stream == (uintptr_t)port;
+    for (size_t i = 0; name && i < sizeof NODES / sizeof NODES[0]; i++)
+        if (strcmp(NODES[i].name, name) == 0 && NODES[i].on_stream == on_stream)
+            return &NODES[i];
+    return 0;
+}
+
 /* Takes the lock and resolves a node of an open camera for a call of the given type. */
 static int32_t lock_node(void *port, const char *name, int type, int write, Camera **cam, const NodeDef **node)
 {
-    int is_stream = 0;
     int32_t status = lock_camera(port, 1, cam);
     if (status != GX_STATUS_SUCCESS)
         return status;
-    camera_of(port, &is_stream);
-    *node = 0;
-    for (size_t i = 0; name && i < sizeof NODES / sizeof NODES[0]; i++)
-        if (strcmp(NODES[i].name, name) == 0 && NODES[i].on_stream == is_stream)
-            *node = &NODES[i];
+    *node = find_node(*cam, port, name);
     if (!*node || access_mode(*cam, *node) == ACCESS_NI)
         return unlock_with(fail(GX_STATUS_NOT_IMPLEMENTED, "Node %s is not implemented", name ? name : ""));
     if ((*node)->type != type)
@@ -670,17 +675,13 @@ int32_t GXGetDataStreamHandleFromDev(void *hDevice, uint32_t nDSIndex, void **ph
 int32_t GXGetNodeAccessMode(void *hPort, const char *strName, int32_t *pemAccessMode)
 {
     Camera *cam;
-    int is_stream = 0;
     int32_t status = lock_camera(hPort, 1, &cam);
     if (status != GX_STATUS_SUCCESS)
         return status;
     if (!strName || !pemAccessMode)
         return unlock_with(fail(GX_STATUS_INVALID_PARAMETER, "No node named"));
-    camera_of(hPort, &is_stream);
-    *pemAccessMode = ACCESS_NI;
-    for (size_t i = 0; i < sizeof NODES / sizeof NODES[0]; i++)
-        if (strcmp(NODES[i].name, strName) == 0 && NODES[i].on_stream == is_stream)
-            *pemAccessMode = access_mode(cam, &NODES[i]);
+    const NodeDef *node = find_node(cam, hPort, strName);
+    *pemAccessMode = node ? access_mode(cam, node) : ACCESS_NI;
     return unlock_with(GX_STATUS_SUCCESS);
 }
 
