@@ -144,6 +144,7 @@ internal partial class CCLRNewBufferEvent : IDisposable
             }
 
             m_objGrabEventArgs = new GrabEventArgs();
+            m_nBufferSize = nBufferSize;
         }
     }
 

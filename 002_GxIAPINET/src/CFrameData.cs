@@ -245,12 +245,12 @@ internal partial class CFrameData : GxIAPINET.IFrameData, IDisposable
             //判断是否是黑白图像
             if ((nPixelFormat & 0xFF000000) == 0x01000000)
             {
-                // A format counts as mono only when the top byte is 0x01 and the id lies outside 8
-                // to 19, or inside 46 to 49 or 265 to 268. The inner check against 0x02 can never
-                // fail once the top byte equals 0x01.
-                if (nPixelId < 8 || nPixelId > 19
-                    || (nPixelId >= 265 && nPixelId <= 268)
-                    || (nPixelId >= 46 && nPixelId <= 49))
+                // A format counts as mono only when the top byte is 0x01 and the id lies outside
+                // the Bayer ids 8 to 19, 46 to 49 and 265 to 268. The inner check against 0x02 can
+                // never fail once the top byte equals 0x01.
+                if ((nPixelId < 8 || nPixelId > 19)
+                    && !(nPixelId >= 265 && nPixelId <= 268)
+                    && !(nPixelId >= 46 && nPixelId <= 49))
                 {
                     if ((nPixelFormat & 0xFF000000) != 0x02000000)
                     {

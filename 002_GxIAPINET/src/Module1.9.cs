@@ -844,9 +844,9 @@ internal unsafe partial class Module1
         // payloads reach it, and 4 otherwise.
         if (count < 10u)
         {
-            // The multiplication is done in 32 bits, so payloads above about 429 MB wrap around.
-            // Those sizes are still caught by the next test, which compares the unmultiplied size.
-            if ((uint)(nPayloadSize * 10u) <= 134217728u)
+            // The multiplication is done in 64 bits, so payloads above about 429 MB cannot wrap
+            // around to a small product here.
+            if ((ulong)nPayloadSize * 10u <= 134217728u)
             {
                 count = 10u;
             }

@@ -481,10 +481,20 @@ static int32_t lock_node(void *port, const char *name, int type, int write, Came
 
 #define FIELD(cam, node, type) ((type *)((char *)(cam) + (node)->offset))
 
+/* Each GXInitLib is matched by one GXCloseLib; the library stays initialized until the last. */
 int32_t GXInitLib(void)
 {
     pthread_mutex_lock(&g_lock);
-    g_initialized = 1;
+    g_initialized++;
+    return unlock_with(GX_STATUS_SUCCESS);
+}
+
+int32_t GXCloseLib(void)
+{
+    pthread_mutex_lock(&g_lock);
+    if (!g_initialized)
+        return unlock_with(fail(GX_STATUS_NOT_INIT_API, "The library is not initialized"));
+    g_initialized--;
     return unlock_with(GX_STATUS_SUCCESS);
 }
 

@@ -318,7 +318,7 @@ namespace GxAcqTool.Tests
         }
 
         [Fact]
-        public void Clone_KeepsCopyTwiceAndTheImagesButNotTheCamera()
+        public void Clone_KeepsCopyTwiceTheImagesAndTheSerialButNotTheCamera()
         {
             using (var tool = Cameras.OpenTool("MONO8-1"))
             {
@@ -332,6 +332,11 @@ namespace GxAcqTool.Tests
                     Assert.NotSame(tool.OutputImage, clone.OutputImage);
                     Assert.Same(clone.CreateCurrentRecord().SubRecords[0].Content, clone.OutputImage);
                     Cameras.AssertGreyScene(clone.OutputImage);
+
+                    tool.CloseDevice();
+                    clone.Run();
+                    Assert.Equal(CogToolResultConstants.Accept, clone.RunStatus.Result);
+                    Assert.True(clone.DeviceIsOpened);
                 }
             }
         }

@@ -87,11 +87,14 @@ namespace GxAcqTool
         // not copy
         bool m_bIsColor = false;
         bool m_bIsOpen = false;
-        bool m_bIsSnap = false;
+        volatile bool m_bIsSnap = false;
         [NonSerialized] private List<GxDeviceControl.NET.GxMyDevice.GX_DEVICE_BASE_INFO> m_listIGXDeviceInfo = new List<GxDeviceControl.NET.GxMyDevice.GX_DEVICE_BASE_INFO>();
         private int m_i32ConvertBufferSize = 0;
         [NonSerialized] private IntPtr m_pConvertImageBuffer = IntPtr.Zero;
         private GxDeviceControl.NET.GxMyDevice m_objMyDevice = new GxMyDevice();
+        // Held while a grabbed frame is converted and stored, and while the camera is closed and
+        // the convert buffer freed, so the live grab thread and a run or close never share them.
+        [NonSerialized] private object m_objGrabLock = new object();
         #endregion
 
         public GxAcqTool() { }
@@ -112,18 +115,19 @@ namespace GxAcqTool
                 else
                     m_OutputImage = otherTool.m_OutputImage;
             }
-            // Device state is not copied, so a clone starts closed and opens the camera on its
-            // first run.
+            // Device state is not copied, so a clone starts closed and opens the camera of the
+            // same serial on its first run.
             m_bIsCopyTwice = otherTool.m_bIsCopyTwice;
+            m_strDeviceSn = otherTool.m_strDeviceSn;
         }
 
 
 		// Serialization constructor
 		private GxAcqTool(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
-            // Only the serial number is restored from the stream; the device handle and buffers
-            // cannot be serialized, so the next run enumerates and reopens the camera by that
-            // serial.
+            // Only the serial number and the copy-twice setting are restored from the stream; the
+            // device handle and buffers cannot be serialized, so the next run enumerates and
+            // reopens the camera by that serial.
             m_strDeviceSn = info.GetString("m_strDeviceSn");
 
             m_i32ConvertBufferSize = 0;
@@ -131,7 +135,7 @@ namespace GxAcqTool
             m_bIsSnap = false;
             
             // must
-            m_bIsCopyTwice = false;
+            m_bIsCopyTwice = info.GetBoolean("m_bIsCopyTwice");
             
             // not must
             m_bIsColor = false;
@@ -162,14 +166,17 @@ namespace GxAcqTool
 
         protected override void Dispose(bool disposing)
         {
-            if (m_bIsOpen)
+            lock (m_objGrabLock)
             {
-                CloseDevice();
-            }
-            if (m_pConvertImageBuffer != IntPtr.Zero)
-            {
-                Marshal.FreeHGlobal(m_pConvertImageBuffer);
-                m_pConvertImageBuffer = IntPtr.Zero;
+                if (m_bIsOpen)
+                {
+                    CloseDevice();
+                }
+                if (m_pConvertImageBuffer != IntPtr.Zero)
+                {
+                    Marshal.FreeHGlobal(m_pConvertImageBuffer);
+                    m_pConvertImageBuffer = IntPtr.Zero;
+                }
             }
 
             base.Dispose(disposing);
@@ -307,7 +314,7 @@ namespace GxAcqTool
                         typeof(ICogImage),                // object type
                         CogRecordUsageConstants.Result,         // usage
                         false,                                      // isSelected
-                        m_InputImageRgb24,                           // recordValue
+                        m_OutputImage,                           // recordValue
                        "OutputImage"));                    // forcezed...
             }
             else
@@ -317,7 +324,7 @@ namespace GxAcqTool
                         typeof(ICogImage),                // object type
                         CogRecordUsageConstants.Result,         // usage
                         false,                                      // isSelected
-                        m_InputImageGrey8,                           // recordValue
+                        m_OutputImage,                           // recordValue
                        "OutputImage"));                    // forcezed...
             }
         }
@@ -624,15 +631,18 @@ namespace GxAcqTool
         {
             int i32GxRet = (int)GxMyDevice.GX_STATUS_LIST.GX_STATUS_SUCCESS;
 
-            if (m_bIsSnap)
+            lock (m_objGrabLock)
             {
-                m_bIsSnap = false;
-                i32GxRet = SetCommandValue("AcquisitionStop");
+                if (m_bIsSnap)
+                {
+                    m_bIsSnap = false;
+                    i32GxRet = SetCommandValue("AcquisitionStop");
+                }
+                // The mode is put back to SingleFrame before the handle is released.
+                SetAcquisitionMode(false);
+                i32GxRet |= m_objMyDevice.GXCloseDevice_NET();
+                m_bIsOpen = false;
             }
-            // The mode is put back to SingleFrame before the handle is released.
-            SetAcquisitionMode(false);
-            i32GxRet |= m_objMyDevice.GXCloseDevice_NET();
-            m_bIsOpen = false;
 
             return i32GxRet;
         }
@@ -841,6 +851,7 @@ namespace GxAcqTool
                 return false;
             }
 
+            bool bIsLocked = false;
             try
             {
                 // Waits up to 1000 ms for a frame.
@@ -852,6 +863,7 @@ namespace GxAcqTool
                 }
                 else
                 {
+                    Monitor.Enter(m_objGrabLock, ref bIsLocked);
                     // The colour flag follows the pixel format of each frame, so it can change
                     // between grabs.
                     m_bIsColor = !GxMyDevice.GetIsGray((uint)pStFrameData.nPixelFormat);
@@ -893,6 +905,7 @@ namespace GxAcqTool
                         // Pixels are copied because the bitmap points into a buffer that is freed
                         // or reused after this call.
                         m_InputImageRgb24 = objColorImage.Copy(CogImageCopyModeConstants.CopyPixels);
+                        objBitmap.Dispose();
                         m_InputImageGrey8 = null;
                         // A full collection after each frame keeps the large image copies from
                         // piling up during continuous grabbing.
@@ -945,6 +958,10 @@ namespace GxAcqTool
             }
             finally
             {
+                if (bIsLocked)
+                {
+                    Monitor.Exit(m_objGrabLock);
+                }
                 if (pStFrameData.pImgBuf != IntPtr.Zero)
                 {
                     Marshal.FreeHGlobal(pStFrameData.pImgBuf);

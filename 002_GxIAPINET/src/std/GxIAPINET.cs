@@ -577,9 +577,12 @@ internal partial class CImageProcessConfig : IImageProcessConfig, IDisposable
         this.__CalcCCParam();
         this.__GetLut();
     }
+    /// <summary>
+    /// The native tables are freed by ReleaseManaged, so the finalizer takes that path too.
+    /// </summary>
     ~CImageProcessConfig()
     {
-        this.ReleaseUnManaged();
+        this.ReleaseManaged();
     }
     /// <summary>
     /// All native tables are freed under the same lock that GetMutex hands out. Each pointer is set

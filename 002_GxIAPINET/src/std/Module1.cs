@@ -34,9 +34,8 @@ internal partial class Module1
    }
 
    /// <summary>
-   /// Any exception from RunAnalyzer is swallowed and RecoverAnalyzer runs instead. Nothing is
-   /// rethrown, so callers cannot tell from this call whether the run failed. An exception thrown
-   /// by RecoverAnalyzer itself still propagates.
+   /// When RunAnalyzer throws, RecoverAnalyzer runs and the exception is rethrown, so callers
+   /// see that the run failed. An exception thrown by RecoverAnalyzer itself propagates instead.
    /// </summary>
    internal static unsafe void RunOrRecover(CXMLAnalyzer* analyzer)
    {
@@ -47,6 +46,7 @@ internal partial class Module1
       catch
       {
          RecoverAnalyzer(analyzer);
+         throw;
       }
    }
 

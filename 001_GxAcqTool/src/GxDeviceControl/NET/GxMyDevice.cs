@@ -596,7 +596,14 @@ namespace GxDeviceControl.NET
                 m_pDevHandleDS = IntPtr.Zero;
             }
 
-            // Always returns 0, whatever the close reported.
+            // The library is de-initialized once for this instance's GXInitLib, and the flag is
+            // cleared so that GXInitLib_NET initializes it again. The status is the library's
+            // close status, whatever the device close reported.
+            if (m_bIsInitLib)
+            {
+                status = GXCloseLib();
+                m_bIsInitLib = false;
+            }
             return status;
         }
 
