@@ -101,7 +101,7 @@ namespace GxAcqTool
 
         // Copy Constructor needed to support Clone();
         public GxAcqTool(GxAcqTool otherTool)
-			: base((CogToolBase) otherTool)
+			: base(otherTool)
         {
             if (otherTool.m_InputImageGrey8 != null)
                 m_InputImageGrey8 = otherTool.m_InputImageGrey8.Copy();
@@ -292,7 +292,7 @@ namespace GxAcqTool
                     CogRecordUsageConstants.Diagnostic,         // usage
                     false,                                      // isSelected
                     m_InputImageRgb24,                           // recordValue
-                   "InputImage"));                    // forcezed...
+                   "InputImage"));                    // annotation
             }
             else
             {
@@ -302,7 +302,7 @@ namespace GxAcqTool
                     CogRecordUsageConstants.Diagnostic,         // usage
                     false,                                      // isSelected
                     m_InputImageGrey8,                           // recordValue
-                   "InputImage"));                    // forcezed...
+                   "InputImage"));                    // annotation
             }
         }
         protected override void InternalCreateLastRunRecord(ICogRecord newRecord, int lastRunRecordEnable, int lastRunRecordDiagEnable)
@@ -315,7 +315,7 @@ namespace GxAcqTool
                         CogRecordUsageConstants.Result,         // usage
                         false,                                      // isSelected
                         m_OutputImage,                           // recordValue
-                       "OutputImage"));                    // forcezed...
+                       "OutputImage"));                    // annotation
             }
             else
             {
@@ -325,7 +325,7 @@ namespace GxAcqTool
                         CogRecordUsageConstants.Result,         // usage
                         false,                                      // isSelected
                         m_OutputImage,                           // recordValue
-                       "OutputImage"));                    // forcezed...
+                       "OutputImage"));                    // annotation
             }
         }
 
@@ -498,8 +498,7 @@ namespace GxAcqTool
             }
             if (ui32DeviceNum < 1)
             {
-                i32GxRet = -3;
-                return i32GxRet;
+                return (int)GxMyDevice.GX_STATUS_LIST.GX_STATUS_NOT_FOUND_DEVICE;
             }
             //获取所有设备基本信息
             UInt32 ui32BaseinfoSize = (UInt32)Marshal.SizeOf(typeof(GxDeviceControl.NET.GxMyDevice.GX_DEVICE_BASE_INFO)) * ui32DeviceNum;
@@ -572,8 +571,7 @@ namespace GxAcqTool
             //设置最佳的GEV包长值
             if (objDeivceinfo.deviceClass == GxMyDevice.GX_DEVICE_CLASS.GX_DEVICE_CLASS_GEV)
             {
-                GxMyDevice.GX_NODE_ACCESS_MODE emType = GxMyDevice.GX_NODE_ACCESS_MODE.GX_NODE_ACCESS_MODE_NI;
-                emType = GxMyDevice.GX_NODE_ACCESS_MODE.GX_NODE_ACCESS_MODE_UNDEF;
+                GxMyDevice.GX_NODE_ACCESS_MODE emType = GxMyDevice.GX_NODE_ACCESS_MODE.GX_NODE_ACCESS_MODE_UNDEF;
                 i32GxRet = m_objMyDevice.GXGetNodeAccessMode_NET("GevSCPSPacketSize", ref emType);
                 if (i32GxRet == (int)GxMyDevice.GX_STATUS_LIST.GX_STATUS_SUCCESS)
                 {
@@ -593,8 +591,7 @@ namespace GxAcqTool
             m_strDeviceSn = objDeivceinfo.szSN;
             m_strDeviceUserID = objDeivceinfo.szUserID;
 
-            GxMyDevice.GX_NODE_ACCESS_MODE emAcquisitionModeType = GxMyDevice.GX_NODE_ACCESS_MODE.GX_NODE_ACCESS_MODE_NI;
-            emAcquisitionModeType = GxMyDevice.GX_NODE_ACCESS_MODE.GX_NODE_ACCESS_MODE_UNDEF;
+            GxMyDevice.GX_NODE_ACCESS_MODE emAcquisitionModeType = GxMyDevice.GX_NODE_ACCESS_MODE.GX_NODE_ACCESS_MODE_UNDEF;
 
             i32GxRet = m_objMyDevice.GXGetNodeAccessMode_NET("AcquisitionMode", ref emAcquisitionModeType);
             // The tool needs SingleFrame acquisition; a camera whose AcquisitionMode is not
@@ -740,8 +737,7 @@ namespace GxAcqTool
             int i32GxRet = 0;
             objEnum.m_strFeatureName = strFeatureName;
 
-            GxMyDevice.GX_NODE_ACCESS_MODE emType = GxMyDevice.GX_NODE_ACCESS_MODE.GX_NODE_ACCESS_MODE_NI;
-            emType = GxMyDevice.GX_NODE_ACCESS_MODE.GX_NODE_ACCESS_MODE_UNDEF;
+            GxMyDevice.GX_NODE_ACCESS_MODE emType = GxMyDevice.GX_NODE_ACCESS_MODE.GX_NODE_ACCESS_MODE_UNDEF;
             i32GxRet = m_objMyDevice.GXGetNodeAccessMode_NET(strFeatureName, ref emType);
             if (i32GxRet != (int)GxMyDevice.GX_STATUS_LIST.GX_STATUS_SUCCESS)
             {
@@ -791,8 +787,7 @@ namespace GxAcqTool
             int i32GxRet = 0;
             objFloatParam.m_strFeatureName = strFeatureName;
 
-            GxMyDevice.GX_NODE_ACCESS_MODE emType = GxMyDevice.GX_NODE_ACCESS_MODE.GX_NODE_ACCESS_MODE_NI;
-            emType = GxMyDevice.GX_NODE_ACCESS_MODE.GX_NODE_ACCESS_MODE_UNDEF;
+            GxMyDevice.GX_NODE_ACCESS_MODE emType = GxMyDevice.GX_NODE_ACCESS_MODE.GX_NODE_ACCESS_MODE_UNDEF;
             i32GxRet = m_objMyDevice.GXGetNodeAccessMode_NET(strFeatureName, ref emType);
             if (i32GxRet != (int)GxMyDevice.GX_STATUS_LIST.GX_STATUS_SUCCESS)
             {
@@ -833,7 +828,7 @@ namespace GxAcqTool
         private bool __GetOneFrame(ref string message)
         {
             int i32GxRet = (int)GxMyDevice.GX_STATUS_LIST.GX_STATUS_SUCCESS;
-            bool objRet = true;
+            bool bRet = true;
             GxMyDevice.GX_FRAME_DATA pStFrameData = new GxMyDevice.GX_FRAME_DATA();
             UInt32 ui32PayLoadSize = 0;
             i32GxRet = m_objMyDevice.GXGetPayLoadSize_DS_NET(ref ui32PayLoadSize);
@@ -859,7 +854,7 @@ namespace GxAcqTool
                 if (i32GxRet != (int)GxMyDevice.GX_STATUS_LIST.GX_STATUS_SUCCESS)
                 {
                     message = "Failed to get Image. nRet:" + i32GxRet.ToString("D");
-                    objRet = false;
+                    bRet = false;
                 }
                 else
                 {
@@ -968,7 +963,7 @@ namespace GxAcqTool
                     pStFrameData.pImgBuf = IntPtr.Zero;
                 }
             }
-            return objRet;
+            return bRet;
         }
         /// <summary>
         /// The convert buffer only grows and is reused between frames; if allocation fails the

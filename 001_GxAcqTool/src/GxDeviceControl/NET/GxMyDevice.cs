@@ -897,7 +897,7 @@ namespace GxDeviceControl.NET
         {
             // Reads from the data stream handle, not the device handle. Stream node names differ
             // from device node names.
-            int status = (int)GXGetIntValue(m_pDevHandleDS, strName, ref pstIntValue);
+            int status = GXGetIntValue(m_pDevHandleDS, strName, ref pstIntValue);
 
             return status;
         }
@@ -911,7 +911,7 @@ namespace GxDeviceControl.NET
         {
             // The payload size is the byte count one raw frame needs. Use it to size the buffers
             // passed to GXGetImage.
-            int status = (int)GXGetPayLoadSize(m_pDevHandleDS, ref pstPayloadSize);
+            int status = GXGetPayLoadSize(m_pDevHandleDS, ref pstPayloadSize);
 
             return status;
         }
