@@ -31,11 +31,11 @@ internal partial class Module1
 
     internal static unsafe NativeString* CopyElements28(NativeString* _First, NativeString* _Last, NativeString* _Dest, std.forward_iterator_tag _Dest_iterator_category, std._Nonscalar_ptr_iterator_tag _Dest_ptr_type_category, std._Range_checked_iterator_tag _Dest_range_checked_iterator_tag)
     {
-        // Elements are 28 bytes. Each is assigned through sot, and the return value is one past
+        // Elements are 28 bytes. Each is assigned through AssignNativeString, and the return value is one past
         // the last destination written.
         while (_First != _Last)
         {
-            sot(_Dest, _First);
+            AssignNativeString(_Dest, _First);
             _Dest = (NativeString*)((byte*)_Dest + 28u);
             _First = (NativeString*)((byte*)_First + 28u);
         }
@@ -60,7 +60,7 @@ internal partial class Module1
 
     internal static unsafe void* DestroyAndFreeElement(NativeString* element, uint flags)
     {
-        sny((NativeString*)element);
+        DestroyNativeString((NativeString*)element);
         // Bit 0 of the flags also frees the memory. The Release* helpers pass 0, so they only
         // destroy the element and leave freeing to whoever owns the storage.
         if ((flags & 1u) != 0)
@@ -96,12 +96,12 @@ internal partial class Module1
     internal static unsafe void DestroyFeatureName(FEATURE_ENUM_ENTRY_INFORMATION* entry)
     {
         // The name string lives at +8 inside the entry and is the only member destroyed here.
-        sny((NativeString*)((byte*)entry + 8u));
+        DestroyNativeString((NativeString*)((byte*)entry + 8u));
     }
 
     internal static unsafe void AssignElement(NativeBufferRef* buffer, NativeString* _Ptr, NativeString* _Val)
     {
-        mtl((NativeString*)_Ptr, (NativeString*)_Val);
+        ConstructNativeString((NativeString*)_Ptr, (NativeString*)_Val);
     }
 
     internal static unsafe void AssignDeviceInfo(NativeListIterator* iterator, GEV_DEV_INFO* _Ptr, GEV_DEV_INFO* _Val)
@@ -129,7 +129,7 @@ internal partial class Module1
         }
         else
         {
-            ptr2 = mtn((GEV_DEV_INFO*)ptr, (GEV_DEV_INFO*)_Val);
+            ptr2 = CopyConstructGevDeviceInfo((GEV_DEV_INFO*)ptr, (GEV_DEV_INFO*)_Val);
         }
     }
 
@@ -237,7 +237,7 @@ internal partial class Module1
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe qm* AssignPointer(qm* target, qm* lp)
     {
-        mxb((rc*)target, *(int*)lp);
+        AssignComPointer((rc*)target, *(int*)lp);
         return target;
     }
 
@@ -250,7 +250,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseInterfacePointer(qs* pointer)
     {
-        mxe((rd*)pointer);
+        ReleaseComPointer((rd*)pointer);
     }
 
     internal static unsafe CComBSTR* InitBstr(CComBSTR* bstr)
@@ -268,7 +268,7 @@ internal partial class Module1
         // raised as E_OUTOFMEMORY.
         if (!IsBstrNull((CComBSTR*)src) && IsBstrNull((CComBSTR*)target))
         {
-            mts(-2147024882);
+            ThrowAtlException(-2147024882);
         }
 
         return (CComBSTR*)target;
@@ -347,7 +347,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool LoadBstrResource(uint uID, char** bstrText)
     {
-        var ptr = mtv(uID);
+        var ptr = GetStringResourceImage(uID);
 
         if (ptr != null)
         {
@@ -392,12 +392,12 @@ internal partial class Module1
         var num = CopyVariant((CComVariant*)variant, (tagVARIANT*)pSrc);
 
         // On failure the variant is left holding the error: the type becomes 10 (VT_ERROR) and the
-        // HRESULT goes into the value field at +8. The failure is then raised through mts.
+        // HRESULT goes into the value field at +8. The failure is then raised through ThrowAtlException.
         if (num < 0)
         {
             *(short*)variant = 10;
             *(int*)((byte*)variant + 8) = num;
-            mts(num);
+            ThrowAtlException(num);
         }
     }
 
@@ -462,7 +462,7 @@ internal partial class Module1
 
     internal static unsafe void RethrowNotFoundDeviceError(CNotFoundDeviceError* p)
     {
-        mgf((CGxException*)p);
+        DestroyGxException((CGxException*)p);
     }
 
     internal static unsafe void SwapSharedCount(detail.shared_count* target, detail.shared_count* r)
@@ -477,33 +477,33 @@ internal partial class Module1
     {
         // The shared count sits at +4, after the 4-byte object pointer. This releases one
         // reference.
-        mhr((detail.shared_count*)((byte*)record + 4));
+        DestroySharedCount((detail.shared_count*)((byte*)record + 4));
     }
 
     internal static unsafe void ReleaseGenericUpdateAgency(IGenericUpdateAgency* pAgency)
     {
         // Both agency kinds are released through the shared IUpdateAgency path.
-        mwm((IUpdateAgency*)pAgency);
+        ReleaseUpdateAgency((IUpdateAgency*)pAgency);
     }
 
     internal static unsafe void ReleaseGevUpdateAgency(IGevUpdateAgency* pAgency)
     {
-        mwm((IUpdateAgency*)pAgency);
+        ReleaseUpdateAgency((IUpdateAgency*)pAgency);
     }
 
     internal static unsafe void ReleaseSharedQzRecord(ListNodePointer* record)
     {
-        mhr((detail.shared_count*)((byte*)record + 4));
+        DestroySharedCount((detail.shared_count*)((byte*)record + 4));
     }
 
     internal static unsafe void ReleaseSharedHolder(SharedPtrRa* holder)
     {
-        mhr((detail.shared_count*)((byte*)holder + 4));
+        DestroySharedCount((detail.shared_count*)((byte*)holder + 4));
     }
 
     internal static unsafe qs* AssignUnknownPointer(qs* target, IUnknown* lp)
     {
-        myo((rd*)target, (IUnknown*)lp);
+        AssignComPointer((rd*)target, (IUnknown*)lp);
         return target;
     }
 
@@ -516,12 +516,12 @@ internal partial class Module1
 
     internal static unsafe DeviceHandle* GetRecordAt(EntryList* list, uint _Pos)
     {
-        if (_Pos >= mjb((EntryList*)list))
+        if (_Pos >= GetEntryListSize((EntryList*)list))
         {
             _invalid_parameter_noinfo();
         }
 
-        // Index checked against mjb before the address is formed. Each record is 8 bytes starting
+        // Index checked against GetEntryListSize before the address is formed. Each record is 8 bytes starting
         // at +12. Example: _Pos 2 is 16 bytes past first.
         var ptr = *(int*)((byte*)list + 12u) + (int)(_Pos * 8u);
         return (DeviceHandle*)ptr;
@@ -550,7 +550,7 @@ internal partial class Module1
         {
             if (GetRecordVectorSize((ListContainer*)_Right) == 0)
             {
-                myt((ListContainer*)container);
+                EraseRecordVector((ListContainer*)container);
             }
             else
             {
@@ -559,7 +559,7 @@ internal partial class Module1
                 // size * 8.
                 if (GetRecordVectorSize((ListContainer*)_Right) <= GetRecordVectorSize((ListContainer*)container))
                 {
-                    var ptr = nbz(*(RawPointerBlock**)((byte*)_Right + 12),
+                    var ptr = CopyRangeDr(*(RawPointerBlock**)((byte*)_Right + 12),
                         *(RawPointerBlock**)((byte*)_Right + 16), *(RawPointerBlock**)((byte*)container + 12));
                     DestroyRecordRange((ListContainer*)container, (RawPointerBlock*)ptr, *(RawPointerBlock**)((byte*)container + 16));
                     *(int*)((byte*)container + 16) = *(int*)((byte*)container + 12) + (int)GetRecordVectorSize((ListContainer*)_Right) * 8;
@@ -573,7 +573,7 @@ internal partial class Module1
                     {
                         RawPointerBlock* second = (RawPointerBlock*)(*(int*)((byte*)_Right + 12) +
                             (int)(GetRecordVectorSize((ListContainer*)container) * 8u));
-                        nbz(*(RawPointerBlock**)((byte*)_Right + 12), (RawPointerBlock*)second,
+                        CopyRangeDr(*(RawPointerBlock**)((byte*)_Right + 12), (RawPointerBlock*)second,
                             *(RawPointerBlock**)((byte*)container + 12));
                         *(int*)((byte*)container + 16) = (int)UninitializedCopyDrPtr((ListContainer*)container, (RawPointerBlock*)second,
                             *(RawPointerBlock**)((byte*)_Right + 16), *(RawPointerBlock**)((byte*)container + 16));
@@ -669,7 +669,7 @@ internal partial class Module1
 
         // Dereferencing is allowed only strictly before the container's last pointer at +16, so an
         // end iterator cannot be read.
-        if ((uint)(*(int*)((byte*)iterator + 4u)) >= (uint)(*(int*)((byte*)mmr((std._Iterator_base_aux*)iterator) + 16)))
+        if ((uint)(*(int*)((byte*)iterator + 4u)) >= (uint)(*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)iterator) + 16)))
         {
             _invalid_parameter_noinfo();
         }
@@ -687,7 +687,7 @@ internal partial class Module1
 
         // The same bound as dereference: incrementing an end iterator is rejected. The step is 8
         // bytes, one element.
-        if ((uint)(*(int*)((byte*)iterator + 4u)) >= (uint)(*(int*)((byte*)mmr((std._Iterator_base_aux*)iterator) + 16)))
+        if ((uint)(*(int*)((byte*)iterator + 4u)) >= (uint)(*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)iterator) + 16)))
         {
             _invalid_parameter_noinfo();
         }
@@ -728,13 +728,13 @@ internal partial class Module1
         {
             if (GetIzVectorSize((ListFlag*)_Right) == 0)
             {
-                mzs((ListFlag*)vector);
+                EraseIzVector((ListFlag*)vector);
             }
             else
             {
                 if (GetIzVectorSize((ListFlag*)_Right) <= GetIzVectorSize((ListFlag*)vector))
                 {
-                    var ptr = ncd(*(InterfaceHandle**)((byte*)_Right + 12),
+                    var ptr = CopyRangeIz(*(InterfaceHandle**)((byte*)_Right + 12),
                         *(InterfaceHandle**)((byte*)_Right + 16), *(InterfaceHandle**)((byte*)vector + 12));
                     DestroyIzRange((ListFlag*)vector, (InterfaceHandle*)ptr, *(InterfaceHandle**)((byte*)vector + 16));
                     *(int*)((byte*)vector + 16) = *(int*)((byte*)vector + 12) + (int)GetIzVectorSize((ListFlag*)_Right) * 8;
@@ -746,7 +746,7 @@ internal partial class Module1
                     {
                         InterfaceHandle* second = (InterfaceHandle*)(*(int*)((byte*)_Right + 12) +
                             (int)(GetIzVectorSize((ListFlag*)vector) * 8u));
-                        ncd(*(InterfaceHandle**)((byte*)_Right + 12), (InterfaceHandle*)second,
+                        CopyRangeIz(*(InterfaceHandle**)((byte*)_Right + 12), (InterfaceHandle*)second,
                             *(InterfaceHandle**)((byte*)vector + 12));
                         *(int*)((byte*)vector + 16) = (int)UninitializedCopyIzPtr((ListFlag*)vector, (InterfaceHandle*)second,
                             *(InterfaceHandle**)((byte*)_Right + 16), *(InterfaceHandle**)((byte*)vector + 16));
@@ -810,17 +810,17 @@ internal partial class Module1
 
     internal static unsafe void ClearShHolder(ShHolder* holder)
     {
-        myz((ShBase*)holder);
+        ClearShBase((ShBase*)holder);
     }
 
     internal static unsafe void ClearSlHolder(SlHolder* holder)
     {
-        mzl((SlBase*)holder);
+        ClearSlBase((SlBase*)holder);
     }
 
     internal static unsafe void ClearSpHolder(SpHolder* holder)
     {
-        mzx((SpBase*)holder);
+        ClearSpBase((SpBase*)holder);
     }
 
     internal static unsafe NativeBufferRef* ReturnOcSelf(NativeBufferRef* buffer)
@@ -888,11 +888,11 @@ internal partial class Module1
         }
         else
         {
-            // Requests above the allocator's maximum count go to nae() and no storage is
+            // Requests above the allocator's maximum count go to ThrowDrLengthError() and no storage is
             // allocated. The method still returns true on that path.
             if (GetRecordAllocatorCapacity((ListContainer*)container) < _Capacity)
             {
-                nae();
+                ThrowDrLengthError();
             }
             else
             {
@@ -910,7 +910,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyRecordRange(ListContainer* container, RawPointerBlock* _First, RawPointerBlock* _Last)
     {
-        ncg(_First, _Last, (DrAllocator*)((byte*)container + 8u));
+        DestroyRangeDr(_First, _Last, (DrAllocator*)((byte*)container + 8u));
     }
 
     internal static unsafe void ClearRecordVector(ListContainer* container)
@@ -931,7 +931,7 @@ internal partial class Module1
 
     internal static unsafe RawPointerBlock* FillRecordRange(ListContainer* container, RawPointerBlock* _Ptr, uint _Count, RawPointerBlock* _Val)
     {
-        nch((RawPointerBlock*)_Ptr, (uint)_Count, (RawPointerBlock*)_Val, (DrAllocator*)((byte*)container + 8u));
+        UninitializedFillDrN((RawPointerBlock*)_Ptr, (uint)_Count, (RawPointerBlock*)_Val, (DrAllocator*)((byte*)container + 8u));
         // Returns one past the filled range. Example: _Count 3 advances _Ptr by 24 bytes.
         var ptr = (RawPointerBlock*)((byte*)_Ptr + (int)(_Count * 8u));
         return ptr;
@@ -1006,7 +1006,7 @@ internal partial class Module1
         {
             if (GetQzAllocatorCapacity((QzVector*)vector) < _Capacity)
             {
-                nak();
+                ThrowQzLengthError();
             }
             else
             {
@@ -1040,7 +1040,7 @@ internal partial class Module1
 
     internal static unsafe ListNodePointer* FillQzRange(QzVector* vector, ListNodePointer* _Ptr, uint _Count, ListNodePointer* _Val)
     {
-        nci((ListNodePointer*)_Ptr, (uint)_Count, (ListNodePointer*)_Val, (QzAllocator*)((byte*)vector + 8u));
+        UninitializedFillQzN((ListNodePointer*)_Ptr, (uint)_Count, (ListNodePointer*)_Val, (QzAllocator*)((byte*)vector + 8u));
         var ptr = (ListNodePointer*)((byte*)_Ptr + (int)(_Count * 8u));
         return ptr;
     }
@@ -1133,7 +1133,7 @@ internal partial class Module1
         {
             if (GetIzAllocatorCapacity((ListFlag*)vector) < _Capacity)
             {
-                nat();
+                ThrowIzLengthError();
             }
             else
             {
@@ -1151,7 +1151,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyIzRange(ListFlag* vector, InterfaceHandle* _First, InterfaceHandle* _Last)
     {
-        ncj(_First, _Last, (NodeAllocator*)((byte*)vector + 8u));
+        DestroyRangeIz(_First, _Last, (NodeAllocator*)((byte*)vector + 8u));
     }
 
     internal static unsafe void ClearIzVector(ListFlag* vector)
@@ -1195,7 +1195,7 @@ internal partial class Module1
 
     internal static unsafe RawPointerBlock* AllocateDr(DrAllocator* allocator, uint _Count)
     {
-        var result = ncp((uint)_Count, 0);
+        var result = AllocateDrBlock((uint)_Count, 0);
         return result;
     }
 
@@ -1213,7 +1213,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyQzRange(QzVector* vector, ListNodePointer* _First, ListNodePointer* _Last)
     {
-        ncq(_First, _Last, (QzAllocator*)((byte*)vector + 8u));
+        DestroyRangeQz(_First, _Last, (QzAllocator*)((byte*)vector + 8u));
     }
 
     internal static unsafe void DeallocateQz(QzAllocator* allocator, ListNodePointer* _Ptr, uint count)
@@ -1224,7 +1224,7 @@ internal partial class Module1
 
     internal static unsafe ListNodePointer* AllocateQz(QzAllocator* allocator, uint _Count)
     {
-        var result = ncv((uint)_Count, 0);
+        var result = AllocateQzBlock((uint)_Count, 0);
         return result;
     }
 
@@ -1241,7 +1241,7 @@ internal partial class Module1
         }
 
         // The iterator is attached to its container before the position is stored at +4.
-        mft((std._Iterator_base_aux*)iterator, (std._Container_base_aux*)_Pvector);
+        AttachIteratorToContainer((std._Iterator_base_aux*)iterator, (std._Container_base_aux*)_Pvector);
         *(int*)((byte*)iterator + 4u) = (int)_Ptr;
         return (CheckedIterator*)iterator;
     }
@@ -1280,7 +1280,7 @@ internal partial class Module1
 
     internal static unsafe InterfaceHandle* AllocateIz(NodeAllocator* allocator, uint _Count)
     {
-        var result = ncx((uint)_Count, 0);
+        var result = AllocateIzBlock((uint)_Count, 0);
         return result;
     }
 }

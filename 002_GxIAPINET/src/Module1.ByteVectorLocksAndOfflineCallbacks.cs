@@ -15,7 +15,7 @@ internal partial class Module1
         // elements span 84 bytes. _Last must be a whole number of strides past _First, or the loop
         // never reaches it.
         for (; _First != _Last; _First = (NativeString*)((byte*)_First + 28))
-            sot(_First, _Val);
+            AssignNativeString(_First, _Val);
     }
 
     internal unsafe static std._Swap_move_tag MakeSwapMoveTag(NativeString** __unnamed001)
@@ -26,7 +26,7 @@ internal partial class Module1
 
     internal unsafe static std.ob* AdvanceIterator(std.ob* _It, int _Off)
     {
-        nql((std.ov*)_It, _Off);
+        AdvanceSecureIterator((std.ov*)_It, _Off);
         return _It;
     }
 
@@ -97,7 +97,7 @@ internal partial class Module1
                                   NativeString* _Right)
     {
         // swap one pair of elements, moving by swapping
-        sqp(_Left, _Right);
+        SwapNativeStrings(_Left, _Right);
     }
 
     internal unsafe static TLClass.CLock* InitCriticalSection(TLClass.CLock* _this)
@@ -193,7 +193,7 @@ internal partial class Module1
         if (0 == *(int*)_this)
             return (false);
 
-        nrw(_this);
+        ResetVxEvent(_this);
         return WaitForEvent(_this, nMilliseconds);
     }
 
@@ -266,7 +266,7 @@ internal partial class Module1
 
     internal unsafe static void ResizeContainer(std.aey* _this, uint _Newsize)
     {
-        nsb(_this, _Newsize, (byte)0);
+        ResizeBytes(_this, _Newsize, (byte)0);
     }
 
     internal unsafe static std.aez* BeginConstIterator(std.aey* _this, std.aez* result)
@@ -289,7 +289,7 @@ internal partial class Module1
         if (_Pvector == null
          || (uint)*(int*)((byte*)_Pvector + 12) > (uint)_Ptr || !((uint)_Ptr <= (uint)*(int*)((byte*)_Pvector + 16)))
             _invalid_parameter_noinfo();
-        mft((std._Iterator_base_aux*)_this, _Pvector);
+        AttachIteratorToContainer((std._Iterator_base_aux*)_this, _Pvector);
         *(int*)((byte*)_this + 4) = (int)_Ptr;
         return _this;
     }
@@ -302,7 +302,7 @@ internal partial class Module1
 
     internal unsafe static std.afb* ResetIteratorBaseAux(std.afb* _this)
     {
-        mfs((std._Iterator_base_aux*)_this);
+        InitIteratorBase((std._Iterator_base_aux*)_this);
         return _this;
     }
 
@@ -316,7 +316,7 @@ internal partial class Module1
 
     internal unsafe static void DeallocateRange(std.aey* _this, byte* _First, byte* _Last)
     {
-        ntb(_First, _Last, (std.afc*)((byte*)_this + 8));
+        DestroyByteElements(_First, _Last, (std.afc*)((byte*)_this + 8));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -348,7 +348,7 @@ internal partial class Module1
 
     internal unsafe static byte* FillAndAdvance(std.aey* _this, byte* _Ptr, uint _Count, byte* _Val)
     {
-        ntf(_Ptr, _Count, _Val, (std.afc*)((byte*)_this + 8));
+        FillBytesUninitialized(_Ptr, _Count, _Val, (std.afc*)((byte*)_this + 8));
         // The result points one past the last filled byte.
         return _Ptr + (int)_Count;
     }
@@ -360,7 +360,7 @@ internal partial class Module1
 
     internal unsafe static byte* AllocateBuffer(std.afc* _this, uint _Count)
     {
-        return ntg(_Count, null);
+        return AllocateByteBlock(_Count, null);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -393,8 +393,8 @@ internal partial class Module1
         // The target may equal the end but not pass it, and it may not go below the first element.
         // The stored pointer changes only after both checks pass.
         uint _Target = (uint)(*(int*)((byte*)_this + 4) + _Off);
-        if (_Target > (uint)*(int*)((byte*)mmr((std._Iterator_base_aux*)_this) + 16)
-         || _Target < (uint)*(int*)((byte*)mmr((std._Iterator_base_aux*)_this) + 12))
+        if (_Target > (uint)*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)_this) + 16)
+         || _Target < (uint)*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)_this) + 12))
             _invalid_parameter_noinfo();
         *(int*)((byte*)_this + 4) = *(int*)((byte*)_this + 4) + _Off;
         return _this;
@@ -402,7 +402,7 @@ internal partial class Module1
 
     internal unsafe static byte* CopyRangeOut(std.aey* _this, byte* _First, byte* _Last, byte* _Ptr)
     {
-        return ntp(_First, _Last, _Ptr, (std.afc*)((byte*)_this + 8));
+        return CopyBytesUninitialized(_First, _Last, _Ptr, (std.afc*)((byte*)_this + 8));
     }
 
     internal unsafe static std.random_access_iterator_tag* MakeRandomAccessTag(std.random_access_iterator_tag* result, std.aex* __unnamed001)
@@ -460,7 +460,7 @@ internal partial class Module1
 
     internal unsafe static void FillByteCount(byte* _First, uint _Count, byte* _Val, std.afc* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
-        nua(_First, _Count, _Val);
+        FillByteRange(_First, _Count, _Val);
     }
 
     internal unsafe static byte* DereferenceIterator(std.aex* _this)
@@ -468,7 +468,7 @@ internal partial class Module1
         if (!IsIteratorValid((std._Iterator_base_aux*)_this))
             _invalid_parameter_noinfo();
         // Dereferencing is rejected at or past the end, unlike advancing, which allows the end.
-        if ((uint)*(int*)((byte*)_this + 4) >= (uint)*(int*)((byte*)mmr((std._Iterator_base_aux*)_this) + 16))
+        if ((uint)*(int*)((byte*)_this + 4) >= (uint)*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)_this) + 16))
             _invalid_parameter_noinfo();
         return (byte*)*(int*)((byte*)_this + 4);
     }
@@ -478,7 +478,7 @@ internal partial class Module1
         if (!IsIteratorValid((std._Iterator_base_aux*)_this))
             _invalid_parameter_noinfo();
         // Incrementing from the end position is rejected.
-        if ((uint)*(int*)((byte*)_this + 4) >= (uint)*(int*)((byte*)mmr((std._Iterator_base_aux*)_this) + 16))
+        if ((uint)*(int*)((byte*)_this + 4) >= (uint)*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)_this) + 16))
             _invalid_parameter_noinfo();
         *(int*)((byte*)_this + 4) = *(int*)((byte*)_this + 4) + 1;
         return _this;
@@ -491,7 +491,7 @@ internal partial class Module1
 
     internal unsafe static byte* MoveBytesWithAlloc(byte* _First, byte* _Last, byte* _Dest, std.afc* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
-        return nud(_First, _Last, _Dest, _Al);
+        return MoveBytesUninitialized(_First, _Last, _Dest, _Al);
     }
 
     internal unsafe static byte* CopyBytesBackward(byte* _First, byte* _Last, byte* _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
@@ -534,7 +534,7 @@ internal partial class Module1
 
     internal unsafe static byte* InsertBytes(std.aey* _this, std.ob _First, std.ob _Last, byte* _Ptr)
     {
-        return nun(_First, _Last, _Ptr, (std.afc*)((byte*)_this + 8));
+        return CopyBytesUninitialized(_First, _Last, _Ptr, (std.afc*)((byte*)_this + 8));
     }
 
     internal unsafe static byte* CopyBytesRange(byte* _First, byte* _Last, byte* _Dest, std.afc* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
@@ -625,7 +625,7 @@ internal partial class Module1
         // repeated start is ignored.
         if (*((byte*)_this + 40) != 0)
             return;
-        nzr((CNativeDeviceOfflineEvent*)((byte*)_this + 48), hPortDevice);
+        StartNativeOfflineEvent((CNativeDeviceOfflineEvent*)((byte*)_this + 48), hPortDevice);
         *((byte*)_this + 40) = 1;
     }
 
@@ -635,7 +635,7 @@ internal partial class Module1
         // call.
         if (*((byte*)_this + 40) == 0)
             return;
-        nzt((CNativeDeviceOfflineEvent*)((byte*)_this + 48));
+        StopNativeOfflineEvent((CNativeDeviceOfflineEvent*)((byte*)_this + 48));
         *((byte*)_this + 40) = 0;
     }
 
@@ -644,19 +644,19 @@ internal partial class Module1
         // The byte at offset 41 gates the reset, which is skipped while it is zero.
         if (*((byte*)_this + 41) == 0)
             return;
-        nzv((CNativeDeviceOfflineEvent*)((byte*)_this + 48));
+        ResetNativeOfflineEvent((CNativeDeviceOfflineEvent*)((byte*)_this + 48));
         *((byte*)_this + 41) = 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsDeviceOffline(CDeviceOfflineEvent* _this)
     {
-        return nvk(_this);
+        return QueryDeviceOffline(_this);
     }
 
     internal unsafe static void NotifyOffline(CDeviceOfflineEvent* _this)
     {
-        nvj(_this, false);
+        SignalDeviceOffline(_this, false);
     }
 
     internal unsafe static std.afj* BeginCallbacks(std.afl* _this, std.afj* result)
@@ -745,7 +745,7 @@ internal partial class Module1
 
     internal unsafe static void* DeleteEvent(TLClass.CVxEvent* _this, uint _Flags)
     {
-        nro(_this);
+        DestructVxEvent(_this);
         // Bit 1 of _Flags also frees the object's memory. Without it, only the event's cleanup
         // runs.
         if ((_Flags & 1u) != 0u)
@@ -783,7 +783,7 @@ internal partial class Module1
             return false;
         if (GetAllocatorCapacity(_this) < _Capacity)
         {
-            nxk();
+            ThrowOfflineCallbackVectorLengthError();
         }
         else
         {
@@ -815,7 +815,7 @@ internal partial class Module1
 
     internal unsafe static IDeviceOfflineCallback** ConstructCallbacks(std.afl* _this, IDeviceOfflineCallback** _Ptr, uint _Count, IDeviceOfflineCallback** _Val)
     {
-        nyb(_Ptr, _Count, _Val, (std.afn*)((byte*)_this + 8));
+        FillCallbacksUninitialized(_Ptr, _Count, _Val, (std.afn*)((byte*)_this + 8));
         // Pointer arithmetic here counts in elements, so the result is _Count pointers past _Ptr.
         return _Ptr + _Count;
     }
@@ -896,7 +896,7 @@ internal partial class Module1
         if (!IsIteratorValid((std._Iterator_base_aux*)_this))
             _invalid_parameter_noinfo();
         // Reading the current callback is rejected at or past the end of the list.
-        if ((uint)*(int*)((byte*)_this + 4) >= (uint)*(int*)((byte*)mmr((std._Iterator_base_aux*)_this) + 16))
+        if ((uint)*(int*)((byte*)_this + 4) >= (uint)*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)_this) + 16))
             _invalid_parameter_noinfo();
         return (IDeviceOfflineCallback**)*(int*)((byte*)_this + 4);
     }
@@ -919,7 +919,7 @@ internal partial class Module1
 
     internal unsafe static std.aft* ResetCallbackAux(std.aft* _this)
     {
-        mfs((std._Iterator_base_aux*)_this);
+        InitIteratorBase((std._Iterator_base_aux*)_this);
         return _this;
     }
 
@@ -935,7 +935,7 @@ internal partial class Module1
 
     internal unsafe static IDeviceOfflineCallback** AllocateCallbacks(std.afn* _this, uint _Count)
     {
-        return nyg(_Count, null);
+        return AllocateCallbackBlock(_Count, null);
     }
 
     internal unsafe static std.afj* AdvanceCallbackIterator(std.afj* _this, int _Off)

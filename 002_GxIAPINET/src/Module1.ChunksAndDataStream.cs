@@ -13,13 +13,13 @@ internal unsafe partial class Module1
 
     internal static BUFFER_INFO* GetBufferInfo(CBuffer* buffer, BUFFER_INFO* info)
     {
-        ppr(info, ((int*)buffer)[0], ((int*)buffer)[1], ((int*)buffer)[2]);
+        InitBufferInfo(info, ((int*)buffer)[0], ((int*)buffer)[1], ((int*)buffer)[2]);
         return info;
     }
 
     internal static void AttachChunkAdapter(CBuffer* buffer, GenApi_3_0.CChunkAdapterGeneric* objChunkAdapter)
     {
-        sta((GenApi_3_0.CChunkAdapter*)objChunkAdapter, ((int*)buffer)[3]);
+        AttachChunkBuffer((GenApi_3_0.CChunkAdapter*)objChunkAdapter, ((int*)buffer)[3]);
     }
 
     internal static ChunkIterator* GetChunkBegin(ChunkVectorBase* vector, ChunkIterator* iterator)
@@ -62,7 +62,7 @@ internal unsafe partial class Module1
         }
         // The iterator must point strictly before the vector's end before it is dereferenced. An
         // end iterator fails this check.
-        if ((uint)((int*)iterator)[1] >= (uint)((int*)mmr((std._Iterator_base_aux*)iterator))[4])
+        if ((uint)((int*)iterator)[1] >= (uint)((int*)GetIteratorContainer((std._Iterator_base_aux*)iterator))[4])
         {
             _invalid_parameter_noinfo();
         }
@@ -77,7 +77,7 @@ internal unsafe partial class Module1
             _invalid_parameter_noinfo();
         }
         // An end iterator cannot be incremented, which keeps the position within [begin, end].
-        if ((uint)((int*)iterator)[1] >= (uint)((int*)mmr((std._Iterator_base_aux*)iterator))[4])
+        if ((uint)((int*)iterator)[1] >= (uint)((int*)GetIteratorContainer((std._Iterator_base_aux*)iterator))[4])
         {
             _invalid_parameter_noinfo();
         }
@@ -87,7 +87,7 @@ internal unsafe partial class Module1
 
     internal static GenTL.Client.S_SINGLE_CHUNK_DATA* FillChunkRange(ChunkVectorBase* vector, GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr, uint _Count, GenTL.Client.S_SINGLE_CHUNK_DATA* _Val)
     {
-        pyt(_Ptr, _Count, _Val, (ChunkAllocator*)((int*)vector + 2));
+        FillChunksUninitialized(_Ptr, _Count, _Val, (ChunkAllocator*)((int*)vector + 2));
         GenTL.Client.S_SINGLE_CHUNK_DATA* end = (GenTL.Client.S_SINGLE_CHUNK_DATA*)((int)_Ptr + (int)(_Count * 16));
         return end;
     }
@@ -107,8 +107,8 @@ internal unsafe partial class Module1
         // Moving past the end is allowed, but moving before the start is not. Each step is 16
         // bytes, one chunk record. Both bounds compare unsigned addresses taken from the owning
         // vector.
-        if ((uint)(((int*)iterator)[1] + _Off * 16) > (uint)((int*)mmr((std._Iterator_base_aux*)iterator))[4]
-            || (uint)(((int*)iterator)[1] + _Off * 16) < (uint)((int*)mmr((std._Iterator_base_aux*)iterator))[3])
+        if ((uint)(((int*)iterator)[1] + _Off * 16) > (uint)((int*)GetIteratorContainer((std._Iterator_base_aux*)iterator))[4]
+            || (uint)(((int*)iterator)[1] + _Off * 16) < (uint)((int*)GetIteratorContainer((std._Iterator_base_aux*)iterator))[3])
         {
             _invalid_parameter_noinfo();
         }
@@ -118,13 +118,13 @@ internal unsafe partial class Module1
 
     internal static GenTL.Client.S_SINGLE_CHUNK_DATA* CopyChunkIteratorRange(ChunkVectorBase* vector, ChunkIterator _First, ChunkIterator _Last, GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr)
     {
-        GenTL.Client.S_SINGLE_CHUNK_DATA* end = pyu(_First, _Last, _Ptr, (ChunkAllocator*)((int*)vector + 2));
+        GenTL.Client.S_SINGLE_CHUNK_DATA* end = CopyChunksUninitialized(_First, _Last, _Ptr, (ChunkAllocator*)((int*)vector + 2));
         return end;
     }
 
     internal static GenTL.Client.S_SINGLE_CHUNK_DATA* CopyChunkRange(ChunkVectorBase* vector, GenTL.Client.S_SINGLE_CHUNK_DATA* _First, GenTL.Client.S_SINGLE_CHUNK_DATA* _Last, GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr)
     {
-        GenTL.Client.S_SINGLE_CHUNK_DATA* end = pyv(_First, _Last, _Ptr, (ChunkAllocator*)((int*)vector + 2));
+        GenTL.Client.S_SINGLE_CHUNK_DATA* end = CopyChunksUninitialized(_First, _Last, _Ptr, (ChunkAllocator*)((int*)vector + 2));
         return end;
     }
 
@@ -150,7 +150,7 @@ internal unsafe partial class Module1
 
     internal static GenTL.Client.S_SINGLE_CHUNK_DATA* MoveChunkRange(GenTL.Client.S_SINGLE_CHUNK_DATA* _First, GenTL.Client.S_SINGLE_CHUNK_DATA* _Last, GenTL.Client.S_SINGLE_CHUNK_DATA* _Dest, ChunkAllocator* _Al, std._Undefined_move_tag moveTag, std._Range_checked_iterator_tag rangeTag)
     {
-        GenTL.Client.S_SINGLE_CHUNK_DATA* end = ocp(_First, _Last, _Dest, _Al);
+        GenTL.Client.S_SINGLE_CHUNK_DATA* end = CopyChunksUninitialized(_First, _Last, _Dest, _Al);
         return end;
     }
 
@@ -176,7 +176,7 @@ internal unsafe partial class Module1
 
     internal static void DestroyInfoVectorHolder(InfoVectorHolder* holder)
     {
-        qaa((InfoVectorBase*)holder);
+        DestroyInfoVectorBase((InfoVectorBase*)holder);
     }
 
     internal static void DestroyPointerVector(PointerVector* vector)
@@ -216,7 +216,7 @@ internal unsafe partial class Module1
         // allocating.
         if (GetPointerVectorMaxSize(vector) < _Capacity)
         {
-            qah();
+            ThrowSpecialInfoVectorLengthError();
         }
         else
         {
@@ -229,12 +229,12 @@ internal unsafe partial class Module1
 
     internal static void DestroyPointerRange(PointerVector* vector, SPECIAL_INFO** _First, SPECIAL_INFO** _Last)
     {
-        qak(_First, _Last, (PointerAllocator*)((int*)vector + 2));
+        DestroySpecialInfoElements(_First, _Last, (PointerAllocator*)((int*)vector + 2));
     }
 
     internal static SPECIAL_INFO** FillPointerVector(PointerVector* vector, SPECIAL_INFO** _Ptr, uint _Count, SPECIAL_INFO** _Val)
     {
-        qal(_Ptr, _Count, _Val, (PointerAllocator*)((int*)vector + 2));
+        FillSpecialInfosUninitialized(_Ptr, _Count, _Val, (PointerAllocator*)((int*)vector + 2));
         SPECIAL_INFO** end = (SPECIAL_INFO**)((int)_Ptr + (int)(_Count * 4));
         return end;
     }
@@ -252,7 +252,7 @@ internal unsafe partial class Module1
 
     internal static SPECIAL_INFO** AllocatePointers(PointerAllocator* allocator, uint _Count)
     {
-        SPECIAL_INFO** pointers = qan(_Count, 0);
+        SPECIAL_INFO** pointers = AllocateSpecialInfoBlock(_Count, 0);
         return pointers;
     }
 
@@ -291,7 +291,7 @@ internal unsafe partial class Module1
 
     internal static void FillPointersChecked(SPECIAL_INFO** _First, uint _Count, SPECIAL_INFO** _Val, PointerAllocator* allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
     {
-        qaq(_First, _Count, _Val);
+        FillPointers(_First, _Count, _Val);
     }
 
     internal static std.random_access_iterator_tag* GetRandomAccessTag(std.random_access_iterator_tag* tag, SPECIAL_INFO*** pointer)
@@ -341,7 +341,7 @@ internal unsafe partial class Module1
 
     internal static void DestroyXpTimingLayer(XpTimingLayer* xpTimingLayer)
     {
-        qbi((InfoVector*)((int*)xpTimingLayer + 111));
+        EraseInterfaceInfoVector((InfoVector*)((int*)xpTimingLayer + 111));
     }
 
     internal static InfoVector* AssignInterfaceInfoVector(InfoVector* target, InfoVector* _Right)
@@ -355,14 +355,14 @@ internal unsafe partial class Module1
             // An empty source clears the target but keeps the target object itself.
             if (GetInterfaceInfoSize(_Right) == 0u)
             {
-                qbi(target);
+                EraseInterfaceInfoVector(target);
             }
             else if (GetInterfaceInfoSize(_Right) <= GetInterfaceInfoSize(target))
             {
                 // When the source fits in the target's current size, elements are copied over the
                 // existing ones. The leftover tail is destroyed, and the end becomes begin plus
                 // size times the 96-byte record.
-                CXP_IF_INFO* newLast = qcf((CXP_IF_INFO*)((int*)_Right)[3], (CXP_IF_INFO*)((int*)_Right)[4], (CXP_IF_INFO*)((int*)target)[3]);
+                CXP_IF_INFO* newLast = CopyInterfaceInfos((CXP_IF_INFO*)((int*)_Right)[3], (CXP_IF_INFO*)((int*)_Right)[4], (CXP_IF_INFO*)((int*)target)[3]);
                 DestroyInterfaceInfoRange(target, newLast, (CXP_IF_INFO*)((int*)target)[4]);
                 ((int*)target)[4] = ((int*)target)[3] + (int)GetInterfaceInfoSize(_Right) * 96;
             }
@@ -372,7 +372,7 @@ internal unsafe partial class Module1
                 // are assigned over the existing ones and the rest are copy-constructed into the
                 // spare capacity.
                 middle = (CXP_IF_INFO*)(((int*)_Right)[3] + (int)(GetInterfaceInfoSize(target) * 96));
-                qcf(((CXP_IF_INFO*)((int*)_Right)[3]), middle, ((CXP_IF_INFO*)((int*)target)[3]));
+                CopyInterfaceInfos(((CXP_IF_INFO*)((int*)_Right)[3]), middle, ((CXP_IF_INFO*)((int*)target)[3]));
                 ((int*)target)[4] = (int)CopyInterfaceInfoRange(target, middle, (CXP_IF_INFO*)((int*)_Right)[4], (CXP_IF_INFO*)((int*)target)[4]);
             }
             else
@@ -461,7 +461,7 @@ internal unsafe partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        mft((std._Iterator_base_aux*)iterator, _Pvector);
+        AttachIteratorToContainer((std._Iterator_base_aux*)iterator, _Pvector);
         ((int*)iterator)[1] = (int)_Ptr;
         return iterator;
     }
@@ -490,7 +490,7 @@ internal unsafe partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        if ((uint)((int*)iterator)[1] >= (uint)((int*)mmr((std._Iterator_base_aux*)iterator))[4])
+        if ((uint)((int*)iterator)[1] >= (uint)((int*)GetIteratorContainer((std._Iterator_base_aux*)iterator))[4])
         {
             _invalid_parameter_noinfo();
         }
@@ -522,7 +522,7 @@ internal unsafe partial class Module1
 
     internal static PointerIteratorCore* InitPointerIteratorCore(PointerIteratorCore* iterator)
     {
-        mfs((std._Iterator_base_aux*)iterator);
+        InitIteratorBase((std._Iterator_base_aux*)iterator);
         return iterator;
     }
 
@@ -562,8 +562,8 @@ internal unsafe partial class Module1
         }
         // Same bounds rule as for chunk iterators, but the stride is 4 bytes, one pointer per
         // element.
-        if ((uint)(((int*)iterator)[1] + _Off * 4) > (uint)((int*)mmr((std._Iterator_base_aux*)iterator))[4]
-            || (uint)(((int*)iterator)[1] + _Off * 4) < (uint)((int*)mmr((std._Iterator_base_aux*)iterator))[3])
+        if ((uint)(((int*)iterator)[1] + _Off * 4) > (uint)((int*)GetIteratorContainer((std._Iterator_base_aux*)iterator))[4]
+            || (uint)(((int*)iterator)[1] + _Off * 4) < (uint)((int*)GetIteratorContainer((std._Iterator_base_aux*)iterator))[3])
         {
             _invalid_parameter_noinfo();
         }
@@ -573,19 +573,19 @@ internal unsafe partial class Module1
 
     internal static SPECIAL_INFO** CopyPointerIteratorRange(PointerVector* vector, PointerIterator _First, PointerIterator _Last, SPECIAL_INFO** _Ptr)
     {
-        SPECIAL_INFO** end = qck(_First, _Last, _Ptr, (PointerAllocator*)((int*)vector + 2));
+        SPECIAL_INFO** end = CopySpecialInfosUninitialized(_First, _Last, _Ptr, (PointerAllocator*)((int*)vector + 2));
         return end;
     }
 
     internal static CXP_IF_INFO* CopyInterfaceInfoRange(InfoVector* vector, CXP_IF_INFO* _First, CXP_IF_INFO* _Last, CXP_IF_INFO* _Ptr)
     {
-        CXP_IF_INFO* end = oka(_First, _Last, _Ptr, (InfoAllocator*)((int*)vector + 2));
+        CXP_IF_INFO* end = UninitializedCopyInterfaceInfoPointers(_First, _Last, _Ptr, (InfoAllocator*)((int*)vector + 2));
         return end;
     }
 
     internal static SPECIAL_INFO** CopyPointerRange(PointerVector* vector, SPECIAL_INFO** _First, SPECIAL_INFO** _Last, SPECIAL_INFO** _Ptr)
     {
-        SPECIAL_INFO** end = qcm(_First, _Last, _Ptr, (PointerAllocator*)((int*)vector + 2));
+        SPECIAL_INFO** end = CopySpecialInfosUninitialized(_First, _Last, _Ptr, (PointerAllocator*)((int*)vector + 2));
         return end;
     }
 
@@ -654,7 +654,7 @@ internal unsafe partial class Module1
 
     internal static SPECIAL_INFO** MovePointerRange(SPECIAL_INFO** _First, SPECIAL_INFO** _Last, SPECIAL_INFO** _Dest, PointerAllocator* _Al, std._Undefined_move_tag moveTag, std._Range_checked_iterator_tag rangeTag)
     {
-        SPECIAL_INFO** end = qcy(_First, _Last, _Dest, _Al);
+        SPECIAL_INFO** end = MoveSpecialInfosUninitialized(_First, _Last, _Dest, _Al);
         return end;
     }
 
@@ -700,7 +700,7 @@ internal unsafe partial class Module1
 
     internal static void ReleaseDataStreamObject(IDataStream* dataStream)
     {
-        qvf((CGcObject*)dataStream);
+        ReleaseGcObject((CGcObject*)dataStream);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -761,22 +761,22 @@ internal unsafe partial class Module1
         // and just replace the callback.
         if (GetNewBufferEventPointer((EventHolder*)((int*)dataStream + 46)) == null)
         {
-            qgb((EventHolder*)((int*)dataStream + 46), rgf(rge(), ((int*)dataStream)[25]));
+            ResetNewBufferEvent((EventHolder*)((int*)dataStream + 46), ConstructNewBufferEvent(AllocateNewBufferEvent(), ((int*)dataStream)[25]));
         }
         // This runs before the callback is attached to the event.
         qfe(dataStream, false);
-        odd(GetNewBufferEvent((EventHolder*)((int*)dataStream + 46)), objNewBufferCallback);
+        SetBufferEventCallback(GetNewBufferEvent((EventHolder*)((int*)dataStream + 46)), objNewBufferCallback);
     }
 
     internal static void RemoveBufferCallback(CDataStream* dataStream)
     {
-        ode(GetNewBufferEvent((EventHolder*)((int*)dataStream + 46)));
+        RemoveBufferEventCallback(GetNewBufferEvent((EventHolder*)((int*)dataStream + 46)));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool NewBufferSignalSet(CDataStream* dataStream)
     {
-        bool signalSet = odh(GetNewBufferEvent((EventHolder*)((int*)dataStream + 46)));
+        bool signalSet = IsBufferEventSignalSet(GetNewBufferEvent((EventHolder*)((int*)dataStream + 46)));
         return signalSet;
     }
 
@@ -793,7 +793,7 @@ internal unsafe partial class Module1
 
     internal static void* DeleteBuffer(CBuffer* buffer, uint flags)
     {
-        pxt(buffer);
+        DestructBuffer(buffer);
         // Bit 0 of the flags decides whether the object's memory is freed after destruction.
         // Without it, only the contents are torn down.
         if ((flags & 1) != 0u)
@@ -870,18 +870,18 @@ internal unsafe partial class Module1
     internal static void AnnounceAllBuffers(CDataStream* dataStream)
     {
         uint index = 0u;
-        // The size is re-read on every pass, and each stored pointer is handed to pxw in list
+        // The size is re-read on every pass, and each stored pointer is handed to AnnounceBuffer in list
         // order.
         while (index < GetChunkListSize((ChunkList*)((int*)dataStream + 38)))
         {
-            pxw((CBuffer*)*(int*)qfs((ChunkList*)((int*)dataStream + 38), index));
+            AnnounceBuffer((CBuffer*)*(int*)GetChunkListAt((ChunkList*)((int*)dataStream + 38), index));
             index += 1u;
         }
     }
 
     internal static void* DeleteNewBufferEvent(CNewBufferEvent* bufferEvent, uint flags)
     {
-        ocz(bufferEvent);
+        DestructNewBufferEvent(bufferEvent);
         if ((flags & 1) != 0u)
         {
             delete((void*)bufferEvent);
@@ -898,7 +898,7 @@ internal unsafe partial class Module1
 
     internal static FeatureControlHolder* MoveFeatureControlHolder(FeatureControlHolder* holder, FeatureControlHolder* _Right)
     {
-        qfm(holder, qic(_Right));
+        ResetFeatureControl(holder, ReleaseFeatureControl(_Right));
         FeatureControlHolder* result = holder;
         return result;
     }
@@ -917,7 +917,7 @@ internal unsafe partial class Module1
 
     internal static ChunkListIterator* GetChunkListEnd(ChunkList* list, ChunkListIterator* iterator)
     {
-        qjk(iterator, ((int*)list)[4], (std._Container_base_aux*)list);
+        InitChunkListIterator(iterator, ((int*)list)[4], (std._Container_base_aux*)list);
         ChunkListIterator* result = iterator;
         return result;
     }

@@ -3,7 +3,7 @@ internal unsafe partial class Module1 {
 
 	internal static CNewBufferEvent * * CopyBufferEventPointers(CNewBufferEvent * * _First, CNewBufferEvent * * _Last, CNewBufferEvent * * _Dest, std.aum *_Al, std._Undefined_move_tag moveTag, std._Range_checked_iterator_tag rangeTag)
 	{
-		CNewBufferEvent * * _Next = qmp(_First, _Last, _Dest, _Al);
+		CNewBufferEvent * * _Next = MoveEventPointersUninitialized(_First, _Last, _Dest, _Al);
 		return _Next;
 	}
 	internal static CNewBufferEvent * * MoveBackwardEventPointers(CNewBufferEvent * * _First, CNewBufferEvent * * _Last, CNewBufferEvent * * _Dest, std.random_access_iterator_tag iteratorTag, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
@@ -83,7 +83,7 @@ internal unsafe partial class Module1 {
 	}
 	internal static void ReleaseDeviceGcObject(IDevice *d)
 	{
-		qvf((CGcObject *) d);
+		ReleaseGcObject((CGcObject *) d);
 	}
 	internal static CNativeDeviceOfflineEvent * GetNativeOfflineEvent(CDeviceOfflineEvent * self)
 	{
@@ -97,15 +97,15 @@ internal unsafe partial class Module1 {
 	}
 	internal static IFeatureControl * GetFeatureControl(CDevice * self)
 	{
-		return qfl((std.FeatureControlHolder *)((byte *)self + 588));
+		return GetFeatureControl((std.FeatureControlHolder *)((byte *)self + 588));
 	}
 	internal static GenApi_3_0.CNodeMapRef * GetNodeMapAtOffset8(CDevice * self)
 	{
-		return sky((CXMLAnalyzer *)((byte *)self + 8));
+		return GetNodeMap((CXMLAnalyzer *)((byte *)self + 8));
 	}
 	internal static GenApi_3_0.CNodeMapRef * GetNodeMapAtOffset548(CDevice * self)
 	{
-		return sky((CXMLAnalyzer *)((byte *)self + 548));
+		return GetNodeMap((CXMLAnalyzer *)((byte *)self + 548));
 	}
 	internal static int GetStatusAt480(CDevice * self)
 	{
@@ -131,7 +131,7 @@ internal unsafe partial class Module1 {
 	}
 	internal static void ReleaseSharedCount(boost.avi * p)
 	{
-		mhr((boost.detail.shared_count *)((byte *)p + 4));
+		DestroySharedCount((boost.detail.shared_count *)((byte *)p + 4));
 	}
 	internal static bool IsDeviceFlagSet(CDevice * self)
 	{
@@ -142,7 +142,7 @@ internal unsafe partial class Module1 {
 	{
 		// Copies the caller's device info into the block at offset 120, then zeroes the two fields
 		// at 264 and 268, so no value from an earlier device stays in them.
-		oyz((DEV_INFO *)((byte *)self + 120), stDevInfo);
+		AssignDevInfo((DEV_INFO *)((byte *)self + 120), stDevInfo);
 		* ((int *)((byte *)self + 264)) = 0;
 		* ((int *)((byte *)self + 268)) = 0;
 		// The common info pointer sits at byte 144 of DEV_INFO. A null pointer leaves the block at
@@ -153,7 +153,7 @@ internal unsafe partial class Module1 {
 	}
 	internal static void RegisterOfflineCallback(CDevice * self, void *hCallback)
 	{
-		nvb(GetOfflineEventPtr((std.ka *)((byte *)self + 484)), hCallback);
+		RegisterOfflineEventCallback(GetOfflineEventPtr((std.ka *)((byte *)self + 484)), hCallback);
 	}
 	internal static bool HasOfflineEventPending(CDevice * self)
 	{
@@ -161,15 +161,15 @@ internal unsafe partial class Module1 {
 	}
 	internal static uint GetRemoteEventValue(CDevice * self)
 	{
-		return odt((CRemoteDeviceEvent *)((byte *)self + 488));
+		return GetRemoteEventCount((CRemoteDeviceEvent *)((byte *)self + 488));
 	}
 	internal static void DisposeRemoteEvent(CDevice * self)
 	{
-		odp((CRemoteDeviceEvent *)((byte *)self + 488));
+		CloseRemoteEvent((CRemoteDeviceEvent *)((byte *)self + 488));
 	}
 	internal static void ReleaseDeviceObject(CDevice * self)
 	{
-		qvm((CGcObject *) self);
+		DestructGcObject((CGcObject *) self);
 	}
 	internal static void * GetOpenAgencyHandle(CDevice.CIFOpenDeviceAgency * self)
 	{
@@ -188,7 +188,7 @@ internal unsafe partial class Module1 {
 	}
 	internal static IFeatureControl * GetFeatureControlFromVector(std.FeatureControlHolder * self)
 	{
-		return qfl(self);
+		return GetFeatureControl(self);
 	}
 	internal static std.ka * AssignOfflineEventPtr(std.ka *self, CDeviceOfflineEvent *_Ptr)
 	{
@@ -311,7 +311,7 @@ internal unsafe partial class Module1 {
 	}
 	internal static void * DestroyOfflineEvent(CDeviceOfflineEvent * self, uint flags)
 	{
-		nuz(self);
+		DestructOfflineEvent(self);
 		// Flag bit 1 selects whether the memory is freed after teardown. Without it only the
 		// teardown runs and the object's storage stays allocated.
 		if((flags & (uint) 1) != 0)
@@ -324,7 +324,7 @@ internal unsafe partial class Module1 {
 	}
 	internal static void * DestroyRemoteThreadAgency(CDevice.CStartGetRemoteDeviceEventThreadAgency *self, uint flags)
 	{
-		qop(self);
+		DestructRemoteThreadAgency(self);
 		if((flags & (uint) 1) != 0)
 			delete((void*) self);
 		void* return_value;
@@ -333,7 +333,7 @@ internal unsafe partial class Module1 {
 	}
 	internal static void * DestroyOpenAgency(CDevice.CIFOpenDeviceAgency *self, uint flags)
 	{
-		qok(self);
+		DestructOpenAgency(self);
 		if((flags & (uint) 1) != 0)
 			delete((void*) self);
 		void* return_value;
@@ -342,7 +342,7 @@ internal unsafe partial class Module1 {
 	}
 	internal static void * DestroyUpdateListAgency(CDevice.CUpdateDSListAgency *self, uint flags)
 	{
-		qor(self);
+		DestructUpdateListAgency(self);
 		if((flags & (uint) 1) != 0)
 			delete((void*) self);
 		void* return_value;
@@ -351,7 +351,7 @@ internal unsafe partial class Module1 {
 	}
 	internal static void * DestroyOfflineRegisterAgency(CDevice.CRegisterDeviceOfflineEventAgency *self, uint flags)
 	{
-		qon(self);
+		DestructOfflineRegisterAgency(self);
 		if((flags & (uint) 1) != 0)
 			delete((void*) self);
 		void* return_value;
@@ -410,11 +410,11 @@ internal unsafe partial class Module1 {
 		}
 		else
 		{
-			// Requests larger than GetVectorCapacity go to qqk instead of allocating, so the byte
+			// Requests larger than GetVectorCapacity go to ThrowDataStreamVectorLengthError instead of allocating, so the byte
 			// size computed below cannot overflow 32 bits.
 			if (GetVectorCapacity(self) < _Capacity)
 			{
-				qqk();
+				ThrowDataStreamVectorLengthError();
 			}
 			else
 			{
@@ -448,7 +448,7 @@ internal unsafe partial class Module1 {
 	}
 	internal static boost.DataStreamHandle * AllocateBuffer(std.PointerAllocator2 * self, uint _Count)
 	{
-		return qqv(_Count, null);
+		return AllocateDataStreamHandleBlock(_Count, null);
 	}
 	internal static uint GetMaxSize(std.PointerAllocator2 * self)
 	{
@@ -465,7 +465,7 @@ internal unsafe partial class Module1 {
 	}
 	internal static boost.DataStreamHandle * CopyRangeToBuffer(std.PointerVector2 * self, std.PointerIteratorBase2 _First, std.PointerIteratorBase2 _Last, boost.DataStreamHandle *_Ptr)
 	{
-		boost.DataStreamHandle * return_value = qrr(_First, _Last, _Ptr, (std.PointerAllocator2 *)((byte *)self + 8));
+		boost.DataStreamHandle * return_value = CopyDataStreamHandlesUninitialized(_First, _Last, _Ptr, (std.PointerAllocator2 *)((byte *)self + 8));
 		return return_value;
 	}
 	internal static std.AllocatorBase2 * ReturnAllocator(std.AllocatorBase2 *self, std.PointerAllocator2 *_al)
@@ -515,7 +515,7 @@ internal unsafe partial class Module1 {
 	}
 	internal static boost.DataStreamHandle * FillRangeValues(std.PointerVector2 * self, boost.DataStreamHandle *_Ptr, uint _Count, boost.DataStreamHandle *_Val)
 	{
-		qrt(_Ptr, _Count, _Val, (std.PointerAllocator2 *)((byte *)self + 8));
+		FillDataStreamHandlesUninitialized(_Ptr, _Count, _Val, (std.PointerAllocator2 *)((byte *)self + 8));
 		// The result is one past the last filled 8-byte slot: 3 values starting at _Ptr end 24
 		// bytes later.
 		boost.DataStreamHandle * return_value = (boost.DataStreamHandle *)((byte *)_Ptr + (int)(_Count * 8));
@@ -533,7 +533,7 @@ internal unsafe partial class Module1 {
 		}
 		// Dereferencing is only allowed strictly before the container's last pointer at offset 16.
 		// The end position itself is rejected.
-		if ((uint)(* ((int *)((byte *)self + 4))) >= (uint)(* ((int *)((byte *)mmr((std._Iterator_base_aux*)self) + 16))))
+		if ((uint)(* ((int *)((byte *)self + 4))) >= (uint)(* ((int *)((byte *)GetIteratorContainer((std._Iterator_base_aux*)self) + 16))))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -565,7 +565,7 @@ internal unsafe partial class Module1 {
 		}
 		// The iterator is linked to its container before the raw pointer is stored, so later
 		// validity checks have a container to compare against.
-		mft((std._Iterator_base_aux *)self, _Pvector);
+		AttachIteratorToContainer((std._Iterator_base_aux *)self, _Pvector);
 		* ((int *)((byte *)self + 4)) = (int)_Ptr;
 		return self;
 	}
@@ -577,7 +577,7 @@ internal unsafe partial class Module1 {
 		}
 		// The target address after moving _Off elements of 8 bytes must stay within [first, last].
 		// Moving 2 from first means adding 16 bytes. Both comparisons are unsigned.
-		if ((uint)(* ((int *)((byte *)self + 4)) + _Off * 8) > (uint)(* ((int *)((byte *)mmr((std._Iterator_base_aux*)self) + 16))) || (uint)(* ((int *)((byte *)self + 4)) + _Off * 8) < (uint)(* ((int *)((byte *)mmr((std._Iterator_base_aux*)self) + 12))))
+		if ((uint)(* ((int *)((byte *)self + 4)) + _Off * 8) > (uint)(* ((int *)((byte *)GetIteratorContainer((std._Iterator_base_aux*)self) + 16))) || (uint)(* ((int *)((byte *)self + 4)) + _Off * 8) < (uint)(* ((int *)((byte *)GetIteratorContainer((std._Iterator_base_aux*)self) + 12))))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -593,23 +593,23 @@ internal unsafe partial class Module1 {
 	}
 	internal static std.avp * IncrementIteratorAux(std.avp * self)
 	{
-		mfs((std._Iterator_base_aux*)self);
+		InitIteratorBase((std._Iterator_base_aux*)self);
 		return self;
 	}
 	internal static boost.DataStreamHandle * CopyListRange(std.PointerVector2 * self, std.PointerVectorIterator _First, std.PointerVectorIterator _Last, boost.DataStreamHandle *_Ptr)
 	{
-		boost.DataStreamHandle * return_value = qsf(_First, _Last, _Ptr, (std.PointerAllocator2 *)((byte *)self + 8));
+		boost.DataStreamHandle * return_value = CopyDataStreamHandlesUninitialized(_First, _Last, _Ptr, (std.PointerAllocator2 *)((byte *)self + 8));
 		return return_value;
 	}
 	internal static boost.DataStreamHandle * CopyRawRange(std.PointerVector2 * self, boost.DataStreamHandle *_First, boost.DataStreamHandle *_Last, boost.DataStreamHandle *_Ptr)
 	{
-		boost.DataStreamHandle * return_value = qsh(_First, _Last, _Ptr, (std.PointerAllocator2 *)((byte *)self + 8));
+		boost.DataStreamHandle * return_value = CopyDataStreamHandlesUninitialized(_First, _Last, _Ptr, (std.PointerAllocator2 *)((byte *)self + 8));
 		return return_value;
 	}
 	internal static boost.avi * AssignSharedPointer(boost.avi *self, boost.avi *wp)
 	{
 		* ((CInterface * *) self) = (* ((CInterface * *) wp));
-		mhs((boost.detail.shared_count *)((byte *)self + 4), (boost.detail.shared_count *)((byte *)wp + 4));
+		CopySharedCount((boost.detail.shared_count *)((byte *)self + 4), (boost.detail.shared_count *)((byte *)wp + 4));
 		return self;
 	}
 	internal static boost.avi * ResetSharedPointer(boost.avi *self)
@@ -624,7 +624,7 @@ internal unsafe partial class Module1 {
 		* ((CInterface * *) self) = (p);
 		// Aliasing form: stores p but shares the reference count of r, so p lives as long as r's
 		// owned object.
-		mhs((boost.detail.shared_count *)((byte *)self + 4), (boost.detail.shared_count *)((byte *)r + 4));
+		CopySharedCount((boost.detail.shared_count *)((byte *)self + 4), (boost.detail.shared_count *)((byte *)r + 4));
 		return self;
 	}
 	internal static boost.detail.sp_any_pointer * AnyPointerFromIndex(boost.detail.sp_any_pointer *self, boost.Handle *p)
@@ -651,7 +651,7 @@ internal unsafe partial class Module1 {
 	{
 		while (_First != _Last)
 		{
-			ngt(_First, _Val);
+			AssignSharedHandle(_First, _Val);
 			_First = (boost.DataStreamHandle *)((byte *)_First + 8);
 		}
 	}
@@ -665,11 +665,11 @@ internal unsafe partial class Module1 {
 	}
 	internal static void SetPointerValue(std.PointerAllocator2 *allocator, boost.DataStreamHandle *_Ptr, boost.DataStreamHandle *_Val)
 	{
-		qsz(_Ptr, _Val);
+		ConstructDataStreamHandle(_Ptr, _Val);
 	}
 	internal static void ReleaseSharedCountAt12(boost.detail.avq * self)
 	{
-		qsu((void *) * ((int *)((byte *)self + 12)));
+		DeleteHeldPointer((void *) * ((int *)((byte *)self + 12)));
 	}
 	internal static void * GetNullTypeInfo(boost.detail.avq *p, type_info * ti)
 	{
@@ -685,7 +685,7 @@ internal unsafe partial class Module1 {
 	}
 	internal static void ReleaseSharedBase(boost.detail.avq * self)
 	{
-		qmt((boost.detail.sp_counted_base *)self);
+		DestructCountedBase((boost.detail.sp_counted_base *)self);
 	}
 	internal static boost.DataStreamHandle * GetUncheckedBaseIterator(std.PointerIteratorBase2 * _It, std._Different_checked_iterator_base_type_tag checkedTag)
 	{
@@ -697,7 +697,7 @@ internal unsafe partial class Module1 {
 	}
 	internal static boost.DataStreamHandle * CopyUncheckedRange(boost.DataStreamHandle *_First, boost.DataStreamHandle *_Last, boost.DataStreamHandle *_Dest, std.PointerAllocator2 *_Al, std._Undefined_move_tag moveTag, std._Range_checked_iterator_tag rangeTag)
 	{
-		boost.DataStreamHandle * return_value = qtc(_First, _Last, _Dest, _Al);
+		boost.DataStreamHandle * return_value = MoveDataStreamHandlesUninitialized(_First, _Last, _Dest, _Al);
 		return return_value;
 	}
 	internal static boost.DataStreamHandle * GetUncheckedPointerValue(boost.DataStreamHandle **_It, std._Unchanged_checked_iterator_base_type_tag checkedTag)
@@ -722,7 +722,7 @@ internal unsafe partial class Module1 {
 			// Walking backwards lets the destination overlap the source toward higher addresses.
 			_Last = (boost.DataStreamHandle *)((byte *)_Last - 8);
 			_Dest = (boost.DataStreamHandle *)((byte *)_Dest - 8);
-			ngt(_Dest, _Last);
+			AssignSharedHandle(_Dest, _Last);
 		}
 		boost.DataStreamHandle * return_value;
 		// Returns the start of the written destination range. With an empty source it is _Dest
@@ -740,7 +740,7 @@ internal unsafe partial class Module1 {
 		{
 			_invalid_parameter_noinfo();
 		}
-		if ((uint)(* ((int *)((byte *)self + 4))) >= (uint)(* ((int *)((byte *)mmr((std._Iterator_base_aux*)self) + 16))))
+		if ((uint)(* ((int *)((byte *)self + 4))) >= (uint)(* ((int *)((byte *)GetIteratorContainer((std._Iterator_base_aux*)self) + 16))))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -805,7 +805,7 @@ internal unsafe partial class Module1 {
 	}
 	internal static boost.DeviceHandle * CopyStreamRangeValues(std.EntryList * self, boost.DeviceHandle *_Ptr, uint _Count, boost.DeviceHandle *_Val)
 	{
-		qtz(_Ptr, _Count, _Val, (std.EntryAllocator *)((byte *)self + 8));
+		FillDeviceHandlesUninitialized(_Ptr, _Count, _Val, (std.EntryAllocator *)((byte *)self + 8));
 		// The result is one past the last filled 8-byte slot, as in FillRangeValues.
 		boost.DeviceHandle * return_value = (boost.DeviceHandle *)((byte *)_Ptr + (int)(_Count * 8));
 		return return_value;
@@ -822,7 +822,7 @@ internal unsafe partial class Module1 {
 		}
 		// Advancing past last is refused. Stepping from the final element onto last is allowed,
 		// since the check runs before the 8-byte step.
-		if ((uint)(* ((int *)((byte *)self + 4))) >= (uint)(* ((int *)((byte *)mmr((std._Iterator_base_aux*)self) + 16))))
+		if ((uint)(* ((int *)((byte *)self + 4))) >= (uint)(* ((int *)((byte *)GetIteratorContainer((std._Iterator_base_aux*)self) + 16))))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -843,7 +843,7 @@ internal unsafe partial class Module1 {
 	}
 	internal static std.EntryIterator * SetStreamPointer(std.EntryIterator *self, boost.DeviceHandle *_Ptr, std._Container_base_aux *_Pvector)
 	{
-		mjq((std.EntryCursor *)self, _Ptr, _Pvector);
+		InitEntryCursor((std.EntryCursor *)self, _Ptr, _Pvector);
 		return self;
 	}
 	internal static std.EntryIterator * AdvanceStreamView(std.EntryIterator *self, int _Off)
@@ -857,7 +857,7 @@ internal unsafe partial class Module1 {
 		{
 			_invalid_parameter_noinfo();
 		}
-		if ((uint)(* ((int *)((byte *)self + 4)) + _Off * 8) > (uint)(* ((int *)((byte *)mmr((std._Iterator_base_aux*)self) + 16))) || (uint)(* ((int *)((byte *)self + 4)) + _Off * 8) < (uint)(* ((int *)((byte *)mmr((std._Iterator_base_aux*)self) + 12))))
+		if ((uint)(* ((int *)((byte *)self + 4)) + _Off * 8) > (uint)(* ((int *)((byte *)GetIteratorContainer((std._Iterator_base_aux*)self) + 16))) || (uint)(* ((int *)((byte *)self + 4)) + _Off * 8) < (uint)(* ((int *)((byte *)GetIteratorContainer((std._Iterator_base_aux*)self) + 12))))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -868,12 +868,12 @@ internal unsafe partial class Module1 {
 	}
 	internal static boost.DeviceHandle * CopyStreamRange(std.EntryList * self, std.EntryIterator _First, std.EntryIterator _Last, boost.DeviceHandle *_Ptr)
 	{
-		boost.DeviceHandle * return_value = quf(_First, _Last, _Ptr, (std.EntryAllocator *)((byte *)self + 8));
+		boost.DeviceHandle * return_value = CopyDeviceHandlesUninitialized(_First, _Last, _Ptr, (std.EntryAllocator *)((byte *)self + 8));
 		return return_value;
 	}
 	internal static boost.DeviceHandle * CopyStreamRawRange(std.EntryList * self, boost.DeviceHandle *_First, boost.DeviceHandle *_Last, boost.DeviceHandle *_Ptr)
 	{
-		boost.DeviceHandle * return_value = quh(_First, _Last, _Ptr, (std.EntryAllocator *)((byte *)self + 8));
+		boost.DeviceHandle * return_value = CopyDeviceHandlesUninitialized(_First, _Last, _Ptr, (std.EntryAllocator *)((byte *)self + 8));
 		boost.DeviceHandle * result = return_value;
 		return result;
 	}

@@ -17,7 +17,7 @@ internal partial class Module1
     Module1.ResetCallbackBase((std.afs*) iterator);
     if (_Pvector == null || (uint) *(int*) ((IntPtr) _Pvector + 12) > (uint) _Ptr || (uint) _Ptr > (uint) *(int*) ((IntPtr) _Pvector + 16))
       Module1._invalid_parameter_noinfo();
-    Module1.mft((std._Iterator_base_aux*) iterator, _Pvector);
+    Module1.AttachIteratorToContainer((std._Iterator_base_aux*) iterator, _Pvector);
     *(int*) ((IntPtr) (void*) iterator + 4) = (int) _Ptr;
     return iterator;
   }
@@ -62,7 +62,7 @@ internal partial class Module1
   {
     if (!Module1.IsIteratorValid((std._Iterator_base_aux*) iterator))
       Module1._invalid_parameter_noinfo();
-    if ((uint) (*(int*) ((IntPtr) (void*) iterator + 4) + _Off * 4) > (uint) *(int*) ((IntPtr) Module1.mmr((std._Iterator_base_aux*) iterator) + 16) || (uint) (*(int*) ((IntPtr) (void*) iterator + 4) + _Off * 4) < (uint) *(int*) ((IntPtr) Module1.mmr((std._Iterator_base_aux*) iterator) + 12))
+    if ((uint) (*(int*) ((IntPtr) (void*) iterator + 4) + _Off * 4) > (uint) *(int*) ((IntPtr) Module1.GetIteratorContainer((std._Iterator_base_aux*) iterator) + 16) || (uint) (*(int*) ((IntPtr) (void*) iterator + 4) + _Off * 4) < (uint) *(int*) ((IntPtr) Module1.GetIteratorContainer((std._Iterator_base_aux*) iterator) + 12))
       Module1._invalid_parameter_noinfo();
     *(int*) ((IntPtr) (void*) iterator + 4) = *(int*) ((IntPtr) (void*) iterator + 4) + _Off * 4;
     std.afk* afkPtr = iterator;
@@ -75,7 +75,7 @@ internal partial class Module1
     IDeviceOfflineCallback** _Last,
     IDeviceOfflineCallback** _Ptr)
   {
-    IDeviceOfflineCallback** deviceOfflineCallbackPtr = Module1.nyx(_First, _Last, _Ptr, (std.afn*) ((IntPtr) (void*) vector + 8));
+    IDeviceOfflineCallback** deviceOfflineCallbackPtr = Module1.CopyCallbacksUninitialized(_First, _Last, _Ptr, (std.afn*) ((IntPtr) (void*) vector + 8));
     return deviceOfflineCallbackPtr;
   }
 
@@ -117,7 +117,7 @@ internal partial class Module1
   {
     if (!Module1.IsIteratorValid((std._Iterator_base_aux*) iterator))
       Module1._invalid_parameter_noinfo();
-    if ((uint) *(int*) ((IntPtr) (void*) iterator + 4) >= (uint) *(int*) ((IntPtr) Module1.mmr((std._Iterator_base_aux*) iterator) + 16))
+    if ((uint) *(int*) ((IntPtr) (void*) iterator + 4) >= (uint) *(int*) ((IntPtr) Module1.GetIteratorContainer((std._Iterator_base_aux*) iterator) + 16))
       Module1._invalid_parameter_noinfo();
     *(int*) ((IntPtr) (void*) iterator + 4) = *(int*) ((IntPtr) (void*) iterator + 4) + 4;
     std.afk* afkPtr = iterator;
@@ -212,7 +212,7 @@ internal partial class Module1
     std._Scalar_ptr_iterator_tag pointerTag,
     std._Range_checked_iterator_tag checkedTag)
   {
-    Module1.nzg(_First, _Count, _Val);
+    Module1.FillCallbackPointers(_First, _Count, _Val);
   }
 
   internal static unsafe void CopyRangeAssign(
@@ -273,7 +273,7 @@ internal partial class Module1
     std._Undefined_move_tag moveTag,
     std._Range_checked_iterator_tag checkedTag)
   {
-    IDeviceOfflineCallback** deviceOfflineCallbackPtr = Module1.nzm(_First, _Last, _Dest, _Al);
+    IDeviceOfflineCallback** deviceOfflineCallbackPtr = Module1.MoveCallbacksUninitialized(_First, _Last, _Dest, _Al);
     return deviceOfflineCallbackPtr;
   }
 
@@ -415,12 +415,12 @@ internal partial class Module1
   }
 
   /// <summary>
-  /// Runs the teardown in nzx first; the memory is freed only when bit 0 of flags is set. Returns
+  /// Runs the teardown in DestructNativeGCAgency first; the memory is freed only when bit 0 of flags is set. Returns
   /// the pointer even after it is freed, so the result must not be dereferenced.
   /// </summary>
   internal static unsafe void* DestroyAgency(CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* agency, uint flags)
   {
-    Module1.nzx(agency);
+    Module1.DestructNativeGCAgency(agency);
     if (((int) flags & 1) != 0)
       Module1.delete((void*) agency);
     void* voidPtr = (void*) agency;
@@ -501,9 +501,9 @@ internal partial class Module1
   {
     if (*(byte*) ((IntPtr) (void*) bufferEvent + 12) != 0)
       return;
-    Module1.oah((TLClass.CBufferInitInfo*) ((IntPtr) (void*) bufferEvent + 16), objBufferInitInfo);
+    Module1.CopyBufferInitInfo((TLClass.CBufferInitInfo*) ((IntPtr) (void*) bufferEvent + 16), objBufferInitInfo);
     *(int*) ((IntPtr) (void*) bufferEvent + 56) = (int) objChunkAdapter;
-    Module1.obb((std.ChunkVectorBase*) ((IntPtr) (void*) bufferEvent + 60));
+    Module1.EraseChunkVector((std.ChunkVectorBase*) ((IntPtr) (void*) bufferEvent + 60));
     *(sbyte*) ((IntPtr) (void*) bufferEvent + 12) = (sbyte) 1;
   }
 
@@ -537,16 +537,16 @@ internal partial class Module1
   {
     if ((IntPtr) vector != (IntPtr) _Right)
     {
-      // An empty source only clears the destination through obb.
+      // An empty source only clears the destination through EraseChunkVector.
       if (Module1.GetChunkCount(_Right) == 0U)
       {
-        Module1.obb(vector);
+        Module1.EraseChunkVector(vector);
       }
       else
       {
         if (Module1.GetChunkCount(_Right) <= Module1.GetChunkCount(vector))
         {
-          GenTL.Client.S_SINGLE_CHUNK_DATA* chunkDataPtr = Module1.ocg((GenTL.Client.S_SINGLE_CHUNK_DATA*) *(int*) ((IntPtr) (void*) _Right + 12), (GenTL.Client.S_SINGLE_CHUNK_DATA*) *(int*) ((IntPtr) (void*) _Right + 16), (GenTL.Client.S_SINGLE_CHUNK_DATA*) *(int*) ((IntPtr) (void*) vector + 12));
+          GenTL.Client.S_SINGLE_CHUNK_DATA* chunkDataPtr = Module1.CopyChunks((GenTL.Client.S_SINGLE_CHUNK_DATA*) *(int*) ((IntPtr) (void*) _Right + 12), (GenTL.Client.S_SINGLE_CHUNK_DATA*) *(int*) ((IntPtr) (void*) _Right + 16), (GenTL.Client.S_SINGLE_CHUNK_DATA*) *(int*) ((IntPtr) (void*) vector + 12));
           Module1.DestroyChunkRange(vector, chunkDataPtr, (GenTL.Client.S_SINGLE_CHUNK_DATA*) *(int*) ((IntPtr) (void*) vector + 16));
           *(int*) ((IntPtr) (void*) vector + 16) = *(int*) ((IntPtr) (void*) vector + 12) + (int) Module1.GetChunkCount(_Right) * 16;
         }
@@ -555,7 +555,7 @@ internal partial class Module1
           // The source pointer after the first GetChunkCount(vector) elements splits the source
           // into a part copied over live elements and a part built in free capacity.
           GenTL.Client.S_SINGLE_CHUNK_DATA* _Last = (GenTL.Client.S_SINGLE_CHUNK_DATA*) (*(int*) ((IntPtr) (void*) _Right + 12) + (int) (Module1.GetChunkCount(vector) * 16U));
-          Module1.ocg((GenTL.Client.S_SINGLE_CHUNK_DATA*) *(int*) ((IntPtr) (void*) _Right + 12), _Last, (GenTL.Client.S_SINGLE_CHUNK_DATA*) *(int*) ((IntPtr) (void*) vector + 12));
+          Module1.CopyChunks((GenTL.Client.S_SINGLE_CHUNK_DATA*) *(int*) ((IntPtr) (void*) _Right + 12), _Last, (GenTL.Client.S_SINGLE_CHUNK_DATA*) *(int*) ((IntPtr) (void*) vector + 12));
           *(int*) ((IntPtr) (void*) vector + 16) = (int) Module1.CopyChunksToDest(vector, _Last, (GenTL.Client.S_SINGLE_CHUNK_DATA*) *(int*) ((IntPtr) (void*) _Right + 16), (GenTL.Client.S_SINGLE_CHUNK_DATA*) *(int*) ((IntPtr) (void*) vector + 16));
         }
         else
@@ -627,15 +627,15 @@ internal partial class Module1
 
   internal static unsafe void ReleaseBufferAgencyProxy(std.ags* proxy)
   {
-    Module1.obq((std.agu*) proxy);
+    Module1.ReleaseBufferAgencyProxyBase((std.agu*) proxy);
   }
 
   /// <summary>
-  /// Runs the teardown in oav first, then frees the agency only if bit 0 of flags is set.
+  /// Runs the teardown in DestructBufferAgency first, then frees the agency only if bit 0 of flags is set.
   /// </summary>
   internal static unsafe void* DestroyBufferAgency(CNativeNewBufferEvent.CGCRegisterEventAgency* agency, uint flags)
   {
-    Module1.oav(agency);
+    Module1.DestructBufferAgency(agency);
     if (((int) flags & 1) != 0)
       Module1.delete((void*) agency);
     void* voidPtr = (void*) agency;
@@ -677,7 +677,7 @@ internal partial class Module1
 
   /// <summary>
   /// Clears begin, end and capacity before anything else. A zero capacity therefore leaves an empty
-  /// vector and returns false. A capacity over GetChunkMaxCount calls obw and stores nothing.
+  /// vector and returns false. A capacity over GetChunkMaxCount calls ThrowChunkVectorLengthError and stores nothing.
   /// Otherwise it allocates, with end = begin and the capacity end at begin + capacity * 16.
   /// </summary>
   [return: MarshalAs(UnmanagedType.U1)]
@@ -695,7 +695,7 @@ internal partial class Module1
     {
       if (Module1.GetChunkMaxCount(vector) < _Capacity)
       {
-        Module1.obw();
+        Module1.ThrowChunkVectorLengthError();
       }
       else
       {
@@ -713,7 +713,7 @@ internal partial class Module1
     GenTL.Client.S_SINGLE_CHUNK_DATA* _First,
     GenTL.Client.S_SINGLE_CHUNK_DATA* _Last)
   {
-    Module1.oci(_First, _Last, (std.ChunkAllocator*) ((IntPtr) (void*) vector + 8));
+    Module1.DestroyChunkElements(_First, _Last, (std.ChunkAllocator*) ((IntPtr) (void*) vector + 8));
   }
 
   /// <summary>
@@ -770,7 +770,7 @@ internal partial class Module1
 
   internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* AllocateChunks(std.ChunkAllocator* allocator, uint _Count)
   {
-    GenTL.Client.S_SINGLE_CHUNK_DATA* chunkDataPtr = Module1.ock(_Count, 0);
+    GenTL.Client.S_SINGLE_CHUNK_DATA* chunkDataPtr = Module1.AllocateChunkBlock(_Count, 0);
     return chunkDataPtr;
   }
 
@@ -831,7 +831,7 @@ internal partial class Module1
     Module1.ResetChunkIterator((std.agv*) iterator);
     if (_Pvector == null || (uint) *(int*) ((IntPtr) _Pvector + 12) > (uint) _Ptr || (uint) _Ptr > (uint) *(int*) ((IntPtr) _Pvector + 16))
       Module1._invalid_parameter_noinfo();
-    Module1.mft((std._Iterator_base_aux*) iterator, _Pvector);
+    Module1.AttachIteratorToContainer((std._Iterator_base_aux*) iterator, _Pvector);
     *(int*) ((IntPtr) (void*) iterator + 4) = (int) _Ptr;
     return iterator;
   }
@@ -863,7 +863,7 @@ internal partial class Module1
 
   internal static unsafe std.agw* ResetIteratorState(std.agw* iterator)
   {
-    Module1.mfs((std._Iterator_base_aux*) iterator);
+    Module1.InitIteratorBase((std._Iterator_base_aux*) iterator);
     return iterator;
   }
 
@@ -873,7 +873,7 @@ internal partial class Module1
     GenTL.Client.S_SINGLE_CHUNK_DATA* _Last,
     GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr)
   {
-    GenTL.Client.S_SINGLE_CHUNK_DATA* chunkDataPtr = Module1.ocp(_First, _Last, _Ptr, (std.ChunkAllocator*) ((IntPtr) (void*) vector + 8));
+    GenTL.Client.S_SINGLE_CHUNK_DATA* chunkDataPtr = Module1.CopyChunksUninitialized(_First, _Last, _Ptr, (std.ChunkAllocator*) ((IntPtr) (void*) vector + 8));
     return chunkDataPtr;
   }
 
@@ -945,7 +945,7 @@ internal partial class Module1
     GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr,
     GenTL.Client.S_SINGLE_CHUNK_DATA* _Val)
   {
-    Module1.ocv(_Ptr, _Val);
+    Module1.ConstructChunk(_Ptr, _Val);
   }
 
   /// <summary>
@@ -978,7 +978,7 @@ internal partial class Module1
       return;
     *(sbyte*) ((IntPtr) (void*) bufferEvent + 18) = (sbyte) 1;
     Module1.SignalEvent(Module1.GetVxEvent((std.afm*) ((IntPtr) (void*) bufferEvent + 24)));
-    Module1.oaq((CNativeNewBufferEvent*) ((IntPtr) (void*) bufferEvent + 32));
+    Module1.CloseNativeBufferEvent((CNativeNewBufferEvent*) ((IntPtr) (void*) bufferEvent + 32));
     if (bIsCloseDataStream)
       Module1.StopThread(Module1.GetThreadPointer((std.jj*) ((IntPtr) (void*) bufferEvent + 28)));
     Module1.ReleaseBufferEvent((CNativeNewBufferEvent*) ((IntPtr) (void*) bufferEvent + 32));
@@ -991,19 +991,19 @@ internal partial class Module1
     uint nTimeOut,
     [MarshalAs(UnmanagedType.U1)] bool bIsThrowError)
   {
-    CBuffer* buffer = Module1.oas((CNativeNewBufferEvent*) ((IntPtr) (void*) bufferEvent + 32), stBufferInfo, nTimeOut, bIsThrowError);
+    CBuffer* buffer = Module1.GetNativeBuffer((CNativeNewBufferEvent*) ((IntPtr) (void*) bufferEvent + 32), stBufferInfo, nTimeOut, bIsThrowError);
     CBuffer* result = buffer;
     return result;
   }
 
   internal static unsafe void SetDataStream(CNewBufferEvent* bufferEvent, void* hDataStream)
   {
-    Module1.oan((CNativeNewBufferEvent*) ((IntPtr) (void*) bufferEvent + 32), hDataStream);
+    Module1.SetNativeDataStream((CNativeNewBufferEvent*) ((IntPtr) (void*) bufferEvent + 32), hDataStream);
   }
 
   internal static unsafe void ReleaseNativeBufferEvent(CNewBufferEvent* bufferEvent)
   {
-    Module1.oap((CNativeNewBufferEvent*) ((IntPtr) (void*) bufferEvent + 32));
+    Module1.ReleaseNativeNewBufferEvent((CNativeNewBufferEvent*) ((IntPtr) (void*) bufferEvent + 32));
   }
 
   internal static unsafe TLClass.CVxEvent* GetVxEvent(std.afm* holder)
@@ -1092,11 +1092,11 @@ internal partial class Module1
   }
 
   /// <summary>
-  /// Runs the teardown in odv first, then frees the agency only if bit 0 of flags is set.
+  /// Runs the teardown in DestructAttachNodeMapAgency first, then frees the agency only if bit 0 of flags is set.
   /// </summary>
   internal static unsafe void* DestroyAttachNodeMapAgency(CRemoteDeviceEvent.CAttachNodeMapAgency* agency, uint flags)
   {
-    Module1.odv(agency);
+    Module1.DestructAttachNodeMapAgency(agency);
     if (((int) flags & 1) != 0)
       Module1.delete((void*) agency);
     void* voidPtr = (void*) agency;
@@ -1104,11 +1104,11 @@ internal partial class Module1
   }
 
   /// <summary>
-  /// Runs the teardown in odx first, then frees the agency only if bit 0 of flags is set.
+  /// Runs the teardown in DestructRemoteGCAgency first, then frees the agency only if bit 0 of flags is set.
   /// </summary>
   internal static unsafe void* DestroyRemoteGCAgency(CRemoteDeviceEvent.CGCRegisterEventAgency* agency, uint flags)
   {
-    Module1.odx(agency);
+    Module1.DestructRemoteGCAgency(agency);
     if (((int) flags & 1) != 0)
       Module1.delete((void*) agency);
     void* voidPtr = (void*) agency;

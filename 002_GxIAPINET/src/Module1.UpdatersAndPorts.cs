@@ -108,7 +108,7 @@ internal unsafe partial class Module1
     internal static void ReleaseSharedCount(boost.SharedPointerBlock* pointer)
     {
         // Only the count block at offset 4 is released. The raw pointer word is left unchanged.
-        mhr((boost.detail.shared_count*)((byte*)pointer + 4));
+        DestroySharedCount((boost.detail.shared_count*)((byte*)pointer + 4));
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -118,7 +118,7 @@ internal unsafe partial class Module1
         // is not null, and returns false for an empty vector.
         for (uint i = 0; i < GetVectorSize(vecUpdaterPointer); i++)
         {
-            if (sdj(sdg(vecUpdaterPointer, i)) != null)
+            if (GetUpdater(GetUpdaterAt(vecUpdaterPointer, i)) != null)
             {
                 return true;
             }
@@ -131,12 +131,12 @@ internal unsafe partial class Module1
     {
         // Waiting is delegated to the list at offset 4. The timeout and the changed flag are
         // passed through unchanged.
-        scn((std.ListContainer*)((byte*)updater + 4), nTimeOut, bOneListChanged);
+        WaitParallelUpdaters((std.ListContainer*)((byte*)updater + 4), nTimeOut, bOneListChanged);
     }
 
     internal static void WaitGevParallelUpdaters(CGevParallelUpdater* updater, ulong nTimeOut, bool* bOneListChanged)
     {
-        scn((std.ListContainer*)((byte*)updater + 4), nTimeOut, bOneListChanged);
+        WaitParallelUpdaters((std.ListContainer*)((byte*)updater + 4), nTimeOut, bOneListChanged);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -144,7 +144,7 @@ internal unsafe partial class Module1
     {
         int empty;
         // A count of zero means empty.
-        if (mxr(list) == 0u)
+        if (GetRecordVectorSize(list) == 0u)
         {
             empty = 1;
         }
@@ -179,11 +179,11 @@ internal unsafe partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool IsEmptyByMyh(std.ListFlag* list)
+    internal static bool IsIzVectorEmpty(std.ListFlag* list)
     {
         int empty;
-        // The list is empty exactly when myh reports zero.
-        if (myh(list) == 0u)
+        // The list is empty exactly when GetIzVectorSize reports zero.
+        if (GetIzVectorSize(list) == 0u)
         {
             empty = 1;
         }
@@ -205,7 +205,7 @@ internal unsafe partial class Module1
 
         // Dereferencing is only allowed strictly before the container's last pointer, read at
         // offset 16. An end iterator fails this check.
-        if ((uint)(*(int*)((byte*)iterator + 4)) >= (uint)(*(int*)((byte*)mmr((std._Iterator_base_aux*)iterator) + 16)))
+        if ((uint)(*(int*)((byte*)iterator + 4)) >= (uint)(*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)iterator) + 16)))
         {
             _invalid_parameter_noinfo();
         }
@@ -247,12 +247,12 @@ internal unsafe partial class Module1
 
     internal static void ReleaseStorage(std.bcv* storage)
     {
-        sea((std.bda*)storage);
+        ReleaseUpdaterStorageBase((std.bda*)storage);
     }
 
     internal static void ReleaseStorageGev(std.bcz* storage)
     {
-        sen((std.bdc*)storage);
+        ReleaseGevInterfaceStorageBase((std.bdc*)storage);
     }
 
     internal static std.BufferIterator* GetVectorBegin(std.UpdaterVector* vector, std.BufferIterator* iterator)
@@ -289,7 +289,7 @@ internal unsafe partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        if ((uint)(*(int*)((byte*)iterator + 4)) >= (uint)(*(int*)((byte*)mmr((std._Iterator_base_aux*)iterator) + 16)))
+        if ((uint)(*(int*)((byte*)iterator + 4)) >= (uint)(*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)iterator) + 16)))
         {
             _invalid_parameter_noinfo();
         }
@@ -369,11 +369,11 @@ internal unsafe partial class Module1
         }
         else
         {
-            // When the request is over the allocator limit, sfa is called instead of allocating,
+            // When the request is over the allocator limit, ThrowGevInterfaceVectorLengthError is called instead of allocating,
             // and the pointers stay null.
             if (GetAllocatorMaxSize(buffer) < _Capacity)
             {
-                sfa();
+                ThrowGevInterfaceVectorLengthError();
             }
             else
             {
@@ -403,7 +403,7 @@ internal unsafe partial class Module1
 
     internal static boost.ElementPointerBlock* UninitializedFillN(std.BufferVector* buffer, boost.ElementPointerBlock* _Ptr, uint _Count, boost.ElementPointerBlock* _Val)
     {
-        sfv(_Ptr, _Count, _Val, (std.BufferAllocator*)((byte*)buffer + 8));
+        FillGevInterfacesUninitialized(_Ptr, _Count, _Val, (std.BufferAllocator*)((byte*)buffer + 8));
         // The return value points one past the filled range, at _Ptr + count * 8. For example, a
         // count of 3 advances by 24 bytes.
         boost.ElementPointerBlock* returnValue = (boost.ElementPointerBlock*)((byte*)_Ptr + (int)(_Count * 8u));
@@ -428,7 +428,7 @@ internal unsafe partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        if ((uint)(*(int*)((byte*)iterator + 4)) >= (uint)(*(int*)((byte*)mmr((std._Iterator_base_aux*)iterator) + 16)))
+        if ((uint)(*(int*)((byte*)iterator + 4)) >= (uint)(*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)iterator) + 16)))
         {
             _invalid_parameter_noinfo();
         }
@@ -445,7 +445,7 @@ internal unsafe partial class Module1
 
     internal static void DestroyRange(std.UpdaterVector* vector, boost.SharedPointerBlock* _First, boost.SharedPointerBlock* _Last)
     {
-        sfw(_First, _Last, (std.bdd*)((byte*)vector + 8));
+        DestroyUpdaterElements(_First, _Last, (std.bdd*)((byte*)vector + 8));
     }
 
     internal static void DeallocateBuffer(std.bdd* allocator, boost.SharedPointerBlock* _Ptr, uint __unnamed001)
@@ -461,7 +461,7 @@ internal unsafe partial class Module1
 
     internal static void DestroyRangeGev(std.BufferVector* buffer, boost.ElementPointerBlock* _First, boost.ElementPointerBlock* _Last)
     {
-        sfx(_First, _Last, (std.BufferAllocator*)((byte*)buffer + 8));
+        DestroyGevInterfaceElements(_First, _Last, (std.BufferAllocator*)((byte*)buffer + 8));
     }
 
     internal static void DeallocateBufferGev(std.BufferAllocator* allocator, boost.ElementPointerBlock* _Ptr, uint __unnamed001)
@@ -471,7 +471,7 @@ internal unsafe partial class Module1
 
     internal static boost.ElementPointerBlock* AllocateBuffer(std.BufferAllocator* allocator, uint _Count)
     {
-        boost.ElementPointerBlock* returnValue = sgc(_Count, 0);
+        boost.ElementPointerBlock* returnValue = AllocateGevInterfaceBlock(_Count, 0);
         return returnValue;
     }
 
@@ -487,7 +487,7 @@ internal unsafe partial class Module1
 
         // The iterator is attached to the container before its pointer is stored. This lets the
         // container invalidate it later.
-        mft((std._Iterator_base_aux*)iterator, _Pvector);
+        AttachIteratorToContainer((std._Iterator_base_aux*)iterator, _Pvector);
         *(int*)((byte*)iterator + 4) = (int)_Ptr;
         return iterator;
     }
@@ -502,7 +502,7 @@ internal unsafe partial class Module1
         // The target address is checked against [first, last] in unsigned arithmetic, so the
         // offset can be negative. For example, at first + 16 an offset of -2 reaches first, while
         // -3 is rejected.
-        if ((uint)(*(int*)((byte*)iterator + 4) + _Off * 8) > (uint)(*(int*)((byte*)mmr((std._Iterator_base_aux*)iterator) + 16)) || (uint)(*(int*)((byte*)iterator + 4) + _Off * 8) < (uint)(*(int*)((byte*)mmr((std._Iterator_base_aux*)iterator) + 12)))
+        if ((uint)(*(int*)((byte*)iterator + 4) + _Off * 8) > (uint)(*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)iterator) + 16)) || (uint)(*(int*)((byte*)iterator + 4) + _Off * 8) < (uint)(*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)iterator) + 12)))
         {
             _invalid_parameter_noinfo();
         }
@@ -532,7 +532,7 @@ internal unsafe partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        if ((uint)(*(int*)((byte*)iterator + 4)) >= (uint)(*(int*)((byte*)mmr((std._Iterator_base_aux*)iterator) + 16)))
+        if ((uint)(*(int*)((byte*)iterator + 4)) >= (uint)(*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)iterator) + 16)))
         {
             _invalid_parameter_noinfo();
         }
@@ -562,7 +562,7 @@ internal unsafe partial class Module1
 
     internal static std.bdh* ResetIteratorBase(std.bdh* iterator)
     {
-        mfs((std._Iterator_base_aux*)iterator);
+        InitIteratorBase((std._Iterator_base_aux*)iterator);
         return iterator;
     }
 
@@ -597,7 +597,7 @@ internal unsafe partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        mft((std._Iterator_base_aux*)iterator, _Pvector);
+        AttachIteratorToContainer((std._Iterator_base_aux*)iterator, _Pvector);
         *(int*)((byte*)iterator + 4) = (int)_Ptr;
         return iterator;
     }
@@ -611,7 +611,7 @@ internal unsafe partial class Module1
 
         // This has the same bounds rule as the buffer iterator. The position may land on last but
         // never past it, and never before first.
-        if ((uint)(*(int*)((byte*)iterator + 4) + _Off * 8) > (uint)(*(int*)((byte*)mmr((std._Iterator_base_aux*)iterator) + 16)) || (uint)(*(int*)((byte*)iterator + 4) + _Off * 8) < (uint)(*(int*)((byte*)mmr((std._Iterator_base_aux*)iterator) + 12)))
+        if ((uint)(*(int*)((byte*)iterator + 4) + _Off * 8) > (uint)(*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)iterator) + 16)) || (uint)(*(int*)((byte*)iterator + 4) + _Off * 8) < (uint)(*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)iterator) + 12)))
         {
             _invalid_parameter_noinfo();
         }
@@ -629,13 +629,13 @@ internal unsafe partial class Module1
 
     internal static std.bdj* ResetIteratorBaseBdj(std.bdj* iterator)
     {
-        mfs((std._Iterator_base_aux*)iterator);
+        InitIteratorBase((std._Iterator_base_aux*)iterator);
         return iterator;
     }
 
     internal static boost.ElementPointerBlock* UninitializedCopyRange(std.BufferVector* buffer, boost.ElementPointerBlock* _First, boost.ElementPointerBlock* _Last, boost.ElementPointerBlock* _Ptr)
     {
-        boost.ElementPointerBlock* returnValue = shg(_First, _Last, _Ptr, (std.BufferAllocator*)((byte*)buffer + 8));
+        boost.ElementPointerBlock* returnValue = CopyGevInterfacesUninitialized(_First, _Last, _Ptr, (std.BufferAllocator*)((byte*)buffer + 8));
         return returnValue;
     }
 
@@ -690,7 +690,7 @@ internal unsafe partial class Module1
         {
             if (GetVectorMaxSize(vector) < _Capacity)
             {
-                sgr();
+                ThrowUpdaterVectorLengthError();
             }
             else
             {
@@ -707,7 +707,7 @@ internal unsafe partial class Module1
 
     internal static boost.SharedPointerBlock* UninitializedFillCount(std.UpdaterVector* vector, boost.SharedPointerBlock* _Ptr, uint _Count, boost.SharedPointerBlock* _Val)
     {
-        shn(_Ptr, _Count, _Val, (std.bdd*)((byte*)vector + 8));
+        FillUpdatersUninitialized(_Ptr, _Count, _Val, (std.bdd*)((byte*)vector + 8));
         // This returns the end of the filled range, which is _Ptr + count * 8.
         boost.SharedPointerBlock* returnValue = (boost.SharedPointerBlock*)((byte*)_Ptr + (int)(_Count * 8u));
         return returnValue;
@@ -739,7 +739,7 @@ internal unsafe partial class Module1
 
     internal static boost.SharedPointerBlock* AllocateVector(std.bdd* allocator, uint _Count)
     {
-        boost.SharedPointerBlock* returnValue = shs(_Count, 0);
+        boost.SharedPointerBlock* returnValue = AllocateUpdaterBlock(_Count, 0);
         return returnValue;
     }
 
@@ -828,7 +828,7 @@ internal unsafe partial class Module1
         // The value is assigned into every slot in [first, last).
         while (_First != _Last)
         {
-            shw(_First, _Val);
+            AssignSharedInterfaceHandle(_First, _Val);
             _First = (boost.ElementPointerBlock*)((byte*)_First + 8);
         }
     }
@@ -847,13 +847,13 @@ internal unsafe partial class Module1
 
     internal static boost.SharedPointerBlock* UninitializedCopyNode(std.UpdaterVector* vector, std.BufferIterator _First, std.BufferIterator _Last, boost.SharedPointerBlock* _Ptr)
     {
-        boost.SharedPointerBlock* returnValue = sid(_First, _Last, _Ptr, (std.bdd*)((byte*)vector + 8));
+        boost.SharedPointerBlock* returnValue = CopyUpdatersUninitialized(_First, _Last, _Ptr, (std.bdd*)((byte*)vector + 8));
         return returnValue;
     }
 
     internal static boost.SharedPointerBlock* UninitializedCopyRangeBct(std.UpdaterVector* vector, boost.SharedPointerBlock* _First, boost.SharedPointerBlock* _Last, boost.SharedPointerBlock* _Ptr)
     {
-        boost.SharedPointerBlock* returnValue = sif(_First, _Last, _Ptr, (std.bdd*)((byte*)vector + 8));
+        boost.SharedPointerBlock* returnValue = CopyUpdatersUninitialized(_First, _Last, _Ptr, (std.bdd*)((byte*)vector + 8));
         return returnValue;
     }
 
@@ -869,7 +869,7 @@ internal unsafe partial class Module1
 
     internal static void ConstructElementBcw(std.BufferAllocator* allocator, boost.ElementPointerBlock* _Ptr, boost.ElementPointerBlock* _Val)
     {
-        sim(_Ptr, _Val);
+        ConstructGevInterfaceHandle(_Ptr, _Val);
     }
 
     internal static void DestroyElementBcw(std.BufferAllocator* allocator, boost.ElementPointerBlock* _Ptr)
@@ -882,7 +882,7 @@ internal unsafe partial class Module1
         SwapCgevInterfaces((CGevInterface**)pointer, (CGevInterface**)other);
         // The raw pointers and the count blocks are swapped separately, so ownership moves along
         // with each pointer.
-        mwf((boost.detail.shared_count*)((byte*)pointer + 4), (boost.detail.shared_count*)((byte*)other + 4));
+        SwapSharedCount((boost.detail.shared_count*)((byte*)pointer + 4), (boost.detail.shared_count*)((byte*)other + 4));
     }
 
     internal static boost.RawPointerBlock* InitSharedPointerITL(boost.RawPointerBlock* pointer, boost.ListNodePointer* r, ITL* p)
@@ -905,7 +905,7 @@ internal unsafe partial class Module1
 
     internal static boost.ElementPointerBlock* MoveRangeToDest(boost.ElementPointerBlock* _First, boost.ElementPointerBlock* _Last, boost.ElementPointerBlock* _Dest, std.BufferAllocator* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
-        boost.ElementPointerBlock* returnValue = siz(_First, _Last, _Dest, _Al);
+        boost.ElementPointerBlock* returnValue = MoveGevInterfacesUninitialized(_First, _Last, _Dest, _Al);
         return returnValue;
     }
 
@@ -923,10 +923,10 @@ internal unsafe partial class Module1
 
     internal static void FillRangeBct(boost.SharedPointerBlock* _First, boost.SharedPointerBlock* _Last, boost.SharedPointerBlock* _Val)
     {
-        // Every slot in the range receives a copy of the value. Each copy goes through sis.
+        // Every slot in the range receives a copy of the value. Each copy goes through AssignSharedPointer.
         while (_First != _Last)
         {
-            sis(_First, _Val);
+            AssignSharedPointer(_First, _Val);
             _First = (boost.SharedPointerBlock*)((byte*)_First + 8);
         }
     }
@@ -994,13 +994,13 @@ internal unsafe partial class Module1
 
     internal static void ConstructElementBdd(std.bdd* allocator, boost.SharedPointerBlock* _Ptr, boost.SharedPointerBlock* _Val)
     {
-        sjg(_Ptr, _Val);
+        ConstructUpdaterHandle(_Ptr, _Val);
     }
 
     internal static void SwapUpdaterPointers(boost.SharedPointerBlock* pointer, boost.SharedPointerBlock* other)
     {
         SwapUpdaterPointerSlots((IUpdater**)pointer, (IUpdater**)other);
-        mwf((boost.detail.shared_count*)((byte*)pointer + 4), (boost.detail.shared_count*)((byte*)other + 4));
+        SwapSharedCount((boost.detail.shared_count*)((byte*)pointer + 4), (boost.detail.shared_count*)((byte*)other + 4));
     }
 
     internal static boost.detail.sp_any_pointer* ConvertAnyPointerBct(boost.detail.sp_any_pointer* anyPointer, boost.SharedPointerBlock* pointer)
@@ -1026,7 +1026,7 @@ internal unsafe partial class Module1
             // the destination to overlap the source at a higher address.
             _Last = (boost.ElementPointerBlock*)((byte*)_Last - 8);
             _Dest = (boost.ElementPointerBlock*)((byte*)_Dest - 8);
-            shw(_Dest, _Last);
+            AssignSharedInterfaceHandle(_Dest, _Last);
         }
 
         boost.ElementPointerBlock* returnValue = _Dest;
@@ -1047,7 +1047,7 @@ internal unsafe partial class Module1
 
     internal static boost.SharedPointerBlock* MoveRangeBct(boost.SharedPointerBlock* _First, boost.SharedPointerBlock* _Last, boost.SharedPointerBlock* _Dest, std.bdd* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
-        boost.SharedPointerBlock* returnValue = sjy(_First, _Last, _Dest, _Al);
+        boost.SharedPointerBlock* returnValue = MoveUpdatersUninitialized(_First, _Last, _Dest, _Al);
         return returnValue;
     }
 
@@ -1069,8 +1069,8 @@ internal unsafe partial class Module1
 
     internal static void DisposeSharedCountA(boost.detail.SharedCountHolderA* holder)
     {
-        // The value at offset 12 of the holder is passed to sju when the last owner goes away.
-        sju(*(int*)((byte*)holder + 12));
+        // The value at offset 12 of the holder is passed to DeleteHeldPointer when the last owner goes away.
+        DeleteHeldPointer(*(int*)((byte*)holder + 12));
     }
 
     internal static void* GetTypeInfoA(boost.detail.SharedCountHolderA* holder, type_info* typeInfo)
@@ -1088,8 +1088,8 @@ internal unsafe partial class Module1
 
     internal static void DisposeSharedCountB(boost.detail.SharedCountHolderB* holder)
     {
-        // The stored value at offset 12 is passed to sjv on disposal.
-        sjv(*(int*)((byte*)holder + 12));
+        // The stored value at offset 12 is passed to DeleteHeldPointer on disposal.
+        DeleteHeldPointer(*(int*)((byte*)holder + 12));
     }
 
     internal static void* GetTypeInfoB(boost.detail.SharedCountHolderB* holder, type_info* typeInfo)
@@ -1106,12 +1106,12 @@ internal unsafe partial class Module1
 
     internal static void ReleaseCountedA(boost.detail.SharedCountHolderA* holder)
     {
-        qmt((boost.detail.sp_counted_base*)holder);
+        DestructCountedBase((boost.detail.sp_counted_base*)holder);
     }
 
     internal static void ReleaseCountedB(boost.detail.SharedCountHolderB* holder)
     {
-        qmt((boost.detail.sp_counted_base*)holder);
+        DestructCountedBase((boost.detail.sp_counted_base*)holder);
     }
 
     internal static boost.SharedPointerBlock* GetBctIteratorValue(std.BufferIterator* _It, std._Different_checked_iterator_base_type_tag __unnamed001)
@@ -1128,7 +1128,7 @@ internal unsafe partial class Module1
             // overwritten before it is read.
             _Last = (boost.SharedPointerBlock*)((byte*)_Last - 8);
             _Dest = (boost.SharedPointerBlock*)((byte*)_Dest - 8);
-            sis(_Dest, _Last);
+            AssignSharedPointer(_Dest, _Last);
         }
 
         boost.SharedPointerBlock* returnValue = _Dest;
@@ -1147,15 +1147,15 @@ internal unsafe partial class Module1
 
     internal static void ResetPortInterfaces(GenApi_3_0.IPort* port)
     {
-        // The base at offset 8 is reset before skc runs on that same sub-object.
+        // The base at offset 8 is reset before DestructBase runs on that same sub-object.
         ResetPortBase((GenApi_3_0.IPort*)((byte*)port + 8));
-        skc((GenApi_3_0.IBase*)((byte*)port + 8));
+        DestructBase((GenApi_3_0.IBase*)((byte*)port + 8));
     }
 
     internal static void ResetCPort(CPort* port)
     {
-        // The sub-object at offset 20 is processed by skl first and then by skc.
-        skl((CPort*)((byte*)port + 20));
-        skc((GenApi_3_0.IBase*)((byte*)port + 20));
+        // The sub-object at offset 20 is processed by DestructPort first and then by DestructBase.
+        DestructPort((CPort*)((byte*)port + 20));
+        DestructBase((GenApi_3_0.IBase*)((byte*)port + 20));
     }
 }

@@ -8,9 +8,9 @@ internal partial class Module1
 
 	internal unsafe static BUFFER_INFO* ResetBufferInfo(BUFFER_INFO* self)
 	{
-		// The base part is reset by mml first, and then every field is zeroed at its own offset.
+		// The base part is reset by ResetBaseInfo first, and then every field is zeroed at its own offset.
 		// Offsets that are not listed, such as 44 to 63, keep their contents.
-		mml((BASE_INFO*)self);
+		ResetBaseInfo((BASE_INFO*)self);
 		*((int*)self) = 0;
 		*((int*)checked(unchecked((long)self + (long)4U))) = 0;
 		*((int*)checked(unchecked((long)self + (long)8U))) = 0;
@@ -59,8 +59,8 @@ internal partial class Module1
 
 	internal unsafe static string ReadNativeString(std.NativeString* _from_obj)
 	{
-		// The string is built from the data pointer given by snz and the length given by sou.
-		string result = mgb(snz(_from_obj), sou(_from_obj));
+		// The string is built from the data pointer given by GetNativeStringData and the length given by GetNativeStringSize.
+		string result = ToManagedString(GetNativeStringData(_from_obj), GetNativeStringSize(_from_obj));
 		return result;
 	}
 
@@ -74,7 +74,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IsBaseAccessEnabled(GenApi_3_0.IBase* r)
 	{
-		return mmo(r);
+		return IsBaseAvailable(r);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -125,57 +125,57 @@ internal partial class Module1
 
 	internal unsafe static void ReleaseInvalidHandleError(CInvalidHandleError* self)
 	{
-		mgf((CGxException*)self);
+		DestroyGxException((CGxException*)self);
 	}
 
 	internal unsafe static void ReleaseSharedInterfaceRef(boost.InterfaceHandle* self)
 	{
 		// Every handle type here keeps its raw pointer at +0 and its shared count at +4. Releasing
 		// a handle therefore only acts on the count at +4.
-		mhr((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)));
+		DestroySharedCount((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)));
 	}
 
 	internal unsafe static void ClearInterfaceInfo(GEV_IF_INFO* self)
 	{
-		mna((SPECIAL_INFO*)self);
+		ClearSpecialInfo((SPECIAL_INFO*)self);
 	}
 
 	internal unsafe static void ClearDeviceInfo(GEV_DEV_INFO* self)
 	{
-		mna((SPECIAL_INFO*)self);
+		ClearSpecialInfo((SPECIAL_INFO*)self);
 	}
 
 	internal unsafe static void ReleaseSharedDeviceHandle(boost.SharedDeviceHandle* self)
 	{
-		mhr((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)));
+		DestroySharedCount((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)));
 	}
 
 	internal unsafe static void ReleaseSharedHandleB(boost.Handle* self)
 	{
-		mhr((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)));
+		DestroySharedCount((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)));
 	}
 
 	internal unsafe static void ReleaseSharedGevDeviceHandle(boost.Part* self)
 	{
-		mhr((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)));
+		DestroySharedCount((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)));
 	}
 
 	internal unsafe static void ReleaseSharedInterfaceHandle(boost.ElementPointerBlock* self)
 	{
-		mhr((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)));
+		DestroySharedCount((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)));
 	}
 
 	[SpecialName]
 	internal unsafe static boost.DataStreamHandle* AssignSharedHandle(boost.DataStreamHandle* self, boost.DataStreamHandle* source)
 	{
 		*(int*)self = *(int*)source;
-		mhs((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)), (boost.detail.shared_count*)checked(unchecked((long)source + (long)4U)));
+		CopySharedCount((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)), (boost.detail.shared_count*)checked(unchecked((long)source + (long)4U)));
 		return self;
 	}
 
 	internal unsafe static void ReleaseSharedHandle(boost.DataStreamHandle* self)
 	{
-		mhr((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)));
+		DestroySharedCount((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)));
 	}
 
 	internal unsafe static IDevice* GetDeviceInterface(boost.DeviceHandle* self)
@@ -212,17 +212,17 @@ internal partial class Module1
 		std.SlotVector* result;
 		if (self != _Right)
 		{
-			// When the source is empty, the whole target is cleared through mpe.
+			// When the source is empty, the whole target is cleared through EraseSlotVector.
 			if (GetSlotVectorCount(_Right) == 0U)
 			{
-				mpe(self);
+				EraseSlotVector(self);
 			}
 			else if (GetSlotVectorCount(_Right) <= GetSlotVectorCount(self))
 			{
 				// When the target already holds at least as many slots, the source is copied over
 				// the front. The surplus tail, from the returned end to the old last, is
 				// destroyed. Last is then set to first + count × 28.
-				std.NativeString* last = mrk((std.NativeString*)(*(int*)checked(unchecked((long)_Right + (long)12U))), (std.NativeString*)(*(int*)checked(unchecked((long)_Right + (long)16U))), (std.NativeString*)(*(int*)checked(unchecked((long)self + (long)12U))));
+				std.NativeString* last = CopyElements28((std.NativeString*)(*(int*)checked(unchecked((long)_Right + (long)12U))), (std.NativeString*)(*(int*)checked(unchecked((long)_Right + (long)16U))), (std.NativeString*)(*(int*)checked(unchecked((long)self + (long)12U))));
 				DestroySlotRange(self, last, (std.NativeString*)(*(int*)checked(unchecked((long)self + (long)16U))));
 				*(int*)checked(unchecked((long)self + (long)16U)) = *(int*)checked(unchecked((long)self + (long)12U)) + (int)GetSlotVectorCount(_Right) * 28;
 			}
@@ -232,7 +232,7 @@ internal partial class Module1
 				// elements are copied onto live slots. The rest are copy-constructed into raw
 				// storage, and that route's return value becomes the new last.
 				std.NativeString* ptr = (std.NativeString*)(*(int*)checked(unchecked((long)_Right + (long)12U)) + (int)(GetSlotVectorCount(self) * 28U));
-				mrk((std.NativeString*)(*(int*)checked(unchecked((long)_Right + (long)12U))), ptr, (std.NativeString*)(*(int*)checked(unchecked((long)self + (long)12U))));
+				CopyElements28((std.NativeString*)(*(int*)checked(unchecked((long)_Right + (long)12U))), ptr, (std.NativeString*)(*(int*)checked(unchecked((long)self + (long)12U))));
 				*(int*)checked(unchecked((long)self + (long)16U)) = (int)UninitCopySlots(self, ptr, (std.NativeString*)(*(int*)checked(unchecked((long)_Right + (long)16U))), (std.NativeString*)(*(int*)checked(unchecked((long)self + (long)16U))));
 			}
 			else
@@ -299,22 +299,22 @@ internal partial class Module1
 
 	internal unsafe static void DestroySlotVectorWrapper(std.SlotVectorWrapper* self)
 	{
-		mov((std.VectorCore*)self);
+		DestroyVectorCore((std.VectorCore*)self);
 	}
 
 	internal unsafe static void DestroyFeatureVectorWrapper(std.FeatureVectorWrapper* self)
 	{
-		mpc((std.VectorWrapperCore*)self);
+		DestroyVectorWrapperCore((std.VectorWrapperCore*)self);
 	}
 
 	internal unsafe static void DestroyPointerVectorWrapper(std.PointerVectorWrapper* self)
 	{
-		mom((std.VectorWrapperBase*)self);
+		DestroyVectorWrapperBase((std.VectorWrapperBase*)self);
 	}
 
 	internal unsafe static void DestroyVectorAdapter(std.VectorAdapter* self)
 	{
-		mpm((std.VectorWrapperAdapter*)self);
+		DestroyVectorWrapperAdapter((std.VectorWrapperAdapter*)self);
 	}
 
 	/// <summary>
@@ -373,10 +373,10 @@ internal partial class Module1
 		}
 		else
 		{
-			// A request above the maximum goes to mpt, and no allocation takes place.
+			// A request above the maximum goes to ThrowGevDeviceInfoLengthError, and no allocation takes place.
 			if (GetDeviceInfoCapacity(self) < _Capacity)
 			{
-				mpt();
+				ThrowGevDeviceInfoLengthError();
 			}
 			else
 			{
@@ -458,10 +458,10 @@ internal partial class Module1
 		}
 		else
 		{
-			// A request above the maximum element count goes to mqd instead of allocating.
+			// A request above the maximum element count goes to ThrowSlotLengthError instead of allocating.
 			if (GetSlotCapacity(self) < _Capacity)
 			{
-				mqd();
+				ThrowSlotLengthError();
 			}
 			else
 			{
@@ -506,10 +506,10 @@ internal partial class Module1
 		}
 		else
 		{
-			// A request above the maximum goes to mqg, and no allocation takes place.
+			// A request above the maximum goes to ThrowFeatureEntryLengthError, and no allocation takes place.
 			if (GetFeatureEntryCapacity(self) < _Capacity)
 			{
-				mqg();
+				ThrowFeatureEntryLengthError();
 			}
 			else
 			{
@@ -555,7 +555,7 @@ internal partial class Module1
 
 	internal unsafe static std.NativeString* AllocateSlots(std.NativeBufferRef* self, uint _Count)
 	{
-		std.NativeString* result = mrn(_Count, 0);
+		std.NativeString* result = AllocateNativeStringBlock(_Count, 0);
 		return result;
 	}
 
@@ -576,7 +576,7 @@ internal partial class Module1
 
 	internal unsafe static GEV_DEV_INFO* AllocateDeviceInfos(std.NativeListIterator* self, uint _Count)
 	{
-		GEV_DEV_INFO* result = mrq(_Count, 0);
+		GEV_DEV_INFO* result = AllocateGevDeviceInfoBlock(_Count, 0);
 		return result;
 	}
 
@@ -624,7 +624,7 @@ internal partial class Module1
 
 	internal unsafe static FEATURE_ENUM_ENTRY_INFORMATION* AllocateFeatureEntries(std.NativeStringView* self, uint _Count)
 	{
-		FEATURE_ENUM_ENTRY_INFORMATION* result = mru(_Count, 0);
+		FEATURE_ENUM_ENTRY_INFORMATION* result = AllocateFeatureEntryBlock(_Count, 0);
 		return result;
 	}
 
@@ -637,8 +637,8 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		// mft registers the iterator with its vector before the element pointer at +4 is stored.
-		mft((std._Iterator_base_aux*)self, _Pvector);
+		// AttachIteratorToContainer registers the iterator with its vector before the element pointer at +4 is stored.
+		AttachIteratorToContainer((std._Iterator_base_aux*)self, _Pvector);
 		*(int*)checked(unchecked((long)self + (long)4U)) = (int)_Ptr;
 		return self;
 	}
@@ -663,7 +663,7 @@ internal partial class Module1
 		}
 		// Dereferencing is allowed only strictly before last. Positioning at last is permitted,
 		// but reading it is not.
-		if ((uint)*(int*)checked(unchecked((long)self + (long)4U)) >= (uint)*(int*)checked(unchecked((long)mmr((std._Iterator_base_aux*)self) + (long)16U)))
+		if ((uint)*(int*)checked(unchecked((long)self + (long)4U)) >= (uint)*(int*)checked(unchecked((long)GetIteratorContainer((std._Iterator_base_aux*)self) + (long)16U)))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -678,7 +678,7 @@ internal partial class Module1
 
 	internal unsafe static std.IteratorResetB* ResetIteratorB(std.IteratorResetB* self)
 	{
-		mfs((std._Iterator_base_aux*)self);
+		InitIteratorBase((std._Iterator_base_aux*)self);
 		return self;
 	}
 
@@ -750,7 +750,7 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		mft((std._Iterator_base_aux*)self, _Pvector);
+		AttachIteratorToContainer((std._Iterator_base_aux*)self, _Pvector);
 		*(int*)checked(unchecked((long)self + (long)4U)) = (int)_Ptr;
 		return self;
 	}
@@ -764,7 +764,7 @@ internal partial class Module1
 		// The offset is scaled by 8, the handle size, and the target may lie anywhere in [first,
 		// last]; +2 from 0x10 moves to 0x20. Out-of-range targets are reported before the position
 		// changes.
-		if ((uint)(*(int*)checked(unchecked((long)self + (long)4U)) + _Off * 8) > (uint)*(int*)checked(unchecked((long)mmr((std._Iterator_base_aux*)self) + (long)16U)) || (uint)(*(int*)checked(unchecked((long)self + (long)4U)) + _Off * 8) < (uint)*(int*)checked(unchecked((long)mmr((std._Iterator_base_aux*)self) + (long)12U)))
+		if ((uint)(*(int*)checked(unchecked((long)self + (long)4U)) + _Off * 8) > (uint)*(int*)checked(unchecked((long)GetIteratorContainer((std._Iterator_base_aux*)self) + (long)16U)) || (uint)(*(int*)checked(unchecked((long)self + (long)4U)) + _Off * 8) < (uint)*(int*)checked(unchecked((long)GetIteratorContainer((std._Iterator_base_aux*)self) + (long)12U)))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -792,7 +792,7 @@ internal partial class Module1
 
 	internal unsafe static std.PointerIteratorCore2* ResetPointerIteratorCore(std.PointerIteratorCore2* self)
 	{
-		mfs((std._Iterator_base_aux*)self);
+		InitIteratorBase((std._Iterator_base_aux*)self);
 		return self;
 	}
 
@@ -804,7 +804,7 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		mft((std._Iterator_base_aux*)self, _Pvector);
+		AttachIteratorToContainer((std._Iterator_base_aux*)self, _Pvector);
 		*(int*)checked(unchecked((long)self + (long)4U)) = (int)_Ptr;
 		return self;
 	}
@@ -829,19 +829,19 @@ internal partial class Module1
 
 	internal unsafe static std.SlotIteratorBase* ResetSlotIteratorBase(std.SlotIteratorBase* self)
 	{
-		mfs((std._Iterator_base_aux*)self);
+		InitIteratorBase((std._Iterator_base_aux*)self);
 		return self;
 	}
 
 	internal unsafe static GEV_DEV_INFO* UninitCopyDeviceInfos(std.DeviceInfoVector2* self, std.DeviceCursor _First, std.DeviceCursor _Last, GEV_DEV_INFO* _Ptr)
 	{
-		GEV_DEV_INFO* result = msa(_First, _Last, _Ptr, (std.NativeListIterator*)checked(unchecked((long)self + (long)8U)));
+		GEV_DEV_INFO* result = CopyDeviceInfosUninitialized(_First, _Last, _Ptr, (std.NativeListIterator*)checked(unchecked((long)self + (long)8U)));
 		return result;
 	}
 
 	internal unsafe static std.NativeString* UninitCopySlots(std.SlotVector* self, std.NativeString* _First, std.NativeString* _Last, std.NativeString* _Ptr)
 	{
-		std.NativeString* result = msf(_First, _Last, _Ptr, (std.NativeBufferRef*)checked(unchecked((long)self + (long)8U)));
+		std.NativeString* result = CopyConstructStrings(_First, _Last, _Ptr, (std.NativeBufferRef*)checked(unchecked((long)self + (long)8U)));
 		return result;
 	}
 
@@ -865,7 +865,7 @@ internal partial class Module1
 
 	internal unsafe static std.NativeString* GetUncheckedIterator(std.NativeString** _It)
 	{
-		std.NativeString* result = msb(_It, new std._Unchanged_checked_iterator_base_type_tag());
+		std.NativeString* result = ReadPointerValue(_It, new std._Unchanged_checked_iterator_base_type_tag());
 		return result;
 	}
 
@@ -943,7 +943,7 @@ internal partial class Module1
 	internal unsafe static boost.SharedDeviceHandle* AssignSharedDeviceHandle(boost.SharedDeviceHandle* self, boost.SharedDeviceHandle* source)
 	{
 		*(int*)self = *(int*)source;
-		mhs((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)), (boost.detail.shared_count*)checked(unchecked((long)source + (long)4U)));
+		CopySharedCount((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)), (boost.detail.shared_count*)checked(unchecked((long)source + (long)4U)));
 		return self;
 	}
 
@@ -951,7 +951,7 @@ internal partial class Module1
 	internal unsafe static boost.Part* AssignSharedGevDeviceHandle(boost.Part* self, boost.Part* source)
 	{
 		*(int*)self = *(int*)source;
-		mhs((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)), (boost.detail.shared_count*)checked(unchecked((long)source + (long)4U)));
+		CopySharedCount((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)), (boost.detail.shared_count*)checked(unchecked((long)source + (long)4U)));
 		return self;
 	}
 
@@ -959,13 +959,13 @@ internal partial class Module1
 	internal unsafe static boost.ElementPointerBlock* AssignSharedInterfaceHandle(boost.ElementPointerBlock* self, boost.ElementPointerBlock* source)
 	{
 		*(int*)self = *(int*)source;
-		mhs((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)), (boost.detail.shared_count*)checked(unchecked((long)source + (long)4U)));
+		CopySharedCount((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)), (boost.detail.shared_count*)checked(unchecked((long)source + (long)4U)));
 		return self;
 	}
 
 	internal unsafe static void DeallocateSlot(std.NativeBufferRef* __unnamed000, std.NativeString* _Ptr)
 	{
-		mta(_Ptr);
+		DestroyNativeString(_Ptr);
 	}
 
 	internal unsafe static IDevice* GetDeviceInterfaceRef(boost.DeviceHandle* self)
@@ -982,7 +982,7 @@ internal partial class Module1
 
 	internal unsafe static void DeallocateDeviceInfo(std.NativeListIterator* __unnamed000, GEV_DEV_INFO* _Ptr)
 	{
-		mtb(_Ptr);
+		ClearDeviceInfo(_Ptr);
 	}
 
 	internal unsafe static boost.SharedDeviceHandle* ResetSharedDeviceHandle(boost.SharedDeviceHandle* self)
@@ -1008,32 +1008,32 @@ internal partial class Module1
 
 	internal unsafe static void DeallocatePointer(std.PointerAllocator2* __unnamed000, boost.DataStreamHandle* _Ptr)
 	{
-		mtc(_Ptr);
+		ReleaseSharedHandle(_Ptr);
 	}
 
 	internal unsafe static void DeallocateFeatureEntry(std.NativeStringView* __unnamed000, FEATURE_ENUM_ENTRY_INFORMATION* _Ptr)
 	{
-		mtd(_Ptr);
+		DestroyFeatureName(_Ptr);
 	}
 
 	internal unsafe static boost.SharedDeviceHandle* ConstructSharedDeviceHandle(boost.SharedDeviceHandle* self, boost.DeviceHandle* r, CDevice* p)
 	{
 		*(int*)self = (int)p;
-		mhs((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)), (boost.detail.shared_count*)checked(unchecked((long)r + (long)4U)));
+		CopySharedCount((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)), (boost.detail.shared_count*)checked(unchecked((long)r + (long)4U)));
 		return self;
 	}
 
 	internal unsafe static boost.Part* ConstructSharedGevDeviceHandle(boost.Part* self, boost.DeviceHandle* r, CGevDevice* p)
 	{
 		*(int*)self = (int)p;
-		mhs((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)), (boost.detail.shared_count*)checked(unchecked((long)r + (long)4U)));
+		CopySharedCount((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)), (boost.detail.shared_count*)checked(unchecked((long)r + (long)4U)));
 		return self;
 	}
 
 	internal unsafe static boost.ElementPointerBlock* ConstructSharedInterfaceHandle(boost.ElementPointerBlock* self, boost.InterfaceHandle* r, CGevInterface* p)
 	{
 		*(int*)self = (int)p;
-		mhs((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)), (boost.detail.shared_count*)checked(unchecked((long)r + (long)4U)));
+		CopySharedCount((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)), (boost.detail.shared_count*)checked(unchecked((long)r + (long)4U)));
 		return self;
 	}
 }
