@@ -241,7 +241,7 @@ internal partial class Module1
         if (_Pvector == null || (uint)*(int*)((byte*)_Pvector + 12) > (nuint)_Ptr || (nuint)_Ptr > (uint)*(int*)((byte*)_Pvector + 16))
             _invalid_parameter_noinfo();
 
-        AdoptIterator((std._Iterator_base_aux*)self, _Pvector);
+        AttachIteratorToContainer((std._Iterator_base_aux*)self, _Pvector);
         *(int*)((byte*)self + 4) = (int)_Ptr;
         return self;
     }
@@ -657,7 +657,7 @@ internal partial class Module1
         if (_Pvector == null || (uint)*(int*)((byte*)_Pvector + 12) > (nuint)_Ptr || (nuint)_Ptr > (uint)*(int*)((byte*)_Pvector + 16))
             _invalid_parameter_noinfo();
 
-        AdoptIterator((std._Iterator_base_aux*)self, _Pvector);
+        AttachIteratorToContainer((std._Iterator_base_aux*)self, _Pvector);
         *(int*)((byte*)self + 4) = (int)_Ptr;
         return self;
     }
@@ -878,7 +878,7 @@ internal partial class Module1
 
     internal unsafe static void DisposeNeedMoreBufferError(CNeedMoreBufferError* self)
     {
-        DisposeGxException((CGxException*)self);
+        DestroyGxException((CGxException*)self);
     }
 
     /// <summary>

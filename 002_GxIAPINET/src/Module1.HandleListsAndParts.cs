@@ -135,7 +135,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe GenApi_3_0.CNodeMapRef* GetNodeMap(CGcObject* a)
     {
-        GenApi_3_0.CNodeMapRef* result = Module1.GetAnalyzerNodeMap((CXMLAnalyzer*)((nint)a + 8));
+        GenApi_3_0.CNodeMapRef* result = Module1.GetNodeMap((CXMLAnalyzer*)((nint)a + 8));
 
         return result;
     }
@@ -443,7 +443,7 @@ internal partial class Module1
 
         // Advancing from the end position (pointer >= the container's last at +16) is reported as
         // invalid, so a cursor never steps past the end.
-        if ((uint)*(int*)((nint)a + 4) >= (uint)*(int*)((nint)Module1.GetContainer((std._Iterator_base_aux*)a) + 16))
+        if ((uint)*(int*)((nint)a + 4) >= (uint)*(int*)((nint)Module1.GetIteratorContainer((std._Iterator_base_aux*)a) + 16))
         {
             Module1._invalid_parameter_noinfo();
         }
@@ -765,7 +765,7 @@ internal partial class Module1
             Module1._invalid_parameter_noinfo();
         }
 
-        if ((uint)*(int*)((nint)a + 4) >= (uint)*(int*)((nint)Module1.GetContainer((std._Iterator_base_aux*)a) + 16))
+        if ((uint)*(int*)((nint)a + 4) >= (uint)*(int*)((nint)Module1.GetIteratorContainer((std._Iterator_base_aux*)a) + 16))
         {
             Module1._invalid_parameter_noinfo();
         }
@@ -782,7 +782,7 @@ internal partial class Module1
             Module1._invalid_parameter_noinfo();
         }
 
-        if ((uint)*(int*)((nint)a + 4) >= (uint)*(int*)((nint)Module1.GetContainer((std._Iterator_base_aux*)a) + 16))
+        if ((uint)*(int*)((nint)a + 4) >= (uint)*(int*)((nint)Module1.GetIteratorContainer((std._Iterator_base_aux*)a) + 16))
         {
             Module1._invalid_parameter_noinfo();
         }
@@ -1123,7 +1123,7 @@ internal partial class Module1
             Module1._invalid_parameter_noinfo();
         }
 
-        if ((uint)*(int*)((nint)a + 4) >= (uint)*(int*)((nint)Module1.GetContainer((std._Iterator_base_aux*)a) + 16))
+        if ((uint)*(int*)((nint)a + 4) >= (uint)*(int*)((nint)Module1.GetIteratorContainer((std._Iterator_base_aux*)a) + 16))
         {
             Module1._invalid_parameter_noinfo();
         }
@@ -1170,7 +1170,7 @@ internal partial class Module1
 
         // Dereferencing at or past the live end is reported as invalid. The pointer is then read
         // unchanged.
-        if ((uint)*(int*)((nint)a + 4) >= (uint)*(int*)((nint)Module1.GetContainer((std._Iterator_base_aux*)a) + 16))
+        if ((uint)*(int*)((nint)a + 4) >= (uint)*(int*)((nint)Module1.GetIteratorContainer((std._Iterator_base_aux*)a) + 16))
         {
             Module1._invalid_parameter_noinfo();
         }
@@ -1215,7 +1215,7 @@ internal partial class Module1
             Module1._invalid_parameter_noinfo();
         }
 
-        Module1.AttachContainer((std._Iterator_base_aux*)a, _Pvector);
+        Module1.AttachIteratorToContainer((std._Iterator_base_aux*)a, _Pvector);
         *(boost.Part**)((nint)a + 4) = _Ptr;
         return a;
     }
@@ -1229,7 +1229,7 @@ internal partial class Module1
 
         // The target position must stay within [first, last] of the owning container. The offset
         // is scaled by 8 bytes, so an _Off of -2 moves back 16 bytes.
-        if ((uint)(*(int*)((nint)a + 4) + _Off * 8) > (uint)*(int*)((nint)Module1.GetContainer((std._Iterator_base_aux*)a) + 16) || (uint)(*(int*)((nint)a + 4) + _Off * 8) < (uint)*(int*)((nint)Module1.GetContainer((std._Iterator_base_aux*)a) + 12))
+        if ((uint)(*(int*)((nint)a + 4) + _Off * 8) > (uint)*(int*)((nint)Module1.GetIteratorContainer((std._Iterator_base_aux*)a) + 16) || (uint)(*(int*)((nint)a + 4) + _Off * 8) < (uint)*(int*)((nint)Module1.GetIteratorContainer((std._Iterator_base_aux*)a) + 12))
         {
             Module1._invalid_parameter_noinfo();
         }

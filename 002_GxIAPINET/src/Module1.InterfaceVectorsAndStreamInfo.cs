@@ -122,7 +122,7 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        AdoptContainer((_Iterator_base_aux*)_This, _Pvector);
+        AttachIteratorToContainer((_Iterator_base_aux*)_This, _Pvector);
         *(DEV_INFO**)((byte*)_This + 4) = _Ptr;
         return _This;
     }
@@ -185,7 +185,7 @@ internal partial class Module1
         // and last pointers (offsets 16 and 12); a step of _Off elements moves 176 * _Off bytes,
         // so _Off = 2 from an element at 0x1000 lands at 0x1160, and any result past the last
         // pointer or before the first one fails before the pointer is stored.
-        if ((uint)(*(int*)((byte*)_This + 4) + _Off * 176) > (uint)*(int*)((byte*)GetContainer((_Iterator_base_aux*)_This) + 16) || (uint)(*(int*)((byte*)_This + 4) + _Off * 176) < (uint)*(int*)((byte*)GetContainer(
+        if ((uint)(*(int*)((byte*)_This + 4) + _Off * 176) > (uint)*(int*)((byte*)GetIteratorContainer((_Iterator_base_aux*)_This) + 16) || (uint)(*(int*)((byte*)_This + 4) + _Off * 176) < (uint)*(int*)((byte*)GetIteratorContainer(
             (_Iterator_base_aux*)_This) + 12))
         {
             _invalid_parameter_noinfo();
@@ -499,7 +499,7 @@ internal partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        AdoptContainer((_Iterator_base_aux*)_This, _Pvector);
+        AttachIteratorToContainer((_Iterator_base_aux*)_This, _Pvector);
         *(IF_INFO**)((byte*)_This + 4) = _Ptr;
         return _This;
     }
@@ -552,7 +552,7 @@ internal partial class Module1
         }
         // Same bound test as the device-info advance but with 168-byte steps; the stored pointer
         // at offset 4 is only overwritten once both bounds pass.
-        if ((uint)(*(int*)((byte*)_This + 4) + _Off * 168) > (uint)*(int*)((byte*)GetContainer((_Iterator_base_aux*)_This) + 16) || (uint)(*(int*)((byte*)_This + 4) + _Off * 168) < (uint)*(int*)((byte*)GetContainer((_Iterator_base_aux*)_This) + 12))
+        if ((uint)(*(int*)((byte*)_This + 4) + _Off * 168) > (uint)*(int*)((byte*)GetIteratorContainer((_Iterator_base_aux*)_This) + 16) || (uint)(*(int*)((byte*)_This + 4) + _Off * 168) < (uint)*(int*)((byte*)GetIteratorContainer((_Iterator_base_aux*)_This) + 12))
         {
             _invalid_parameter_noinfo();
         }

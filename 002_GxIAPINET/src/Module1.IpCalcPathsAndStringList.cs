@@ -335,7 +335,7 @@ internal partial class Module1
 	internal unsafe static boost.DataStreamSharedPtr* AssignSharedPtr(boost.DataStreamSharedPtr* target, boost.DataStreamSharedPtr* source)
 	{
 		*(int*)target = *(int*)source;
-		AssignSharedCount((boost.detail.shared_count*)((nint)target + 4), (boost.detail.shared_count*)((nint)source + 4));
+		CopySharedCount((boost.detail.shared_count*)((nint)target + 4), (boost.detail.shared_count*)((nint)source + 4));
 		return target;
 	}
 
@@ -362,7 +362,7 @@ internal partial class Module1
 	internal unsafe static boost.DataStreamSharedPtr* InitSharedPtrFrom(boost.DataStreamSharedPtr* target, DataStreamHandle* source, CDataStream* stream)
 	{
 		*(CDataStream**)target = stream;
-		AssignSharedCount((boost.detail.shared_count*)((nint)target + 4), (boost.detail.shared_count*)((nint)source + 4));
+		CopySharedCount((boost.detail.shared_count*)((nint)target + 4), (boost.detail.shared_count*)((nint)source + 4));
 		return target;
 	}
 
@@ -903,7 +903,7 @@ internal partial class Module1
 	internal unsafe static boost.DirectoryIteratorSharedPtr* AssignIteratorBase(boost.DirectoryIteratorSharedPtr* target, boost.DirectoryIteratorSharedPtr* source)
 	{
 		*(int*)target = *(int*)source;
-		AssignSharedCount((boost.detail.shared_count*)((nint)target + 4), (boost.detail.shared_count*)((nint)source + 4));
+		CopySharedCount((boost.detail.shared_count*)((nint)target + 4), (boost.detail.shared_count*)((nint)source + 4));
 		return target;
 	}
 
@@ -1165,7 +1165,7 @@ internal partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		AdoptIterator((std._Iterator_base_aux*)iterator, (std._Container_base_aux*)_Plist);
+		AttachIteratorToContainer((std._Iterator_base_aux*)iterator, (std._Container_base_aux*)_Plist);
 		return iterator;
 	}
 

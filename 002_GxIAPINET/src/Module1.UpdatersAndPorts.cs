@@ -101,7 +101,7 @@ internal unsafe partial class Module1
     internal static boost.SharedPointerBlock* AssignSharedPointer(boost.SharedPointerBlock* target, boost.SharedPointerBlock* source)
     {
         *(int*)target = *(int*)source;
-        ResetSharedCount((boost.detail.shared_count*)((byte*)target + 4), (boost.detail.shared_count*)((byte*)source + 4));
+        CopySharedCount((boost.detail.shared_count*)((byte*)target + 4), (boost.detail.shared_count*)((byte*)source + 4));
         return target;
     }
 
@@ -890,7 +890,7 @@ internal unsafe partial class Module1
         *(int*)pointer = (int)p;
         // The new handle stores p but shares the count block of r. This keeps r's owner alive for
         // as long as the handle lives.
-        ResetSharedCount((boost.detail.shared_count*)((byte*)pointer + 4), (boost.detail.shared_count*)((byte*)r + 4));
+        CopySharedCount((boost.detail.shared_count*)((byte*)pointer + 4), (boost.detail.shared_count*)((byte*)r + 4));
         return pointer;
     }
 
@@ -899,7 +899,7 @@ internal unsafe partial class Module1
         *(int*)handle = (int)p;
         // The interface pointer is stored with r's shared count, so p's lifetime is tied to r's
         // reference count.
-        ResetSharedCount((boost.detail.shared_count*)((byte*)handle + 4), (boost.detail.shared_count*)((byte*)r + 4));
+        CopySharedCount((boost.detail.shared_count*)((byte*)handle + 4), (boost.detail.shared_count*)((byte*)r + 4));
         return handle;
     }
 
