@@ -235,22 +235,22 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe qm* AssignPointer(qm* target, qm* lp)
+    internal static unsafe ComPtr* AssignPointer(ComPtr* target, ComPtr* lp)
     {
-        AssignComPointer((rc*)target, *(int*)lp);
+        AssignComPointer((ComPtrBase*)target, *(int*)lp);
         return target;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe qr* AssignReference(qr* target, qr* lp)
+    internal static unsafe UnknownQIPtr* AssignReference(UnknownQIPtr* target, UnknownQIPtr* lp)
     {
-        AssignUnknownPointer((qs*)target, (IUnknown*)(*(int*)lp));
+        AssignUnknownPointer((UnknownPtr*)target, (IUnknown*)(*(int*)lp));
         return target;
     }
 
-    internal static unsafe void ReleaseInterfacePointer(qs* pointer)
+    internal static unsafe void ReleaseInterfacePointer(UnknownPtr* pointer)
     {
-        ReleaseComPointer((rd*)pointer);
+        ReleaseComPointer((UnknownPtrBase*)pointer);
     }
 
     internal static unsafe CComBSTR* InitBstr(CComBSTR* bstr)
@@ -501,9 +501,9 @@ internal partial class Module1
         DestroySharedCount((detail.shared_count*)((byte*)holder + 4));
     }
 
-    internal static unsafe qs* AssignUnknownPointer(qs* target, IUnknown* lp)
+    internal static unsafe UnknownPtr* AssignUnknownPointer(UnknownPtr* target, IUnknown* lp)
     {
-        AssignComPointer((rd*)target, (IUnknown*)lp);
+        AssignComPointer((UnknownPtrBase*)target, (IUnknown*)lp);
         return target;
     }
 

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-    internal unsafe static std.random_access_iterator_tag* PassThroughIterator(std.random_access_iterator_tag* res, std.ob* l, std.ob* r)
+    internal unsafe static std.random_access_iterator_tag* PassThroughIterator(std.random_access_iterator_tag* res, std.StringIterator* l, std.StringIterator* r)
     {
         return res;
     }
@@ -24,13 +24,13 @@ internal partial class Module1
         return _Tag;
     }
 
-    internal unsafe static std.ob* AdvanceIterator(std.ob* _It, int _Off)
+    internal unsafe static std.StringIterator* AdvanceIterator(std.StringIterator* _It, int _Off)
     {
-        AdvanceSecureIterator((std.ov*)_It, _Off);
+        AdvanceSecureIterator((std.StringIteratorBase*)_It, _Off);
         return _It;
     }
 
-    internal unsafe static sbyte* GetCheckedBase(std.ob* _It, std._Different_checked_iterator_base_type_tag __unnamed001)
+    internal unsafe static sbyte* GetCheckedBase(std.StringIterator* _It, std._Different_checked_iterator_base_type_tag __unnamed001)
     {
         return ReadIteratorPointer(_It);
     }
@@ -69,7 +69,7 @@ internal partial class Module1
         return _Dest;
     }
 
-    internal unsafe static sbyte* ReadIteratorPointer(std.ob* a)
+    internal unsafe static sbyte* ReadIteratorPointer(std.StringIterator* a)
     {
         // The iterator's raw pointer sits at byte offset 4, read as a 32-bit value, so this layout
         // holds only in a 32-bit process.
@@ -78,7 +78,7 @@ internal partial class Module1
 
     internal unsafe static NativeString* UnwrapCheckedIterator(SlotConstIterator* _It, std._Different_checked_iterator_base_type_tag __unnamed001)
     {
-        return ReadMsPointer(_It);
+        return ReadSlotIteratorPointer(_It);
     }
 
     internal unsafe static void SwapElements(NativeString* _Left,
@@ -87,7 +87,7 @@ internal partial class Module1
         SwapElementData(_Left, _Right);
     }
 
-    internal unsafe static NativeString* ReadMsPointer(SlotConstIterator* a)
+    internal unsafe static NativeString* ReadSlotIteratorPointer(SlotConstIterator* a)
     {
         // The same layout applies here: a 32-bit pointer at offset 4.
         return (NativeString*)*(int*)((byte*)a + 4);
@@ -252,38 +252,38 @@ internal partial class Module1
         return *(int*)_this == *(int*)_Other;
     }
 
-    internal unsafe static std.aex* BeginIterator(std.aey* _this, std.aex* result)
+    internal unsafe static std.ByteIterator* BeginIterator(std.ByteVector* _this, std.ByteIterator* result)
     {
         InitIteratorAt(result, (byte*)*(int*)((byte*)_this + 12), (std._Container_base_aux*)_this);
         return result;
     }
 
-    internal unsafe static std.aex* EndIterator(std.aey* _this, std.aex* result)
+    internal unsafe static std.ByteIterator* EndIterator(std.ByteVector* _this, std.ByteIterator* result)
     {
         InitIteratorAt(result, (byte*)*(int*)((byte*)_this + 16), (std._Container_base_aux*)_this);
         return result;
     }
 
-    internal unsafe static void ResizeContainer(std.aey* _this, uint _Newsize)
+    internal unsafe static void ResizeContainer(std.ByteVector* _this, uint _Newsize)
     {
         ResizeBytes(_this, _Newsize, (byte)0);
     }
 
-    internal unsafe static std.aez* BeginConstIterator(std.aey* _this, std.aez* result)
+    internal unsafe static std.ByteConstIterator* BeginConstIterator(std.ByteVector* _this, std.ByteConstIterator* result)
     {
         InitConstIterator(result, (byte*)*(int*)((byte*)_this + 12), (std._Container_base_aux*)_this);
         return result;
     }
 
-    internal unsafe static std.aez* EndConstIterator(std.aey* _this, std.aez* result)
+    internal unsafe static std.ByteConstIterator* EndConstIterator(std.ByteVector* _this, std.ByteConstIterator* result)
     {
         InitConstIterator(result, (byte*)*(int*)((byte*)_this + 16), (std._Container_base_aux*)_this);
         return result;
     }
 
-    internal unsafe static std.aex* InitIteratorAt(std.aex* _this, byte* _Ptr, std._Container_base_aux* _Pvector)
+    internal unsafe static std.ByteIterator* InitIteratorAt(std.ByteIterator* _this, byte* _Ptr, std._Container_base_aux* _Pvector)
     {
-        ResetIteratorAux((std.afa*)_this);
+        ResetIteratorAux((std.ByteIteratorBase*)_this);
         // The pointer must lie within [first, last]. The end position is allowed, and anything
         // outside raises an invalid-parameter error.
         if (_Pvector == null
@@ -294,19 +294,19 @@ internal partial class Module1
         return _this;
     }
 
-    internal unsafe static std.afa* ResetIteratorAux(std.afa* _this)
+    internal unsafe static std.ByteIteratorBase* ResetIteratorAux(std.ByteIteratorBase* _this)
     {
-        ResetIteratorBaseAux((std.afb*)_this);
+        ResetIteratorBaseAux((std.ByteIteratorAux*)_this);
         return _this;
     }
 
-    internal unsafe static std.afb* ResetIteratorBaseAux(std.afb* _this)
+    internal unsafe static std.ByteIteratorAux* ResetIteratorBaseAux(std.ByteIteratorAux* _this)
     {
         InitIteratorBase((std._Iterator_base_aux*)_this);
         return _this;
     }
 
-    internal unsafe static uint GetContainerSize(std.aey* _this)
+    internal unsafe static uint GetContainerSize(std.ByteVector* _this)
     {
         // The container layout is: allocator at +8, first element at +12, one past the last
         // element at +16, end of storage at +20. The size is the byte difference. For example,
@@ -314,24 +314,24 @@ internal partial class Module1
         return (uint)(*(int*)((byte*)_this + 16) - *(int*)((byte*)_this + 12));
     }
 
-    internal unsafe static void DeallocateRange(std.aey* _this, byte* _First, byte* _Last)
+    internal unsafe static void DeallocateRange(std.ByteVector* _this, byte* _First, byte* _Last)
     {
-        DestroyByteElements(_First, _Last, (std.afc*)((byte*)_this + 8));
+        DestroyByteElements(_First, _Last, (std.ByteAllocator*)((byte*)_this + 8));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool IsNotEqualIterator(std.aex* _this, std.aex* _Right)
+    internal unsafe static bool IsNotEqualIterator(std.ByteIterator* _this, std.ByteIterator* _Right)
     {
         return !IsEqualIterator(_this, _Right);
     }
 
-    internal unsafe static std.aez* InitConstIterator(std.aez* _this, byte* _Ptr, std._Container_base_aux* _Pvector)
+    internal unsafe static std.ByteConstIterator* InitConstIterator(std.ByteConstIterator* _this, byte* _Ptr, std._Container_base_aux* _Pvector)
     {
-        InitIteratorAt((std.aex*)_this, _Ptr, _Pvector);
+        InitIteratorAt((std.ByteIterator*)_this, _Ptr, _Pvector);
         return _this;
     }
 
-    internal unsafe static uint GetBufferSize(std.aey* _this)
+    internal unsafe static uint GetBufferSize(std.ByteVector* _this)
     {
         // With no buffer allocated, the capacity is 0. Otherwise it is the end of storage minus
         // the first element.
@@ -341,43 +341,43 @@ internal partial class Module1
             return 0;
     }
 
-    internal unsafe static uint GetMaxSize(std.aey* _this)
+    internal unsafe static uint GetMaxSize(std.ByteVector* _this)
     {
-        return GetMaxAllocationCount((std.afc*)((byte*)_this + 8));
+        return GetMaxAllocationCount((std.ByteAllocator*)((byte*)_this + 8));
     }
 
-    internal unsafe static byte* FillAndAdvance(std.aey* _this, byte* _Ptr, uint _Count, byte* _Val)
+    internal unsafe static byte* FillAndAdvance(std.ByteVector* _this, byte* _Ptr, uint _Count, byte* _Val)
     {
-        FillBytesUninitialized(_Ptr, _Count, _Val, (std.afc*)((byte*)_this + 8));
+        FillBytesUninitialized(_Ptr, _Count, _Val, (std.ByteAllocator*)((byte*)_this + 8));
         // The result points one past the last filled byte.
         return _Ptr + (int)_Count;
     }
 
-    internal unsafe static void FreeBuffer(std.afc* _this, byte* _Ptr, uint __unnamed001)
+    internal unsafe static void FreeBuffer(std.ByteAllocator* _this, byte* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static byte* AllocateBuffer(std.afc* _this, uint _Count)
+    internal unsafe static byte* AllocateBuffer(std.ByteAllocator* _this, uint _Count)
     {
         return AllocateByteBlock(_Count, null);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool IsEqualIterator(std.aex* _this, std.aex* _Right)
+    internal unsafe static bool IsEqualIterator(std.ByteIterator* _this, std.ByteIterator* _Right)
     {
         if (!IsIteratorValid((std._Iterator_base_aux*)_this) || !AreIteratorsEqual((std._Iterator_base_aux*)_this, (std._Iterator_base_aux*)_Right))
             _invalid_parameter_noinfo();
         return *(int*)((byte*)_this + 4) == *(int*)((byte*)_Right + 4);
     }
 
-    internal unsafe static std.aez* AdvanceConstIterator(std.aez* _this, int _Off)
+    internal unsafe static std.ByteConstIterator* AdvanceConstIterator(std.ByteConstIterator* _this, int _Off)
     {
-        AdvanceIteratorChecked((std.aex*)_this, _Off);
+        AdvanceIteratorChecked((std.ByteIterator*)_this, _Off);
         return _this;
     }
 
-    internal unsafe static uint GetMaxAllocationCount(std.afc* _this)
+    internal unsafe static uint GetMaxAllocationCount(std.ByteAllocator* _this)
     {
         uint _Count = uint.MaxValue;
         if (0u < _Count)
@@ -386,7 +386,7 @@ internal partial class Module1
             return 1u;
     }
 
-    internal unsafe static std.aex* AdvanceIteratorChecked(std.aex* _this, int _Off)
+    internal unsafe static std.ByteIterator* AdvanceIteratorChecked(std.ByteIterator* _this, int _Off)
     {
         if (!IsIteratorValid((std._Iterator_base_aux*)_this))
             _invalid_parameter_noinfo();
@@ -400,17 +400,17 @@ internal partial class Module1
         return _this;
     }
 
-    internal unsafe static byte* CopyRangeOut(std.aey* _this, byte* _First, byte* _Last, byte* _Ptr)
+    internal unsafe static byte* CopyRangeOut(std.ByteVector* _this, byte* _First, byte* _Last, byte* _Ptr)
     {
-        return CopyBytesUninitialized(_First, _Last, _Ptr, (std.afc*)((byte*)_this + 8));
+        return CopyBytesUninitialized(_First, _Last, _Ptr, (std.ByteAllocator*)((byte*)_this + 8));
     }
 
-    internal unsafe static std.random_access_iterator_tag* MakeRandomAccessTag(std.random_access_iterator_tag* result, std.aex* __unnamed001)
+    internal unsafe static std.random_access_iterator_tag* MakeRandomAccessTag(std.random_access_iterator_tag* result, std.ByteIterator* __unnamed001)
     {
         return result;
     }
 
-    internal unsafe static std.random_access_iterator_tag* MakeRandomAccessTagFromOb(std.random_access_iterator_tag* result, std.ob* __unnamed001)
+    internal unsafe static std.random_access_iterator_tag* MakeRandomAccessTagFromStringIterator(std.random_access_iterator_tag* result, std.StringIterator* __unnamed001)
     {
         return result;
     }
@@ -442,7 +442,7 @@ internal partial class Module1
         return _End;
     }
 
-    internal unsafe static void ReleaseNothing(byte* _First, byte* _Last, std.afc* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    internal unsafe static void ReleaseNothing(byte* _First, byte* _Last, std.ByteAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
     {
     }
 
@@ -458,12 +458,12 @@ internal partial class Module1
         return _Tag;
     }
 
-    internal unsafe static void FillByteCount(byte* _First, uint _Count, byte* _Val, std.afc* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal unsafe static void FillByteCount(byte* _First, uint _Count, byte* _Val, std.ByteAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         FillByteRange(_First, _Count, _Val);
     }
 
-    internal unsafe static byte* DereferenceIterator(std.aex* _this)
+    internal unsafe static byte* DereferenceIterator(std.ByteIterator* _this)
     {
         if (!IsIteratorValid((std._Iterator_base_aux*)_this))
             _invalid_parameter_noinfo();
@@ -473,7 +473,7 @@ internal partial class Module1
         return (byte*)*(int*)((byte*)_this + 4);
     }
 
-    internal unsafe static std.aex* IncrementIterator(std.aex* _this)
+    internal unsafe static std.ByteIterator* IncrementIterator(std.ByteIterator* _this)
     {
         if (!IsIteratorValid((std._Iterator_base_aux*)_this))
             _invalid_parameter_noinfo();
@@ -489,7 +489,7 @@ internal partial class Module1
         return *_It;
     }
 
-    internal unsafe static byte* MoveBytesWithAlloc(byte* _First, byte* _Last, byte* _Dest, std.afc* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal unsafe static byte* MoveBytesWithAlloc(byte* _First, byte* _Last, byte* _Dest, std.ByteAllocator* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         return MoveBytesUninitialized(_First, _Last, _Dest, _Al);
     }
@@ -511,7 +511,7 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static void ReverseBytes(std.aey* _this, byte* _First, byte* _Last)
+    internal unsafe static void ReverseBytes(std.ByteVector* _this, byte* _First, byte* _Last)
     {
         // This reverses in place, meeting in the middle. For example, 5 bytes swap 2 pairs and the
         // middle byte stays put; an empty range does nothing.
@@ -525,19 +525,19 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static int DiffIterators(std.aex* _this, std.aex* _Right)
+    internal unsafe static int DiffIterators(std.ByteIterator* _this, std.ByteIterator* _Right)
     {
         if (!IsIteratorValid((std._Iterator_base_aux*)_this) || !AreIteratorsEqual((std._Iterator_base_aux*)_this, (std._Iterator_base_aux*)_Right))
             _invalid_parameter_noinfo();
         return *(int*)((byte*)_this + 4) - *(int*)((byte*)_Right + 4);
     }
 
-    internal unsafe static byte* InsertBytes(std.aey* _this, std.ob _First, std.ob _Last, byte* _Ptr)
+    internal unsafe static byte* InsertBytes(std.ByteVector* _this, std.StringIterator _First, std.StringIterator _Last, byte* _Ptr)
     {
-        return CopyBytesUninitialized(_First, _Last, _Ptr, (std.afc*)((byte*)_this + 8));
+        return CopyBytesUninitialized(_First, _Last, _Ptr, (std.ByteAllocator*)((byte*)_this + 8));
     }
 
-    internal unsafe static byte* CopyBytesRange(byte* _First, byte* _Last, byte* _Dest, std.afc* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal unsafe static byte* CopyBytesRange(byte* _First, byte* _Last, byte* _Dest, std.ByteAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         // The byte difference is taken as unsigned. For valid ranges it equals the plain length,
         // e.g. 8 bytes from first to last gives 8.
@@ -570,7 +570,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static int CompareSecureIterators(std.ov* _this, std.ov* _Right)
+    internal unsafe static int CompareSecureIterators(std.StringIteratorBase* _this, std.StringIteratorBase* _Right)
     {
         // When the first field holds -4, the validity and same-container checks are skipped and
         // only the pointer difference is returned.
@@ -582,18 +582,18 @@ internal partial class Module1
         return *(int*)((byte*)_this + 4) - *(int*)((byte*)_Right + 4);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag MakeNonscalarByteTag(std.ob* __unnamed001, byte** __unnamed002)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag MakeNonscalarByteTag(std.StringIterator* __unnamed001, byte** __unnamed002)
     {
         std._Nonscalar_ptr_iterator_tag _Tag = default(std._Nonscalar_ptr_iterator_tag);
         return _Tag;
     }
 
-    internal unsafe static void ConstructByte(std.afc* _this, byte* _Ptr, byte* _Val)
+    internal unsafe static void ConstructByte(std.ByteAllocator* _this, byte* _Ptr, byte* _Val)
     {
         ConstructByteValue(_Ptr, _Val);
     }
 
-    internal unsafe static void DestroyByte(std.afc* _this, byte* _Ptr)
+    internal unsafe static void DestroyByte(std.ByteAllocator* _this, byte* _Ptr)
     {
         DestroyByteValue(_Ptr);
     }
@@ -616,7 +616,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static uint GetWorkerThreadId(CDeviceOfflineEvent* _this)
     {
-        return GetThreadIdField(GetThreadPointer((std.jj*)((byte*)_this + 36)));
+        return GetThreadIdField(GetThreadPointer((std.ThreadPointer*)((byte*)_this + 36)));
     }
 
     internal unsafe static void StartNativeEvent(CDeviceOfflineEvent* _this, void* hPortDevice)
@@ -659,19 +659,19 @@ internal partial class Module1
         SignalDeviceOffline(_this, false);
     }
 
-    internal unsafe static std.afj* BeginCallbacks(std.afl* _this, std.afj* result)
+    internal unsafe static std.OfflineCallbackIterator* BeginCallbacks(std.OfflineCallbackVector* _this, std.OfflineCallbackIterator* result)
     {
         InitCallbackVector(result, (IDeviceOfflineCallback**)*(int*)((byte*)_this + 12), (std._Container_base_aux*)_this);
         return result;
     }
 
-    internal unsafe static std.afj* EndCallbacks(std.afl* _this, std.afj* result)
+    internal unsafe static std.OfflineCallbackIterator* EndCallbacks(std.OfflineCallbackVector* _this, std.OfflineCallbackIterator* result)
     {
         InitCallbackVector(result, (IDeviceOfflineCallback**)*(int*)((byte*)_this + 16), (std._Container_base_aux*)_this);
         return result;
     }
 
-    internal unsafe static uint GetCallbackCount(std.afl* _this)
+    internal unsafe static uint GetCallbackCount(std.OfflineCallbackVector* _this)
     {
         // Each callback pointer is 4 bytes, so the byte span is shifted right by 2. For example,
         // 12 bytes give 3 callbacks.
@@ -679,23 +679,23 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool IsCallbackListEmpty(std.afl* _this)
+    internal unsafe static bool IsCallbackListEmpty(std.OfflineCallbackVector* _this)
     {
         return GetCallbackCount(_this) == 0u;
     }
 
-    internal unsafe static TLClass.CLock* GetLockPointer(std.ne* _this)
+    internal unsafe static TLClass.CLock* GetLockPointer(std.LockPointer* _this)
     {
         return GetLockValue(_this);
     }
 
-    internal unsafe static std.afm* AssignEventPointer(std.afm* _this, TLClass.CVxEvent* _Ptr)
+    internal unsafe static std.VxEventPointer* AssignEventPointer(std.VxEventPointer* _this, TLClass.CVxEvent* _Ptr)
     {
         *(int*)_this = (int)_Ptr;
         return _this;
     }
 
-    internal unsafe static void ReleaseEventPointer(std.afm* _this)
+    internal unsafe static void ReleaseEventPointer(std.VxEventPointer* _this)
     {
         // An empty holder (null) deletes nothing.
         TLClass.CVxEvent* _Event = (TLClass.CVxEvent*)*(int*)_this;
@@ -703,37 +703,37 @@ internal partial class Module1
             DeleteEvent(_Event, 1u);
     }
 
-    internal unsafe static std.jj* AssignThreadPointer(std.jj* _this, TLClass.CVxThread* _Ptr)
+    internal unsafe static std.ThreadPointer* AssignThreadPointer(std.ThreadPointer* _this, TLClass.CVxThread* _Ptr)
     {
         *(int*)_this = (int)_Ptr;
         return _this;
     }
 
-    internal unsafe static void ReleaseThreadPointer(std.jj* _this)
+    internal unsafe static void ReleaseThreadPointer(std.ThreadPointer* _this)
     {
         TLClass.CVxThread* _Thread = (TLClass.CVxThread*)*(int*)_this;
         if (_Thread != null)
             DeleteThread(_Thread, 1u);
     }
 
-    internal unsafe static TLClass.CVxThread* GetThreadPointer(std.jj* _this)
+    internal unsafe static TLClass.CVxThread* GetThreadPointer(std.ThreadPointer* _this)
     {
         return GetThreadValue(_this);
     }
 
-    internal unsafe static std.afj* ClearCallbackVector(std.afj* _this)
+    internal unsafe static std.OfflineCallbackIterator* ClearCallbackVector(std.OfflineCallbackIterator* _this)
     {
-        ResetCallbackVector((std.afk*)_this);
+        ResetCallbackVector((std.OfflineCallbackConstIterator*)_this);
         return _this;
     }
 
-    internal unsafe static IDeviceOfflineCallback** GetCallbackBegin(std.afj* _this)
+    internal unsafe static IDeviceOfflineCallback** GetCallbackBegin(std.OfflineCallbackIterator* _this)
     {
-        return GetCallbackIterator((std.afk*)_this);
+        return GetCallbackIterator((std.OfflineCallbackConstIterator*)_this);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool IsCallbackNotEqual(std.afk* _this, std.afk* _Right)
+    internal unsafe static bool IsCallbackNotEqual(std.OfflineCallbackConstIterator* _this, std.OfflineCallbackConstIterator* _Right)
     {
         return !IsCallbackEqual(_this, _Right);
     }
@@ -763,7 +763,7 @@ internal partial class Module1
         return _this;
     }
 
-    internal unsafe static uint GetCallbackSize(std.afl* _this)
+    internal unsafe static uint GetCallbackSize(std.OfflineCallbackVector* _this)
     {
         // The capacity is in elements, not bytes, and is 0 when no storage exists.
         if (*(int*)((byte*)_this + 12) != 0)
@@ -773,7 +773,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool ReserveCallbacks(std.afl* _this, uint _Capacity)
+    internal unsafe static bool ReserveCallbacks(std.OfflineCallbackVector* _this, uint _Capacity)
     {
         *(int*)((byte*)_this + 12) = 0;
         *(int*)((byte*)_this + 16) = 0;
@@ -787,55 +787,55 @@ internal partial class Module1
         }
         else
         {
-            *(int*)((byte*)_this + 12) = (int)AllocateCallbacks((std.afn*)((byte*)_this + 8), _Capacity);
+            *(int*)((byte*)_this + 12) = (int)AllocateCallbacks((std.OfflineCallbackAllocator*)((byte*)_this + 8), _Capacity);
             *(int*)((byte*)_this + 16) = *(int*)((byte*)_this + 12);
             *(int*)((byte*)_this + 20) = *(int*)((byte*)_this + 12) + (int)_Capacity * 4;
         }
         return true;
     }
 
-    internal unsafe static void DestroyCallbackRange(std.afl* _this, IDeviceOfflineCallback** _First, IDeviceOfflineCallback** _Last)
+    internal unsafe static void DestroyCallbackRange(std.OfflineCallbackVector* _this, IDeviceOfflineCallback** _First, IDeviceOfflineCallback** _Last)
     {
-        NoOpDestroyRange(_First, _Last, (std.afn*)((byte*)_this + 8));
+        NoOpDestroyRange(_First, _Last, (std.OfflineCallbackAllocator*)((byte*)_this + 8));
     }
 
-    internal unsafe static void ClearCallbacks(std.afl* _this)
+    internal unsafe static void ClearCallbacks(std.OfflineCallbackVector* _this)
     {
         // Storage is destroyed and freed only when a buffer exists. The pointers are zeroed
         // afterwards, so a second call does nothing.
         if (*(int*)((byte*)_this + 12) != 0)
         {
             DestroyCallbackRange(_this, (IDeviceOfflineCallback**)*(int*)((byte*)_this + 12), (IDeviceOfflineCallback**)*(int*)((byte*)_this + 16));
-            FreeCallbacks((std.afn*)((byte*)_this + 8), (IDeviceOfflineCallback**)*(int*)((byte*)_this + 12), (uint)((*(int*)((byte*)_this + 20) - *(int*)((byte*)_this + 12)) >> 2));
+            FreeCallbacks((std.OfflineCallbackAllocator*)((byte*)_this + 8), (IDeviceOfflineCallback**)*(int*)((byte*)_this + 12), (uint)((*(int*)((byte*)_this + 20) - *(int*)((byte*)_this + 12)) >> 2));
         }
         *(int*)((byte*)_this + 12) = 0;
         *(int*)((byte*)_this + 16) = 0;
         *(int*)((byte*)_this + 20) = 0;
     }
 
-    internal unsafe static IDeviceOfflineCallback** ConstructCallbacks(std.afl* _this, IDeviceOfflineCallback** _Ptr, uint _Count, IDeviceOfflineCallback** _Val)
+    internal unsafe static IDeviceOfflineCallback** ConstructCallbacks(std.OfflineCallbackVector* _this, IDeviceOfflineCallback** _Ptr, uint _Count, IDeviceOfflineCallback** _Val)
     {
-        FillCallbacksUninitialized(_Ptr, _Count, _Val, (std.afn*)((byte*)_this + 8));
+        FillCallbacksUninitialized(_Ptr, _Count, _Val, (std.OfflineCallbackAllocator*)((byte*)_this + 8));
         // Pointer arithmetic here counts in elements, so the result is _Count pointers past _Ptr.
         return _Ptr + _Count;
     }
 
-    internal unsafe static std.afn* GetAllocator(std.afn* _this)
+    internal unsafe static std.OfflineCallbackAllocator* GetAllocator(std.OfflineCallbackAllocator* _this)
     {
         return _this;
     }
 
-    internal unsafe static std.afn* AssignAllocator(std.afn* _this, std.afn* __unnamed001)
+    internal unsafe static std.OfflineCallbackAllocator* AssignAllocator(std.OfflineCallbackAllocator* _this, std.OfflineCallbackAllocator* __unnamed001)
     {
         return _this;
     }
 
-    internal unsafe static TLClass.CLock* GetLockValue(std.ne* _this)
+    internal unsafe static TLClass.CLock* GetLockValue(std.LockPointer* _this)
     {
         return (TLClass.CLock*)*(int*)_this;
     }
 
-    internal unsafe static void SetLockPointer(std.ne* _this, TLClass.CLock* _Ptr)
+    internal unsafe static void SetLockPointer(std.LockPointer* _this, TLClass.CLock* _Ptr)
     {
         // Storing the pointer already held skips deletion, so the object being kept is never
         // freed. A different pointer frees the old one first.
@@ -848,7 +848,7 @@ internal partial class Module1
         *(int*)_this = (int)_Ptr;
     }
 
-    internal unsafe static void SetEventPointer(std.afm* _this, TLClass.CVxEvent* _Ptr)
+    internal unsafe static void SetEventPointer(std.VxEventPointer* _this, TLClass.CVxEvent* _Ptr)
     {
         // The same rule applies: the old event is deleted only when it differs from the new one.
         if ((int)_Ptr != *(int*)_this)
@@ -860,12 +860,12 @@ internal partial class Module1
         *(int*)_this = (int)_Ptr;
     }
 
-    internal unsafe static TLClass.CVxThread* GetThreadValue(std.jj* _this)
+    internal unsafe static TLClass.CVxThread* GetThreadValue(std.ThreadPointer* _this)
     {
         return (TLClass.CVxThread*)*(int*)_this;
     }
 
-    internal unsafe static void SetThreadPointer(std.jj* _this, TLClass.CVxThread* _Ptr)
+    internal unsafe static void SetThreadPointer(std.ThreadPointer* _this, TLClass.CVxThread* _Ptr)
     {
         // The same rule applies: an old thread is deleted (waiting for it to end) only when it is
         // being replaced.
@@ -878,20 +878,20 @@ internal partial class Module1
         *(int*)_this = (int)_Ptr;
     }
 
-    internal unsafe static std.afj* InitCallbackVector(std.afj* _this, IDeviceOfflineCallback** _Ptr, std._Container_base_aux* _Pvector)
+    internal unsafe static std.OfflineCallbackIterator* InitCallbackVector(std.OfflineCallbackIterator* _this, IDeviceOfflineCallback** _Ptr, std._Container_base_aux* _Pvector)
     {
-        BindIteratorInRange((std.afk*)_this, _Ptr, _Pvector);
+        BindIteratorInRange((std.OfflineCallbackConstIterator*)_this, _Ptr, _Pvector);
         return _this;
     }
 
-    internal unsafe static std.afk* ResetCallbackVector(std.afk* _this)
+    internal unsafe static std.OfflineCallbackConstIterator* ResetCallbackVector(std.OfflineCallbackConstIterator* _this)
     {
-        ResetCallbackBase((std.afs*)_this);
+        ResetCallbackBase((std.OfflineCallbackIteratorBase*)_this);
         *(int*)((byte*)_this + 4) = 0;
         return _this;
     }
 
-    internal unsafe static IDeviceOfflineCallback** GetCallbackIterator(std.afk* _this)
+    internal unsafe static IDeviceOfflineCallback** GetCallbackIterator(std.OfflineCallbackConstIterator* _this)
     {
         if (!IsIteratorValid((std._Iterator_base_aux*)_this))
             _invalid_parameter_noinfo();
@@ -902,7 +902,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool IsCallbackEqual(std.afk* _this, std.afk* _Right)
+    internal unsafe static bool IsCallbackEqual(std.OfflineCallbackConstIterator* _this, std.OfflineCallbackConstIterator* _Right)
     {
         // Comparing iterators requires a valid left iterator over the same list as the right one,
         // otherwise an invalid-parameter error is raised.
@@ -911,40 +911,40 @@ internal partial class Module1
         return *(int*)((byte*)_this + 4) == *(int*)((byte*)_Right + 4);
     }
 
-    internal unsafe static std.afs* ResetCallbackBase(std.afs* _this)
+    internal unsafe static std.OfflineCallbackIteratorBase* ResetCallbackBase(std.OfflineCallbackIteratorBase* _this)
     {
-        ResetCallbackAux((std.aft*)_this);
+        ResetCallbackAux((std.OfflineCallbackIteratorAux*)_this);
         return _this;
     }
 
-    internal unsafe static std.aft* ResetCallbackAux(std.aft* _this)
+    internal unsafe static std.OfflineCallbackIteratorAux* ResetCallbackAux(std.OfflineCallbackIteratorAux* _this)
     {
         InitIteratorBase((std._Iterator_base_aux*)_this);
         return _this;
     }
 
-    internal unsafe static uint GetAllocatorCapacity(std.afl* _this)
+    internal unsafe static uint GetAllocatorCapacity(std.OfflineCallbackVector* _this)
     {
-        return GetMaxElementCount((std.afn*)((byte*)_this + 8));
+        return GetMaxElementCount((std.OfflineCallbackAllocator*)((byte*)_this + 8));
     }
 
-    internal unsafe static void FreeCallbacks(std.afn* _this, IDeviceOfflineCallback** _Ptr, uint __unnamed001)
+    internal unsafe static void FreeCallbacks(std.OfflineCallbackAllocator* _this, IDeviceOfflineCallback** _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal unsafe static IDeviceOfflineCallback** AllocateCallbacks(std.afn* _this, uint _Count)
+    internal unsafe static IDeviceOfflineCallback** AllocateCallbacks(std.OfflineCallbackAllocator* _this, uint _Count)
     {
         return AllocateCallbackBlock(_Count, null);
     }
 
-    internal unsafe static std.afj* AdvanceCallbackIterator(std.afj* _this, int _Off)
+    internal unsafe static std.OfflineCallbackIterator* AdvanceCallbackIterator(std.OfflineCallbackIterator* _this, int _Off)
     {
-        OffsetIterator((std.afk*)_this, _Off);
+        OffsetIterator((std.OfflineCallbackConstIterator*)_this, _Off);
         return _this;
     }
 
-    internal unsafe static std.afj* RetreatCallbackIterator(std.afj* _this, int _Off)
+    internal unsafe static std.OfflineCallbackIterator* RetreatCallbackIterator(std.OfflineCallbackIterator* _this, int _Off)
     {
         // Retreating is advancing by the negated offset, so the same range checks apply.
         return AdvanceCallbackIterator(_this, -_Off);

@@ -707,13 +707,13 @@ internal unsafe partial class Module1
     internal static bool IsWaitDone(CNewBufferEvent* bufferEvent)
     {
         // The result comes straight from the thread-running state of the event's thread.
-        bool done = IsThreadRunning(GetThreadPointer((std.jj*)((int*)bufferEvent + 7)));
+        bool done = IsThreadRunning(GetThreadPointer((std.ThreadPointer*)((int*)bufferEvent + 7)));
         return done;
     }
 
     internal static void ResetBufferEvent(CNewBufferEvent* bufferEvent)
     {
-        StopThread(GetThreadPointer((std.jj*)((int*)bufferEvent + 7)));
+        StopThread(GetThreadPointer((std.ThreadPointer*)((int*)bufferEvent + 7)));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]

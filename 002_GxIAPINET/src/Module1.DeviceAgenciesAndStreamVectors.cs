@@ -1,7 +1,7 @@
 internal unsafe partial class Module1 {
 	# region GENERATED FUNCTION DEFINITIONS
 
-	internal static CNewBufferEvent * * CopyBufferEventPointers(CNewBufferEvent * * _First, CNewBufferEvent * * _Last, CNewBufferEvent * * _Dest, std.aum *_Al, std._Undefined_move_tag moveTag, std._Range_checked_iterator_tag rangeTag)
+	internal static CNewBufferEvent * * CopyBufferEventPointers(CNewBufferEvent * * _First, CNewBufferEvent * * _Last, CNewBufferEvent * * _Dest, std.BufferEventPointerAllocator *_Al, std._Undefined_move_tag moveTag, std._Range_checked_iterator_tag rangeTag)
 	{
 		CNewBufferEvent * * _Next = MoveEventPointersUninitialized(_First, _Last, _Dest, _Al);
 		return _Next;
@@ -53,7 +53,7 @@ internal unsafe partial class Module1 {
 			_First = (CNewBufferEvent * *)((byte *)_First + 4);
 		}
 	}
-	internal static CBuffer * * CopyBufferPointers(CBuffer * * _First, CBuffer * * _Last, CBuffer * * _Dest, std.aui *allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
+	internal static CBuffer * * CopyBufferPointers(CBuffer * * _First, CBuffer * * _Last, CBuffer * * _Dest, std.BufferPointerAllocator *allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
 	{
 		// Count of 4-byte pointers in [_First, _Last). The returned end is _Dest advanced by the
 		// same number of bytes, even when nothing is copied.
@@ -66,7 +66,7 @@ internal unsafe partial class Module1 {
 		return_value = _End;
 		return return_value;
 	}
-	internal static CNewBufferEvent * * CopyEventPointers(CNewBufferEvent * * _First, CNewBufferEvent * * _Last, CNewBufferEvent * * _Dest, std.aum *allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
+	internal static CNewBufferEvent * * CopyEventPointers(CNewBufferEvent * * _First, CNewBufferEvent * * _Last, CNewBufferEvent * * _Dest, std.BufferEventPointerAllocator *allocator, std._Scalar_ptr_iterator_tag pointerTag, std._Range_checked_iterator_tag rangeTag)
 	{
 		// Same layout and overlap handling as CopyBufferPointers, for event pointer slots.
 		uint _Count = (uint)(int)(((byte *)_Last - (byte *)_First) >> 2);
@@ -93,7 +93,7 @@ internal unsafe partial class Module1 {
 	{
 		// The offline event is reported as signaled only while its thread, found at offset 36, is
 		// running.
-		return IsThreadRunning(GetThreadPointer((std.jj *)((byte *)self + 36)));
+		return IsThreadRunning(GetThreadPointer((std.ThreadPointer *)((byte *)self + 36)));
 	}
 	internal static IFeatureControl * GetFeatureControl(CDevice * self)
 	{
@@ -127,9 +127,9 @@ internal unsafe partial class Module1 {
 	{
 		// The offline event pointer sits at offset 484. GetNativeOfflineEvent then adds 48, so a
 		// null stored pointer yields a nonzero address that must not be used.
-		return GetNativeOfflineEvent(GetOfflineEventPtr((std.ka *)((byte *)self + 484)));
+		return GetNativeOfflineEvent(GetOfflineEventPtr((std.OfflineEventPointer *)((byte *)self + 484)));
 	}
-	internal static void ReleaseSharedCount(boost.avi * p)
+	internal static void ReleaseSharedCount(boost.CInterfaceHandle * p)
 	{
 		DestroySharedCount((boost.detail.shared_count *)((byte *)p + 4));
 	}
@@ -153,11 +153,11 @@ internal unsafe partial class Module1 {
 	}
 	internal static void RegisterOfflineCallback(CDevice * self, void *hCallback)
 	{
-		RegisterOfflineEventCallback(GetOfflineEventPtr((std.ka *)((byte *)self + 484)), hCallback);
+		RegisterOfflineEventCallback(GetOfflineEventPtr((std.OfflineEventPointer *)((byte *)self + 484)), hCallback);
 	}
 	internal static bool HasOfflineEventPending(CDevice * self)
 	{
-		return IsDeviceOffline(GetOfflineEventPtr((std.ka *)((byte *)self + 484)));
+		return IsDeviceOffline(GetOfflineEventPtr((std.OfflineEventPointer *)((byte *)self + 484)));
 	}
 	internal static uint GetRemoteEventValue(CDevice * self)
 	{
@@ -190,12 +190,12 @@ internal unsafe partial class Module1 {
 	{
 		return GetFeatureControl(self);
 	}
-	internal static std.ka * AssignOfflineEventPtr(std.ka *self, CDeviceOfflineEvent *_Ptr)
+	internal static std.OfflineEventPointer * AssignOfflineEventPtr(std.OfflineEventPointer *self, CDeviceOfflineEvent *_Ptr)
 	{
 		* ((CDeviceOfflineEvent * *) self) = _Ptr;
 		return self;
 	}
-	internal static void ResetOfflineEventPtr(std.ka * self)
+	internal static void ResetOfflineEventPtr(std.OfflineEventPointer * self)
 	{
 		CDeviceOfflineEvent *current = * ((CDeviceOfflineEvent * *) self);
 		void* return_value;
@@ -203,11 +203,11 @@ internal unsafe partial class Module1 {
 		// must be reassigned or dropped afterwards.
 		return_value= ((current != null) ? DestroyOfflineEvent(current, (uint) 1) :  null );
 	}
-	internal static CDeviceOfflineEvent * GetOfflineEventPtr(std.ka * self)
+	internal static CDeviceOfflineEvent * GetOfflineEventPtr(std.OfflineEventPointer * self)
 	{
 		return PeekOfflineEventPtr(self);
 	}
-	internal static CDeviceOfflineEvent * PeekOfflineEventPtr(std.ka * self)
+	internal static CDeviceOfflineEvent * PeekOfflineEventPtr(std.OfflineEventPointer * self)
 	{
 		CDeviceOfflineEvent * return_value = * ((CDeviceOfflineEvent * *) self);
 		return return_value;
@@ -216,7 +216,7 @@ internal unsafe partial class Module1 {
 	/// Hands ownership to the caller: the slot is nulled and nothing is destroyed, so the caller
 	/// must free the event it gets back.
 	/// </summary>
-	internal static CDeviceOfflineEvent * ReleaseOfflineEventPtr(std.ka * self)
+	internal static CDeviceOfflineEvent * ReleaseOfflineEventPtr(std.OfflineEventPointer * self)
 	{
 		CDeviceOfflineEvent * return_value;
 		CDeviceOfflineEvent * current = * ((CDeviceOfflineEvent * *) self);
@@ -224,7 +224,7 @@ internal unsafe partial class Module1 {
 		return_value = current;
 		return return_value;
 	}
-	internal static void AssignOfflineEventPtrChecked(std.ka * self, CDeviceOfflineEvent *_Ptr)
+	internal static void AssignOfflineEventPtrChecked(std.OfflineEventPointer * self, CDeviceOfflineEvent *_Ptr)
 	{
 		// Reassigning the pointer the slot already holds skips destruction, so an object is never
 		// freed and then kept.
@@ -236,76 +236,76 @@ internal unsafe partial class Module1 {
 		}
 		* ((CDeviceOfflineEvent * *) self) = _Ptr;
 	}
-	internal static std.kb * AssignRemoteThreadPtr(std.kb *self, CDevice.CStartGetRemoteDeviceEventThreadAgency *_Ptr)
+	internal static std.RemoteThreadAgencyPointer * AssignRemoteThreadPtr(std.RemoteThreadAgencyPointer *self, CDevice.CStartGetRemoteDeviceEventThreadAgency *_Ptr)
 	{
 		* ((CDevice.CStartGetRemoteDeviceEventThreadAgency * *) self) = _Ptr;
 		return self;
 	}
-	internal static void ResetRemoteThreadPtr(std.kb * self)
+	internal static void ResetRemoteThreadPtr(std.RemoteThreadAgencyPointer * self)
 	{
 		CDevice.CStartGetRemoteDeviceEventThreadAgency *current = * ((CDevice.CStartGetRemoteDeviceEventThreadAgency * *) self);
 		void* return_value;
 		return_value= ((current != null) ? DestroyRemoteThreadAgency(current, (uint) 1) :  null );
 	}
-	internal static CDevice.CStartGetRemoteDeviceEventThreadAgency * GetRemoteThreadPtr(std.kb * self)
+	internal static CDevice.CStartGetRemoteDeviceEventThreadAgency * GetRemoteThreadPtr(std.RemoteThreadAgencyPointer * self)
 	{
 		return PeekRemoteThreadPtr(self);
 	}
-	internal static CDevice.CStartGetRemoteDeviceEventThreadAgency * PeekRemoteThreadPtr(std.kb * self)
+	internal static CDevice.CStartGetRemoteDeviceEventThreadAgency * PeekRemoteThreadPtr(std.RemoteThreadAgencyPointer * self)
 	{
 		CDevice.CStartGetRemoteDeviceEventThreadAgency * return_value = * ((CDevice.CStartGetRemoteDeviceEventThreadAgency * *) self);
 		return return_value;
 	}
-	internal static std.avj * AssignOpenAgencyPtr(std.avj *self, CDevice.CIFOpenDeviceAgency *_Ptr)
+	internal static std.OpenAgencyPointer * AssignOpenAgencyPtr(std.OpenAgencyPointer *self, CDevice.CIFOpenDeviceAgency *_Ptr)
 	{
 		* ((CDevice.CIFOpenDeviceAgency * *) self) = _Ptr;
 		return self;
 	}
-	internal static void ResetOpenAgencyPtr(std.avj * self)
+	internal static void ResetOpenAgencyPtr(std.OpenAgencyPointer * self)
 	{
 		CDevice.CIFOpenDeviceAgency *current = * ((CDevice.CIFOpenDeviceAgency * *) self);
 		void* return_value;
 		return_value= ((current != null) ? DestroyOpenAgency(current, (uint) 1) :  null );
 	}
-	internal static CDevice.CIFOpenDeviceAgency * GetOpenAgencyPtr(std.avj * self)
+	internal static CDevice.CIFOpenDeviceAgency * GetOpenAgencyPtr(std.OpenAgencyPointer * self)
 	{
 		return PeekOpenAgencyPtr(self);
 	}
-	internal static CInterface * GetInterfacePtr(boost.avi * self)
+	internal static CInterface * GetInterfacePtr(boost.CInterfaceHandle * self)
 	{
 		return * ((CInterface * *) self);
 	}
-	internal static std.avk * AssignUpdateListPtr(std.avk *self, CDevice.CUpdateDSListAgency *_Ptr)
+	internal static std.UpdateListAgencyPointer * AssignUpdateListPtr(std.UpdateListAgencyPointer *self, CDevice.CUpdateDSListAgency *_Ptr)
 	{
 		* ((CDevice.CUpdateDSListAgency * *) self) = _Ptr;
 		return self;
 	}
-	internal static void ResetUpdateListPtr(std.avk * self)
+	internal static void ResetUpdateListPtr(std.UpdateListAgencyPointer * self)
 	{
 		CDevice.CUpdateDSListAgency *current = * ((CDevice.CUpdateDSListAgency * *) self);
 		void* return_value;
 		return_value= ((current != null) ? DestroyUpdateListAgency(current, (uint) 1) :  null );
 	}
-	internal static CDevice.CUpdateDSListAgency * GetUpdateListPtr(std.avk * self)
+	internal static CDevice.CUpdateDSListAgency * GetUpdateListPtr(std.UpdateListAgencyPointer * self)
 	{
 		return PeekUpdateListPtr(self);
 	}
-	internal static std.avl * AssignOfflineRegisterPtr(std.avl *self, CDevice.CRegisterDeviceOfflineEventAgency *_Ptr)
+	internal static std.OfflineRegisterAgencyPointer * AssignOfflineRegisterPtr(std.OfflineRegisterAgencyPointer *self, CDevice.CRegisterDeviceOfflineEventAgency *_Ptr)
 	{
 		* ((CDevice.CRegisterDeviceOfflineEventAgency * *) self) = _Ptr;
 		return self;
 	}
-	internal static void ResetOfflineRegisterPtr(std.avl * self)
+	internal static void ResetOfflineRegisterPtr(std.OfflineRegisterAgencyPointer * self)
 	{
 		CDevice.CRegisterDeviceOfflineEventAgency *current = * ((CDevice.CRegisterDeviceOfflineEventAgency * *) self);
 		void* return_value;
 		return_value= ((current != null) ? DestroyOfflineRegisterAgency(current, (uint) 1) :  null );
 	}
-	internal static CDevice.CRegisterDeviceOfflineEventAgency * GetOfflineRegisterPtr(std.avl * self)
+	internal static CDevice.CRegisterDeviceOfflineEventAgency * GetOfflineRegisterPtr(std.OfflineRegisterAgencyPointer * self)
 	{
 		return PeekOfflineRegisterPtr(self);
 	}
-	internal static CDevice.CRegisterDeviceOfflineEventAgency * PeekOfflineRegisterPtr(std.avl * self)
+	internal static CDevice.CRegisterDeviceOfflineEventAgency * PeekOfflineRegisterPtr(std.OfflineRegisterAgencyPointer * self)
 	{
 		return * ((CDevice.CRegisterDeviceOfflineEventAgency * *) self);
 	}
@@ -358,7 +358,7 @@ internal unsafe partial class Module1 {
 		return_value = self;
 		return return_value;
 	}
-	internal static void AssignRemoteThreadPtrChecked(std.kb * self, CDevice.CStartGetRemoteDeviceEventThreadAgency *_Ptr)
+	internal static void AssignRemoteThreadPtrChecked(std.RemoteThreadAgencyPointer * self, CDevice.CStartGetRemoteDeviceEventThreadAgency *_Ptr)
 	{
 		// Destroys the old thread agency only when a different one is stored, the same rule as for
 		// the offline event slot.
@@ -370,11 +370,11 @@ internal unsafe partial class Module1 {
 		}
 		* ((CDevice.CStartGetRemoteDeviceEventThreadAgency * *) self) = _Ptr;
 	}
-	internal static CDevice.CIFOpenDeviceAgency * PeekOpenAgencyPtr(std.avj * self)
+	internal static CDevice.CIFOpenDeviceAgency * PeekOpenAgencyPtr(std.OpenAgencyPointer * self)
 	{
 		return * ((CDevice.CIFOpenDeviceAgency * *) self);
 	}
-	internal static CDevice.CUpdateDSListAgency * PeekUpdateListPtr(std.avk * self)
+	internal static CDevice.CUpdateDSListAgency * PeekUpdateListPtr(std.UpdateListAgencyPointer * self)
 	{
 		return * ((CDevice.CUpdateDSListAgency * *) self);
 	}
@@ -430,7 +430,7 @@ internal unsafe partial class Module1 {
 	{
 		return self;
 	}
-	internal static void AssignOfflineRegisterPtrChecked(std.avl * self, CDevice.CRegisterDeviceOfflineEventAgency *_Ptr)
+	internal static void AssignOfflineRegisterPtrChecked(std.OfflineRegisterAgencyPointer * self, CDevice.CRegisterDeviceOfflineEventAgency *_Ptr)
 	{
 		// Destroys the old register agency only when a different one is stored, the same rule as
 		// for the offline event slot.
@@ -478,12 +478,12 @@ internal unsafe partial class Module1 {
 		// span gives 3.
 		return (uint)(* ((int *)((byte *)self + 16)) - * ((int *)((byte *)self + 12)) >> 3);
 	}
-	internal static std.jt * AssignRemoteThreadRight(std.jt *self, CDevice.CStartGetRemoteDeviceEventThreadAgency *_Right)
+	internal static std.RemoteThreadAgencyPointerRef * AssignRemoteThreadRight(std.RemoteThreadAgencyPointerRef *self, CDevice.CStartGetRemoteDeviceEventThreadAgency *_Right)
 	{
 		* ((CDevice.CStartGetRemoteDeviceEventThreadAgency * *) self) = _Right;
 		return self;
 	}
-	internal static std.avf * AssignOfflineRegisterRight(std.avf *self, CDevice.CRegisterDeviceOfflineEventAgency *_Right)
+	internal static std.OfflineRegisterAgencyPointerRef * AssignOfflineRegisterRight(std.OfflineRegisterAgencyPointerRef *self, CDevice.CRegisterDeviceOfflineEventAgency *_Right)
 	{
 		* ((CDevice.CRegisterDeviceOfflineEventAgency * *) self) = _Right;
 		return self;
@@ -556,7 +556,7 @@ internal unsafe partial class Module1 {
 	}
 	internal static std.ListCursor * SetIteratorPointer(std.ListCursor *self, boost.Handle *_Ptr, std._Container_base_aux *_Pvector)
 	{
-		IncrementIteratorBase((std.avo *)self);
+		IncrementIteratorBase((std.ListCursorBase *)self);
 		// A new position must lie within [first, last] of its container, both ends included, so
 		// the end position is allowed here but cannot be dereferenced later.
 		if (null == _Pvector || (uint)(* ((int *)((byte *)_Pvector + 12))) > (uint)_Ptr || !((uint)_Ptr <= (uint)(* ((int *)((byte *)_Pvector + 16)))))
@@ -586,12 +586,12 @@ internal unsafe partial class Module1 {
 		return_value = self;
 		return return_value;
 	}
-	internal static std.avo * IncrementIteratorBase(std.avo * self)
+	internal static std.ListCursorBase * IncrementIteratorBase(std.ListCursorBase * self)
 	{
-		IncrementIteratorAux((std.avp*)self);
+		IncrementIteratorAux((std.ListCursorAux*)self);
 		return self;
 	}
-	internal static std.avp * IncrementIteratorAux(std.avp * self)
+	internal static std.ListCursorAux * IncrementIteratorAux(std.ListCursorAux * self)
 	{
 		InitIteratorBase((std._Iterator_base_aux*)self);
 		return self;
@@ -606,20 +606,20 @@ internal unsafe partial class Module1 {
 		boost.DataStreamHandle * return_value = CopyDataStreamHandlesUninitialized(_First, _Last, _Ptr, (std.PointerAllocator2 *)((byte *)self + 8));
 		return return_value;
 	}
-	internal static boost.avi * AssignSharedPointer(boost.avi *self, boost.avi *wp)
+	internal static boost.CInterfaceHandle * AssignSharedPointer(boost.CInterfaceHandle *self, boost.CInterfaceHandle *wp)
 	{
 		* ((CInterface * *) self) = (* ((CInterface * *) wp));
 		CopySharedCount((boost.detail.shared_count *)((byte *)self + 4), (boost.detail.shared_count *)((byte *)wp + 4));
 		return self;
 	}
-	internal static boost.avi * ResetSharedPointer(boost.avi *self)
+	internal static boost.CInterfaceHandle * ResetSharedPointer(boost.CInterfaceHandle *self)
 	{
 		* ((CInterface * *) self) = (null );
 		// The pointer is cleared before its count is released.
 		ResetSharedCount((boost.detail.shared_count *)((byte *)self + 4));
 		return self;
 	}
-	internal static boost.avi * InitSharedPointer(boost.avi *self, boost.InterfaceHandle *r, CInterface *p)
+	internal static boost.CInterfaceHandle * InitSharedPointer(boost.CInterfaceHandle *self, boost.InterfaceHandle *r, CInterface *p)
 	{
 		* ((CInterface * *) self) = (p);
 		// Aliasing form: stores p but shares the reference count of r, so p lives as long as r's
@@ -667,23 +667,23 @@ internal unsafe partial class Module1 {
 	{
 		ConstructDataStreamHandle(_Ptr, _Val);
 	}
-	internal static void ReleaseSharedCountAt12(boost.detail.avq * self)
+	internal static void ReleaseSharedCountAt12(boost.detail.SharedCountHolder * self)
 	{
 		DeleteHeldPointer((void *) * ((int *)((byte *)self + 12)));
 	}
-	internal static void * GetNullTypeInfo(boost.detail.avq *p, type_info * ti)
+	internal static void * GetNullTypeInfo(boost.detail.SharedCountHolder *p, type_info * ti)
 	{
 		void * return_value;
 		return_value = null;
 		return return_value;
 	}
-	internal static void * GetNullPointer(boost.detail.avq *p)
+	internal static void * GetNullPointer(boost.detail.SharedCountHolder *p)
 	{
 		void * return_value;
 		return_value = null;
 		return return_value;
 	}
-	internal static void ReleaseSharedBase(boost.detail.avq * self)
+	internal static void ReleaseSharedBase(boost.detail.SharedCountHolder * self)
 	{
 		DestructCountedBase((boost.detail.sp_counted_base *)self);
 	}

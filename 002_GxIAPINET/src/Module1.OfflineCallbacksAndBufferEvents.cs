@@ -9,12 +9,12 @@ internal partial class Module1
   /// offsets 12 and 16. Pointing exactly at end is allowed. A null container or a pointer outside
   /// that range goes to _invalid_parameter_noinfo.
   /// </summary>
-  internal static unsafe std.afk* BindIteratorInRange(
-    std.afk* iterator,
+  internal static unsafe std.OfflineCallbackConstIterator* BindIteratorInRange(
+    std.OfflineCallbackConstIterator* iterator,
     IDeviceOfflineCallback** _Ptr,
     std._Container_base_aux* _Pvector)
   {
-    Module1.ResetCallbackBase((std.afs*) iterator);
+    Module1.ResetCallbackBase((std.OfflineCallbackIteratorBase*) iterator);
     if (_Pvector == null || (uint) *(int*) ((IntPtr) _Pvector + 12) > (uint) _Ptr || (uint) _Ptr > (uint) *(int*) ((IntPtr) _Pvector + 16))
       Module1._invalid_parameter_noinfo();
     Module1.AttachIteratorToContainer((std._Iterator_base_aux*) iterator, _Pvector);
@@ -26,7 +26,7 @@ internal partial class Module1
   /// Both iterators must be valid and satisfy AreIteratorsEqual. The byte difference is divided by
   /// 4 to count pointer elements; for example, 12 bytes apart gives 3.
   /// </summary>
-  internal static unsafe int IteratorDistance(std.afk* iterator, std.afk* _Right)
+  internal static unsafe int IteratorDistance(std.OfflineCallbackConstIterator* iterator, std.OfflineCallbackConstIterator* _Right)
   {
     if (!Module1.IsIteratorValid((std._Iterator_base_aux*) iterator) || !Module1.AreIteratorsEqual((std._Iterator_base_aux*) iterator, (std._Iterator_base_aux*) _Right))
       Module1._invalid_parameter_noinfo();
@@ -38,7 +38,7 @@ internal partial class Module1
   /// The bound is 1073741823 elements, the largest count of 4-byte pointers whose byte size still
   /// fits in 32 bits. The fallback to 1 never runs.
   /// </summary>
-  internal static unsafe uint GetMaxElementCount(std.afn* allocator)
+  internal static unsafe uint GetMaxElementCount(std.OfflineCallbackAllocator* allocator)
   {
     uint maxCount = 1073741823;
     uint result;
@@ -58,73 +58,70 @@ internal partial class Module1
   /// The new position must stay within [begin, end], with end itself allowed. The step is _Off * 4
   /// bytes, so an offset of -2 moves back 8 bytes. The checks use unsigned comparisons.
   /// </summary>
-  internal static unsafe std.afk* OffsetIterator(std.afk* iterator, int _Off)
+  internal static unsafe std.OfflineCallbackConstIterator* OffsetIterator(std.OfflineCallbackConstIterator* iterator, int _Off)
   {
     if (!Module1.IsIteratorValid((std._Iterator_base_aux*) iterator))
       Module1._invalid_parameter_noinfo();
     if ((uint) (*(int*) ((IntPtr) (void*) iterator + 4) + _Off * 4) > (uint) *(int*) ((IntPtr) Module1.GetIteratorContainer((std._Iterator_base_aux*) iterator) + 16) || (uint) (*(int*) ((IntPtr) (void*) iterator + 4) + _Off * 4) < (uint) *(int*) ((IntPtr) Module1.GetIteratorContainer((std._Iterator_base_aux*) iterator) + 12))
       Module1._invalid_parameter_noinfo();
     *(int*) ((IntPtr) (void*) iterator + 4) = *(int*) ((IntPtr) (void*) iterator + 4) + _Off * 4;
-    std.afk* afkPtr = iterator;
-    return afkPtr;
+    return iterator;
   }
 
   internal static unsafe IDeviceOfflineCallback** ToRawPointer(
-    std.afl* vector,
+    std.OfflineCallbackVector* vector,
     IDeviceOfflineCallback** _First,
     IDeviceOfflineCallback** _Last,
     IDeviceOfflineCallback** _Ptr)
   {
-    IDeviceOfflineCallback** deviceOfflineCallbackPtr = Module1.CopyCallbacksUninitialized(_First, _Last, _Ptr, (std.afn*) ((IntPtr) (void*) vector + 8));
+    IDeviceOfflineCallback** deviceOfflineCallbackPtr = Module1.CopyCallbacksUninitialized(_First, _Last, _Ptr, (std.OfflineCallbackAllocator*) ((IntPtr) (void*) vector + 8));
     return deviceOfflineCallbackPtr;
   }
 
-  internal static unsafe std.AllocatorBase2* PassThroughAllocator(std.AllocatorBase2* allocator, std.afn* other)
+  internal static unsafe std.AllocatorBase2* PassThroughAllocator(std.AllocatorBase2* allocator, std.OfflineCallbackAllocator* other)
   {
     return allocator;
   }
 
-  internal static unsafe std.afg* AssignLockHandle(std.afg* holder, TLClass.CLock* _Right)
+  internal static unsafe std.LockPointerRef* AssignLockHandle(std.LockPointerRef* holder, TLClass.CLock* _Right)
   {
     *(int*) holder = (int) _Right;
     return holder;
   }
 
-  internal static unsafe std.afh* AssignEventHandle(std.afh* holder, TLClass.CVxEvent* _Right)
+  internal static unsafe std.VxEventPointerRef* AssignEventHandle(std.VxEventPointerRef* holder, TLClass.CVxEvent* _Right)
   {
     *(int*) holder = (int) _Right;
     return holder;
   }
 
-  internal static unsafe std.afi* AssignThreadHandle(std.afi* holder, TLClass.CVxThread* _Right)
+  internal static unsafe std.ThreadPointerRef* AssignThreadHandle(std.ThreadPointerRef* holder, TLClass.CVxThread* _Right)
   {
     *(int*) holder = (int) _Right;
     return holder;
   }
 
-  internal static unsafe std.afj* StepIterator(std.afj* iterator)
+  internal static unsafe std.OfflineCallbackIterator* StepIterator(std.OfflineCallbackIterator* iterator)
   {
-    Module1.AdvanceIteratorOneElement((std.afk*) iterator);
-    std.afj* afjPtr = iterator;
-    return afjPtr;
+    Module1.AdvanceIteratorOneElement((std.OfflineCallbackConstIterator*) iterator);
+    return iterator;
   }
 
   /// <summary>
   /// Moving from end or past it goes to _invalid_parameter_noinfo. Otherwise the iterator steps one
   /// 4-byte pointer.
   /// </summary>
-  internal static unsafe std.afk* AdvanceIteratorOneElement(std.afk* iterator)
+  internal static unsafe std.OfflineCallbackConstIterator* AdvanceIteratorOneElement(std.OfflineCallbackConstIterator* iterator)
   {
     if (!Module1.IsIteratorValid((std._Iterator_base_aux*) iterator))
       Module1._invalid_parameter_noinfo();
     if ((uint) *(int*) ((IntPtr) (void*) iterator + 4) >= (uint) *(int*) ((IntPtr) Module1.GetIteratorContainer((std._Iterator_base_aux*) iterator) + 16))
       Module1._invalid_parameter_noinfo();
     *(int*) ((IntPtr) (void*) iterator + 4) = *(int*) ((IntPtr) (void*) iterator + 4) + 4;
-    std.afk* afkPtr = iterator;
-    return afkPtr;
+    return iterator;
   }
 
-  internal static unsafe IDeviceOfflineCallback** UnwrapIterator(std.afj* _It)
+  internal static unsafe IDeviceOfflineCallback** UnwrapIterator(std.OfflineCallbackIterator* _It)
   {
     std._Different_checked_iterator_base_type_tag tag = default(std._Different_checked_iterator_base_type_tag);
     IDeviceOfflineCallback** deviceOfflineCallbackPtr = Module1.GetBaseForDifferentTag(_It, tag);
@@ -146,7 +143,7 @@ internal partial class Module1
     return deviceOfflineCallbackPtr;
   }
 
-  internal static unsafe void AssignIteratorBase(std.afj* _Dest, IDeviceOfflineCallback*** _Src)
+  internal static unsafe void AssignIteratorBase(std.OfflineCallbackIterator* _Dest, IDeviceOfflineCallback*** _Src)
   {
     Module1.SetIteratorBase(_Dest, *_Src);
   }
@@ -199,7 +196,7 @@ internal partial class Module1
   internal static unsafe void NoOpDestroyRange(
     IDeviceOfflineCallback** _First,
     IDeviceOfflineCallback** _Last,
-    std.afn* _Al,
+    std.OfflineCallbackAllocator* _Al,
     std._Scalar_ptr_iterator_tag pointerTag)
   {
   }
@@ -208,7 +205,7 @@ internal partial class Module1
     IDeviceOfflineCallback** _First,
     uint _Count,
     IDeviceOfflineCallback** _Val,
-    std.afn* allocator,
+    std.OfflineCallbackAllocator* allocator,
     std._Scalar_ptr_iterator_tag pointerTag,
     std._Range_checked_iterator_tag checkedTag)
   {
@@ -233,13 +230,13 @@ internal partial class Module1
     return tag;
   }
 
-  internal static unsafe void SetIteratorBase(std.afj* iterator, IDeviceOfflineCallback** _Base)
+  internal static unsafe void SetIteratorBase(std.OfflineCallbackIterator* iterator, IDeviceOfflineCallback** _Base)
   {
     *(int*) ((IntPtr) (void*) iterator + 4) = (int) _Base;
   }
 
   internal static unsafe IDeviceOfflineCallback** GetBaseForDifferentTag(
-    std.afj* _It,
+    std.OfflineCallbackIterator* _It,
     std._Different_checked_iterator_base_type_tag tag)
   {
     IDeviceOfflineCallback** deviceOfflineCallbackPtr = Module1.GetIteratorBase(_It);
@@ -269,7 +266,7 @@ internal partial class Module1
     IDeviceOfflineCallback** _First,
     IDeviceOfflineCallback** _Last,
     IDeviceOfflineCallback** _Dest,
-    std.afn* _Al,
+    std.OfflineCallbackAllocator* _Al,
     std._Undefined_move_tag moveTag,
     std._Range_checked_iterator_tag checkedTag)
   {
@@ -297,7 +294,7 @@ internal partial class Module1
     return deviceOfflineCallbackPtr;
   }
 
-  internal static unsafe IDeviceOfflineCallback** GetIteratorBase(std.afj* iterator)
+  internal static unsafe IDeviceOfflineCallback** GetIteratorBase(std.OfflineCallbackIterator* iterator)
   {
     IDeviceOfflineCallback** deviceOfflineCallbackPtr = (IDeviceOfflineCallback**) *(int*) ((IntPtr) (void*) iterator + 4);
     return deviceOfflineCallbackPtr;
@@ -334,7 +331,7 @@ internal partial class Module1
     IDeviceOfflineCallback** _First,
     IDeviceOfflineCallback** _Last,
     IDeviceOfflineCallback** _Dest,
-    std.afn* allocator,
+    std.OfflineCallbackAllocator* allocator,
     std._Scalar_ptr_iterator_tag pointerTag,
     std._Range_checked_iterator_tag checkedTag)
   {
@@ -382,8 +379,8 @@ internal partial class Module1
     return result != 0;
   }
 
-  internal static unsafe std.agd* AssignAgencyPointer(
-    std.agd* holder,
+  internal static unsafe std.NativeGCAgencyPointer* AssignAgencyPointer(
+    std.NativeGCAgencyPointer* holder,
     CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* _Ptr)
   {
     *(int*) holder = (int) _Ptr;
@@ -394,7 +391,7 @@ internal partial class Module1
   /// A null holder value skips destruction; a non-null one is torn down and deleted. The holder
   /// keeps the old pointer afterward.
   /// </summary>
-  internal static unsafe void ReleaseAgency(std.agd* holder)
+  internal static unsafe void ReleaseAgency(std.NativeGCAgencyPointer* holder)
   {
     CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* gcRegisterEventAgencyPtr = (CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency*) *(int*) holder;
     void* voidPtr;
@@ -408,7 +405,7 @@ internal partial class Module1
     }
   }
 
-  internal static unsafe CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* GetAgencyPointer(std.agd* holder)
+  internal static unsafe CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* GetAgencyPointer(std.NativeGCAgencyPointer* holder)
   {
     CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* gcRegisterEventAgencyPtr = Module1.ReadAgencyPointer(holder);
     return gcRegisterEventAgencyPtr;
@@ -427,7 +424,7 @@ internal partial class Module1
     return voidPtr;
   }
 
-  internal static unsafe CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* ReadAgencyPointer(std.agd* holder)
+  internal static unsafe CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* ReadAgencyPointer(std.NativeGCAgencyPointer* holder)
   {
     CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* gcRegisterEventAgencyPtr = (CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency*) *(int*) holder;
     return gcRegisterEventAgencyPtr;
@@ -438,7 +435,7 @@ internal partial class Module1
   /// Resetting to the same pointer keeps it alive. The new pointer is stored in both cases.
   /// </summary>
   internal static unsafe void ResetAgencyPointer(
-    std.agd* holder,
+    std.NativeGCAgencyPointer* holder,
     CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* _Ptr)
   {
     if ((int) _Ptr != *(int*) holder)
@@ -457,8 +454,8 @@ internal partial class Module1
     *(int*) holder = (int) _Ptr;
   }
 
-  internal static unsafe std.agb* AssignAgencyRef(
-    std.agb* holder,
+  internal static unsafe std.NativeGCAgencyPointerRef* AssignAgencyRef(
+    std.NativeGCAgencyPointerRef* holder,
     CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* _Right)
   {
     *(int*) holder = (int) _Right;
@@ -593,8 +590,8 @@ internal partial class Module1
     return chunkDataPtr;
   }
 
-  internal static unsafe std.ago* AssignBufferAgency(
-    std.ago* holder,
+  internal static unsafe std.BufferAgencyPointer* AssignBufferAgency(
+    std.BufferAgencyPointer* holder,
     CNativeNewBufferEvent.CGCRegisterEventAgency* _Ptr)
   {
     *(int*) holder = (int) _Ptr;
@@ -605,7 +602,7 @@ internal partial class Module1
   /// A null holder is skipped; a non-null one is torn down and deleted. The holder is left
   /// unchanged.
   /// </summary>
-  internal static unsafe void ReleaseBufferAgency(std.ago* holder)
+  internal static unsafe void ReleaseBufferAgency(std.BufferAgencyPointer* holder)
   {
     CNativeNewBufferEvent.CGCRegisterEventAgency* gcRegisterEventAgencyPtr = (CNativeNewBufferEvent.CGCRegisterEventAgency*) *(int*) holder;
     void* voidPtr;
@@ -619,15 +616,15 @@ internal partial class Module1
     }
   }
 
-  internal static unsafe CNativeNewBufferEvent.CGCRegisterEventAgency* GetBufferAgency(std.ago* holder)
+  internal static unsafe CNativeNewBufferEvent.CGCRegisterEventAgency* GetBufferAgency(std.BufferAgencyPointer* holder)
   {
     CNativeNewBufferEvent.CGCRegisterEventAgency* gcRegisterEventAgencyPtr = Module1.GetBufferAgencyPtr(holder);
     return gcRegisterEventAgencyPtr;
   }
 
-  internal static unsafe void ReleaseBufferAgencyProxy(std.ags* proxy)
+  internal static unsafe void ReleaseBufferAgencyProxy(std.BufferAgencyProxy* proxy)
   {
-    Module1.ReleaseBufferAgencyProxyBase((std.agu*) proxy);
+    Module1.ReleaseBufferAgencyProxyBase((std.BufferAgencyProxyBase*) proxy);
   }
 
   /// <summary>
@@ -756,7 +753,7 @@ internal partial class Module1
     Module1.delete((void*) _Ptr);
   }
 
-  internal static unsafe CNativeNewBufferEvent.CGCRegisterEventAgency* GetBufferAgencyPtr(std.ago* holder)
+  internal static unsafe CNativeNewBufferEvent.CGCRegisterEventAgency* GetBufferAgencyPtr(std.BufferAgencyPointer* holder)
   {
     CNativeNewBufferEvent.CGCRegisterEventAgency* gcRegisterEventAgencyPtr = (CNativeNewBufferEvent.CGCRegisterEventAgency*) *(int*) holder;
     return gcRegisterEventAgencyPtr;
@@ -828,7 +825,7 @@ internal partial class Module1
     GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr,
     std._Container_base_aux* _Pvector)
   {
-    Module1.ResetChunkIterator((std.agv*) iterator);
+    Module1.ResetChunkIterator((std.ChunkIteratorBase*) iterator);
     if (_Pvector == null || (uint) *(int*) ((IntPtr) _Pvector + 12) > (uint) _Ptr || (uint) _Ptr > (uint) *(int*) ((IntPtr) _Pvector + 16))
       Module1._invalid_parameter_noinfo();
     Module1.AttachIteratorToContainer((std._Iterator_base_aux*) iterator, _Pvector);
@@ -855,13 +852,13 @@ internal partial class Module1
     return result != 0;
   }
 
-  internal static unsafe std.agv* ResetChunkIterator(std.agv* iterator)
+  internal static unsafe std.ChunkIteratorBase* ResetChunkIterator(std.ChunkIteratorBase* iterator)
   {
-    Module1.ResetIteratorState((std.agw*) iterator);
+    Module1.ResetIteratorState((std.ChunkIteratorAux*) iterator);
     return iterator;
   }
 
-  internal static unsafe std.agw* ResetIteratorState(std.agw* iterator)
+  internal static unsafe std.ChunkIteratorAux* ResetIteratorState(std.ChunkIteratorAux* iterator)
   {
     Module1.InitIteratorBase((std._Iterator_base_aux*) iterator);
     return iterator;
@@ -953,7 +950,7 @@ internal partial class Module1
   /// </summary>
   internal static unsafe uint GetNewBufferEventCount(CNewBufferEvent* bufferEvent)
   {
-    uint count = Module1.GetThreadIdField(Module1.GetThreadPointer((std.jj*) ((IntPtr) (void*) bufferEvent + 28)));
+    uint count = Module1.GetThreadIdField(Module1.GetThreadPointer((std.ThreadPointer*) ((IntPtr) (void*) bufferEvent + 28)));
     return count;
   }
 
@@ -977,10 +974,10 @@ internal partial class Module1
     if (*(byte*) ((IntPtr) (void*) bufferEvent + 16) == 0)
       return;
     *(sbyte*) ((IntPtr) (void*) bufferEvent + 18) = (sbyte) 1;
-    Module1.SignalEvent(Module1.GetVxEvent((std.afm*) ((IntPtr) (void*) bufferEvent + 24)));
+    Module1.SignalEvent(Module1.GetVxEvent((std.VxEventPointer*) ((IntPtr) (void*) bufferEvent + 24)));
     Module1.CloseNativeBufferEvent((CNativeNewBufferEvent*) ((IntPtr) (void*) bufferEvent + 32));
     if (bIsCloseDataStream)
-      Module1.StopThread(Module1.GetThreadPointer((std.jj*) ((IntPtr) (void*) bufferEvent + 28)));
+      Module1.StopThread(Module1.GetThreadPointer((std.ThreadPointer*) ((IntPtr) (void*) bufferEvent + 28)));
     Module1.ReleaseBufferEvent((CNativeNewBufferEvent*) ((IntPtr) (void*) bufferEvent + 32));
     *(sbyte*) ((IntPtr) (void*) bufferEvent + 16) = (sbyte) 0;
   }
@@ -1006,13 +1003,13 @@ internal partial class Module1
     Module1.ReleaseNativeNewBufferEvent((CNativeNewBufferEvent*) ((IntPtr) (void*) bufferEvent + 32));
   }
 
-  internal static unsafe TLClass.CVxEvent* GetVxEvent(std.afm* holder)
+  internal static unsafe TLClass.CVxEvent* GetVxEvent(std.VxEventPointer* holder)
   {
     TLClass.CVxEvent* cvxEventPtr = Module1.ReadVxEventPointer(holder);
     return cvxEventPtr;
   }
 
-  internal static unsafe TLClass.CVxEvent* ReadVxEventPointer(std.afm* holder)
+  internal static unsafe TLClass.CVxEvent* ReadVxEventPointer(std.VxEventPointer* holder)
   {
     TLClass.CVxEvent* cvxEventPtr = (TLClass.CVxEvent*) *(int*) holder;
     return cvxEventPtr;
@@ -1023,12 +1020,12 @@ internal partial class Module1
   /// </summary>
   internal static unsafe uint GetRemoteEventCount(CRemoteDeviceEvent* remoteEvent)
   {
-    uint count = Module1.GetThreadIdField(Module1.GetThreadPointer((std.jj*) ((IntPtr) (void*) remoteEvent + 12)));
+    uint count = Module1.GetThreadIdField(Module1.GetThreadPointer((std.ThreadPointer*) ((IntPtr) (void*) remoteEvent + 12)));
     return count;
   }
 
-  internal static unsafe std.ahn* AssignAttachNodeMapAgency(
-    std.ahn* holder,
+  internal static unsafe std.AttachNodeMapAgencyPointer* AssignAttachNodeMapAgency(
+    std.AttachNodeMapAgencyPointer* holder,
     CRemoteDeviceEvent.CAttachNodeMapAgency* _Ptr)
   {
     *(int*) holder = (int) _Ptr;
@@ -1039,7 +1036,7 @@ internal partial class Module1
   /// A null holder is skipped; a non-null one is torn down and deleted. The holder is left
   /// unchanged.
   /// </summary>
-  internal static unsafe void ReleaseAttachNodeMapAgency(std.ahn* holder)
+  internal static unsafe void ReleaseAttachNodeMapAgency(std.AttachNodeMapAgencyPointer* holder)
   {
     CRemoteDeviceEvent.CAttachNodeMapAgency* attachNodeMapAgencyPtr = (CRemoteDeviceEvent.CAttachNodeMapAgency*) *(int*) holder;
     void* voidPtr;
@@ -1053,7 +1050,7 @@ internal partial class Module1
     }
   }
 
-  internal static unsafe CRemoteDeviceEvent.CAttachNodeMapAgency* GetAttachNodeMapAgency(std.ahn* holder)
+  internal static unsafe CRemoteDeviceEvent.CAttachNodeMapAgency* GetAttachNodeMapAgency(std.AttachNodeMapAgencyPointer* holder)
   {
     CRemoteDeviceEvent.CAttachNodeMapAgency* attachNodeMapAgencyPtr = Module1.ReadAttachNodeMapAgency(holder);
     return attachNodeMapAgencyPtr;
@@ -1115,7 +1112,7 @@ internal partial class Module1
     return voidPtr;
   }
 
-  internal static unsafe CRemoteDeviceEvent.CAttachNodeMapAgency* ReadAttachNodeMapAgency(std.ahn* holder)
+  internal static unsafe CRemoteDeviceEvent.CAttachNodeMapAgency* ReadAttachNodeMapAgency(std.AttachNodeMapAgencyPointer* holder)
   {
     CRemoteDeviceEvent.CAttachNodeMapAgency* attachNodeMapAgencyPtr = (CRemoteDeviceEvent.CAttachNodeMapAgency*) *(int*) holder;
     return attachNodeMapAgencyPtr;

@@ -66,7 +66,7 @@ internal unsafe partial class Module1
     {
         int idle;
         // The updater counts as idle when the thread object at offset 40 is not running.
-        if (!IsThreadRunning(GetThreadPointer((std.jj*)((byte*)updater + 40))))
+        if (!IsThreadRunning(GetThreadPointer((std.ThreadPointer*)((byte*)updater + 40))))
         {
             idle = 1;
         }
@@ -84,7 +84,7 @@ internal unsafe partial class Module1
     {
         int idle;
         // This uses the same offset-40 thread check as the TL updater.
-        if (!IsThreadRunning(GetThreadPointer((std.jj*)((byte*)updater + 40))))
+        if (!IsThreadRunning(GetThreadPointer((std.ThreadPointer*)((byte*)updater + 40))))
         {
             idle = 1;
         }
@@ -245,14 +245,14 @@ internal unsafe partial class Module1
         return returnValue;
     }
 
-    internal static void ReleaseStorage(std.bcv* storage)
+    internal static void ReleaseStorage(std.UpdaterStorage* storage)
     {
-        ReleaseUpdaterStorageBase((std.bda*)storage);
+        ReleaseUpdaterStorageBase((std.UpdaterStorageBase*)storage);
     }
 
-    internal static void ReleaseStorageGev(std.bcz* storage)
+    internal static void ReleaseStorageGev(std.GevInterfaceStorage* storage)
     {
-        ReleaseGevInterfaceStorageBase((std.bdc*)storage);
+        ReleaseGevInterfaceStorageBase((std.GevInterfaceStorageBase*)storage);
     }
 
     internal static std.BufferIterator* GetVectorBegin(std.UpdaterVector* vector, std.BufferIterator* iterator)
@@ -270,7 +270,7 @@ internal unsafe partial class Module1
             DestroyRange(vector, (boost.SharedPointerBlock*)*(int*)((byte*)vector + 12), (boost.SharedPointerBlock*)*(int*)((byte*)vector + 16));
             // Capacity is (end-of-storage - first) / 8. This is the element count that was passed
             // to the allocation.
-            DeallocateBuffer((std.bdd*)((byte*)vector + 8), (boost.SharedPointerBlock*)*(int*)((byte*)vector + 12), (uint)((*(int*)((byte*)vector + 20) - *(int*)((byte*)vector + 12)) >> 3));
+            DeallocateBuffer((std.UpdaterAllocator*)((byte*)vector + 8), (boost.SharedPointerBlock*)*(int*)((byte*)vector + 12), (uint)((*(int*)((byte*)vector + 20) - *(int*)((byte*)vector + 12)) >> 3));
         }
 
         *(int*)((byte*)vector + 12) = 0;
@@ -341,17 +341,17 @@ internal unsafe partial class Module1
         return returnValue;
     }
 
-    internal static std.bdb* GetBeginIteratorBcu(std.BufferVector* buffer, std.bdb* iterator)
+    internal static std.GevInterfaceIterator* GetGevInterfaceBegin(std.BufferVector* buffer, std.GevInterfaceIterator* iterator)
     {
-        InitIteratorBdb(iterator, (boost.ElementPointerBlock*)*(int*)((byte*)buffer + 12), (std._Container_base_aux*)buffer);
-        std.bdb* returnValue = iterator;
+        InitGevInterfaceIterator(iterator, (boost.ElementPointerBlock*)*(int*)((byte*)buffer + 12), (std._Container_base_aux*)buffer);
+        std.GevInterfaceIterator* returnValue = iterator;
         return returnValue;
     }
 
-    internal static std.bdb* GetEndIteratorBcu(std.BufferVector* buffer, std.bdb* iterator)
+    internal static std.GevInterfaceIterator* GetGevInterfaceEnd(std.BufferVector* buffer, std.GevInterfaceIterator* iterator)
     {
-        InitIteratorBdb(iterator, (boost.ElementPointerBlock*)*(int*)((byte*)buffer + 16), (std._Container_base_aux*)buffer);
-        std.bdb* returnValue = iterator;
+        InitGevInterfaceIterator(iterator, (boost.ElementPointerBlock*)*(int*)((byte*)buffer + 16), (std._Container_base_aux*)buffer);
+        std.GevInterfaceIterator* returnValue = iterator;
         return returnValue;
     }
 
@@ -437,18 +437,18 @@ internal unsafe partial class Module1
         return returnValue;
     }
 
-    internal static boost.ElementPointerBlock* GetIteratorPointerBdb(std.bdb* iterator)
+    internal static boost.ElementPointerBlock* GetGevInterfaceIteratorPointer(std.GevInterfaceIterator* iterator)
     {
-        boost.ElementPointerBlock* returnValue = GetCurrentElement((std.bcq*)iterator);
+        boost.ElementPointerBlock* returnValue = GetCurrentElement((std.GevInterfaceConstIterator*)iterator);
         return returnValue;
     }
 
     internal static void DestroyRange(std.UpdaterVector* vector, boost.SharedPointerBlock* _First, boost.SharedPointerBlock* _Last)
     {
-        DestroyUpdaterElements(_First, _Last, (std.bdd*)((byte*)vector + 8));
+        DestroyUpdaterElements(_First, _Last, (std.UpdaterAllocator*)((byte*)vector + 8));
     }
 
-    internal static void DeallocateBuffer(std.bdd* allocator, boost.SharedPointerBlock* _Ptr, uint __unnamed001)
+    internal static void DeallocateBuffer(std.UpdaterAllocator* allocator, boost.SharedPointerBlock* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
@@ -477,7 +477,7 @@ internal unsafe partial class Module1
 
     internal static std.BufferIterator* InitBufferIterator(std.BufferIterator* iterator, boost.SharedPointerBlock* _Ptr, std._Container_base_aux* _Pvector)
     {
-        ResetIteratorBdg((std.bdg*)iterator);
+        ResetUpdaterIteratorBase((std.UpdaterIteratorBase*)iterator);
         // The pointer must lie within [first, last] of the owning container, so an end pointer is
         // accepted. A null container is rejected.
         if (_Pvector == null || (uint)(*(int*)((byte*)_Pvector + 12)) > (uint)_Ptr || !((uint)_Ptr <= (uint)(*(int*)((byte*)_Pvector + 16))))
@@ -512,20 +512,20 @@ internal unsafe partial class Module1
         return returnValue;
     }
 
-    internal static std.bdb* InitIteratorBdb(std.bdb* iterator, boost.ElementPointerBlock* _Ptr, std._Container_base_aux* _Pvector)
+    internal static std.GevInterfaceIterator* InitGevInterfaceIterator(std.GevInterfaceIterator* iterator, boost.ElementPointerBlock* _Ptr, std._Container_base_aux* _Pvector)
     {
-        InitContainerIterator((std.bcq*)iterator, _Ptr, _Pvector);
+        InitContainerIterator((std.GevInterfaceConstIterator*)iterator, _Ptr, _Pvector);
         return iterator;
     }
 
-    internal static std.bdb* AdvanceIteratorBdb(std.bdb* iterator, int _Off)
+    internal static std.GevInterfaceIterator* AdvanceGevInterfaceIterator(std.GevInterfaceIterator* iterator, int _Off)
     {
-        AdvanceContainerIterator((std.bcq*)iterator, _Off);
-        std.bdb* returnValue = iterator;
+        AdvanceContainerIterator((std.GevInterfaceConstIterator*)iterator, _Off);
+        std.GevInterfaceIterator* returnValue = iterator;
         return returnValue;
     }
 
-    internal static boost.ElementPointerBlock* GetCurrentElement(std.bcq* iterator)
+    internal static boost.ElementPointerBlock* GetCurrentElement(std.GevInterfaceConstIterator* iterator)
     {
         if (!IsIteratorValid((std._Iterator_base_aux*)iterator))
         {
@@ -541,7 +541,7 @@ internal unsafe partial class Module1
         return returnValue;
     }
 
-    internal static int IteratorDifference(std.bcq* iterator, std.bcq* _Right)
+    internal static int IteratorDifference(std.GevInterfaceConstIterator* iterator, std.GevInterfaceConstIterator* _Right)
     {
         if (!IsIteratorValid((std._Iterator_base_aux*)iterator) || !AreIteratorsEqual((std._Iterator_base_aux*)iterator, (std._Iterator_base_aux*)_Right))
         {
@@ -554,13 +554,13 @@ internal unsafe partial class Module1
         return returnValue;
     }
 
-    internal static std.bdg* ResetIteratorBdg(std.bdg* iterator)
+    internal static std.UpdaterIteratorBase* ResetUpdaterIteratorBase(std.UpdaterIteratorBase* iterator)
     {
-        ResetIteratorBase((std.bdh*)iterator);
+        ResetIteratorBase((std.UpdaterIteratorAux*)iterator);
         return iterator;
     }
 
-    internal static std.bdh* ResetIteratorBase(std.bdh* iterator)
+    internal static std.UpdaterIteratorAux* ResetIteratorBase(std.UpdaterIteratorAux* iterator)
     {
         InitIteratorBase((std._Iterator_base_aux*)iterator);
         return iterator;
@@ -587,9 +587,9 @@ internal unsafe partial class Module1
         return returnValue2;
     }
 
-    internal static std.bcq* InitContainerIterator(std.bcq* iterator, boost.ElementPointerBlock* _Ptr, std._Container_base_aux* _Pvector)
+    internal static std.GevInterfaceConstIterator* InitContainerIterator(std.GevInterfaceConstIterator* iterator, boost.ElementPointerBlock* _Ptr, std._Container_base_aux* _Pvector)
     {
-        ResetContainerIterator((std.bdi*)iterator);
+        ResetContainerIterator((std.GevInterfaceIteratorBase*)iterator);
         // The pointer must lie within [first, last] of the container at offsets 12 and 16. Any
         // other pointer reaches the invalid-parameter handler.
         if (_Pvector == null || (uint)(*(int*)((byte*)_Pvector + 12)) > (uint)_Ptr || !((uint)_Ptr <= (uint)(*(int*)((byte*)_Pvector + 16))))
@@ -602,7 +602,7 @@ internal unsafe partial class Module1
         return iterator;
     }
 
-    internal static std.bcq* AdvanceContainerIterator(std.bcq* iterator, int _Off)
+    internal static std.GevInterfaceConstIterator* AdvanceContainerIterator(std.GevInterfaceConstIterator* iterator, int _Off)
     {
         if (!IsIteratorValid((std._Iterator_base_aux*)iterator))
         {
@@ -617,17 +617,17 @@ internal unsafe partial class Module1
         }
 
         *(int*)((byte*)iterator + 4) = (*(int*)((byte*)iterator + 4) + _Off * 8);
-        std.bcq* returnValue = iterator;
+        std.GevInterfaceConstIterator* returnValue = iterator;
         return returnValue;
     }
 
-    internal static std.bdi* ResetContainerIterator(std.bdi* iterator)
+    internal static std.GevInterfaceIteratorBase* ResetContainerIterator(std.GevInterfaceIteratorBase* iterator)
     {
-        ResetIteratorBaseBdj((std.bdj*)iterator);
+        ResetGevInterfaceIteratorAux((std.GevInterfaceIteratorAux*)iterator);
         return iterator;
     }
 
-    internal static std.bdj* ResetIteratorBaseBdj(std.bdj* iterator)
+    internal static std.GevInterfaceIteratorAux* ResetGevInterfaceIteratorAux(std.GevInterfaceIteratorAux* iterator)
     {
         InitIteratorBase((std._Iterator_base_aux*)iterator);
         return iterator;
@@ -644,7 +644,7 @@ internal unsafe partial class Module1
         return allocator;
     }
 
-    internal static uint GetVectorSizeBcs(std.UpdaterVector* vector)
+    internal static uint GetUpdaterVectorCapacity(std.UpdaterVector* vector)
     {
         int count;
         if (*(int*)((byte*)vector + 12) == 0)
@@ -660,11 +660,11 @@ internal unsafe partial class Module1
         return returnValue;
     }
 
-    internal static std.bdk* GetVectorEnd(std.UpdaterVector* vector, std.bdk* iterator)
+    internal static std.UpdaterIterator* GetVectorEnd(std.UpdaterVector* vector, std.UpdaterIterator* iterator)
     {
         // The end iterator uses last at offset 16, which the range check accepts.
         InitVectorIterator(iterator, (boost.SharedPointerBlock*)*(int*)((byte*)vector + 16), (std._Container_base_aux*)vector);
-        std.bdk* returnValue = iterator;
+        std.UpdaterIterator* returnValue = iterator;
         return returnValue;
     }
 
@@ -694,7 +694,7 @@ internal unsafe partial class Module1
             }
             else
             {
-                *(int*)((byte*)vector + 12) = (int)AllocateVector((std.bdd*)((byte*)vector + 8), _Capacity);
+                *(int*)((byte*)vector + 12) = (int)AllocateVector((std.UpdaterAllocator*)((byte*)vector + 8), _Capacity);
                 *(int*)((byte*)vector + 16) = *(int*)((byte*)vector + 12);
                 *(int*)((byte*)vector + 20) = *(int*)((byte*)vector + 12) + (int)_Capacity * 8;
             }
@@ -707,37 +707,37 @@ internal unsafe partial class Module1
 
     internal static boost.SharedPointerBlock* UninitializedFillCount(std.UpdaterVector* vector, boost.SharedPointerBlock* _Ptr, uint _Count, boost.SharedPointerBlock* _Val)
     {
-        FillUpdatersUninitialized(_Ptr, _Count, _Val, (std.bdd*)((byte*)vector + 8));
+        FillUpdatersUninitialized(_Ptr, _Count, _Val, (std.UpdaterAllocator*)((byte*)vector + 8));
         // This returns the end of the filled range, which is _Ptr + count * 8.
         boost.SharedPointerBlock* returnValue = (boost.SharedPointerBlock*)((byte*)_Ptr + (int)(_Count * 8u));
         return returnValue;
     }
 
-    internal static std.bdd* CopyVectorAllocator(std.bdd* allocator)
+    internal static std.UpdaterAllocator* CopyVectorAllocator(std.UpdaterAllocator* allocator)
     {
         return allocator;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static std.bdd* CopyVectorAllocator(std.bdd* allocator, std.bdd* other)
+    internal static std.UpdaterAllocator* CopyVectorAllocator(std.UpdaterAllocator* allocator, std.UpdaterAllocator* other)
     {
         return allocator;
     }
 
-    internal static std.bdk* GetVectorBegin(std.UpdaterVector* vector, std.bdk* iterator)
+    internal static std.UpdaterIterator* GetVectorBegin(std.UpdaterVector* vector, std.UpdaterIterator* iterator)
     {
         InitVectorIterator(iterator, (boost.SharedPointerBlock*)*(int*)((byte*)vector + 12), (std._Container_base_aux*)vector);
-        std.bdk* returnValue = iterator;
+        std.UpdaterIterator* returnValue = iterator;
         return returnValue;
     }
 
     internal static uint GetVectorMaxSize(std.UpdaterVector* vector)
     {
-        uint returnValue = GetVectorMaxSizeBdd((std.bdd*)((byte*)vector + 8));
+        uint returnValue = GetUpdaterAllocatorMaxSize((std.UpdaterAllocator*)((byte*)vector + 8));
         return returnValue;
     }
 
-    internal static boost.SharedPointerBlock* AllocateVector(std.bdd* allocator, uint _Count)
+    internal static boost.SharedPointerBlock* AllocateVector(std.UpdaterAllocator* allocator, uint _Count)
     {
         boost.SharedPointerBlock* returnValue = AllocateUpdaterBlock(_Count, 0);
         return returnValue;
@@ -754,13 +754,13 @@ internal unsafe partial class Module1
         return returnValue;
     }
 
-    internal static std.bdk* InitVectorIterator(std.bdk* iterator, boost.SharedPointerBlock* _Ptr, std._Container_base_aux* _Pvector)
+    internal static std.UpdaterIterator* InitVectorIterator(std.UpdaterIterator* iterator, boost.SharedPointerBlock* _Ptr, std._Container_base_aux* _Pvector)
     {
         InitBufferIterator((std.BufferIterator*)iterator, _Ptr, _Pvector);
         return iterator;
     }
 
-    internal static uint GetVectorMaxSizeBdd(std.bdd* allocator)
+    internal static uint GetUpdaterAllocatorMaxSize(std.UpdaterAllocator* allocator)
     {
         uint returnValue = 536870911u;
         uint maxSize;
@@ -777,10 +777,10 @@ internal unsafe partial class Module1
         return returnValue2;
     }
 
-    internal static std.bdk* AdvanceVectorIterator(std.bdk* iterator, int _Off)
+    internal static std.UpdaterIterator* AdvanceVectorIterator(std.UpdaterIterator* iterator, int _Off)
     {
         AdvanceBufferIterator((std.BufferIterator*)iterator, _Off);
-        std.bdk* returnValue = iterator;
+        std.UpdaterIterator* returnValue = iterator;
         return returnValue;
     }
 
@@ -790,17 +790,17 @@ internal unsafe partial class Module1
         return returnValue;
     }
 
-    internal static std._Nonscalar_ptr_iterator_tag ComparePointerTagsBct(boost.SharedPointerBlock** first, boost.SharedPointerBlock** second)
+    internal static std._Nonscalar_ptr_iterator_tag CompareUpdaterPointerTags(boost.SharedPointerBlock** first, boost.SharedPointerBlock** second)
     {
         std._Nonscalar_ptr_iterator_tag returnValue = default(std._Nonscalar_ptr_iterator_tag);
         return returnValue;
     }
 
-    internal static void DestroyRangeVec(boost.SharedPointerBlock* _First, boost.SharedPointerBlock* _Last, std.bdd* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+    internal static void DestroyRangeVec(boost.SharedPointerBlock* _First, boost.SharedPointerBlock* _Last, std.UpdaterAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
     {
         while (_First != _Last)
         {
-            DestroyElementBct(_Al, _First);
+            DestroyUpdaterElement(_Al, _First);
             // Each element's shared count is released in order from first to last. The memory
             // itself is not freed here.
             _First = (boost.SharedPointerBlock*)((byte*)_First + 8);
@@ -811,7 +811,7 @@ internal unsafe partial class Module1
     {
         while (_First != _Last)
         {
-            DestroyElementBcw(_Al, _First);
+            DestroyGevInterfaceElement(_Al, _First);
             // Each interface handle is released in turn. The storage stays allocated.
             _First = (boost.ElementPointerBlock*)((byte*)_First + 8);
         }
@@ -847,34 +847,34 @@ internal unsafe partial class Module1
 
     internal static boost.SharedPointerBlock* UninitializedCopyNode(std.UpdaterVector* vector, std.BufferIterator _First, std.BufferIterator _Last, boost.SharedPointerBlock* _Ptr)
     {
-        boost.SharedPointerBlock* returnValue = CopyUpdatersUninitialized(_First, _Last, _Ptr, (std.bdd*)((byte*)vector + 8));
+        boost.SharedPointerBlock* returnValue = CopyUpdatersUninitialized(_First, _Last, _Ptr, (std.UpdaterAllocator*)((byte*)vector + 8));
         return returnValue;
     }
 
-    internal static boost.SharedPointerBlock* UninitializedCopyRangeBct(std.UpdaterVector* vector, boost.SharedPointerBlock* _First, boost.SharedPointerBlock* _Last, boost.SharedPointerBlock* _Ptr)
+    internal static boost.SharedPointerBlock* UninitializedCopyUpdaterRange(std.UpdaterVector* vector, boost.SharedPointerBlock* _First, boost.SharedPointerBlock* _Last, boost.SharedPointerBlock* _Ptr)
     {
-        boost.SharedPointerBlock* returnValue = CopyUpdatersUninitialized(_First, _Last, _Ptr, (std.bdd*)((byte*)vector + 8));
+        boost.SharedPointerBlock* returnValue = CopyUpdatersUninitialized(_First, _Last, _Ptr, (std.UpdaterAllocator*)((byte*)vector + 8));
         return returnValue;
     }
 
-    internal static std.AllocatorBase2* ForwardAllocatorBdd(std.AllocatorBase2* allocator, std.bdd* other)
+    internal static std.AllocatorBase2* ForwardUpdaterAllocator(std.AllocatorBase2* allocator, std.UpdaterAllocator* other)
     {
         return allocator;
     }
 
-    internal static void DestroyElementBct(std.bdd* allocator, boost.SharedPointerBlock* _Ptr)
+    internal static void DestroyUpdaterElement(std.UpdaterAllocator* allocator, boost.SharedPointerBlock* _Ptr)
     {
-        ReleaseBctPointer(_Ptr);
+        ReleaseUpdaterPointer(_Ptr);
     }
 
-    internal static void ConstructElementBcw(std.BufferAllocator* allocator, boost.ElementPointerBlock* _Ptr, boost.ElementPointerBlock* _Val)
+    internal static void ConstructGevInterfaceElement(std.BufferAllocator* allocator, boost.ElementPointerBlock* _Ptr, boost.ElementPointerBlock* _Val)
     {
         ConstructGevInterfaceHandle(_Ptr, _Val);
     }
 
-    internal static void DestroyElementBcw(std.BufferAllocator* allocator, boost.ElementPointerBlock* _Ptr)
+    internal static void DestroyGevInterfaceElement(std.BufferAllocator* allocator, boost.ElementPointerBlock* _Ptr)
     {
-        ReleaseDsPointer(_Ptr);
+        ReleaseGevInterfacePointer(_Ptr);
     }
 
     internal static void SwapSharedPointers(boost.ElementPointerBlock* pointer, boost.ElementPointerBlock* other)
@@ -921,7 +921,7 @@ internal unsafe partial class Module1
         return returnValue;
     }
 
-    internal static void FillRangeBct(boost.SharedPointerBlock* _First, boost.SharedPointerBlock* _Last, boost.SharedPointerBlock* _Val)
+    internal static void FillUpdaterRange(boost.SharedPointerBlock* _First, boost.SharedPointerBlock* _Last, boost.SharedPointerBlock* _Val)
     {
         // Every slot in the range receives a copy of the value. Each copy goes through AssignSharedPointer.
         while (_First != _Last)
@@ -931,26 +931,26 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static std.random_access_iterator_tag* RandomAccessTagBct(std.random_access_iterator_tag* tag, boost.SharedPointerBlock** first, boost.SharedPointerBlock** second)
+    internal static std.random_access_iterator_tag* UpdaterRandomAccessTag(std.random_access_iterator_tag* tag, boost.SharedPointerBlock** first, boost.SharedPointerBlock** second)
     {
         std.random_access_iterator_tag* returnValue = tag;
         return returnValue;
     }
 
-    internal static std._Undefined_move_tag UndefinedMoveTagBct(boost.SharedPointerBlock** iterator)
+    internal static std._Undefined_move_tag UpdaterUndefinedMoveTag(boost.SharedPointerBlock** iterator)
     {
         std._Undefined_move_tag returnValue = default(std._Undefined_move_tag);
         return returnValue;
     }
 
-    internal static void ReleaseBctPointer(boost.SharedPointerBlock* _Ptr)
+    internal static void ReleaseUpdaterPointer(boost.SharedPointerBlock* _Ptr)
     {
-        DeleteBctPointer(_Ptr, 0u);
+        DeleteUpdaterPointer(_Ptr, 0u);
     }
 
-    internal static void ReleaseDsPointer(boost.ElementPointerBlock* _Ptr)
+    internal static void ReleaseGevInterfacePointer(boost.ElementPointerBlock* _Ptr)
     {
-        DeleteDsPointer(_Ptr, 0u);
+        DeleteGevInterfacePointer(_Ptr, 0u);
     }
 
     internal static void SwapCgevInterfaces(CGevInterface** _Left, CGevInterface** _Right)
@@ -964,7 +964,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void* DeleteBctPointer(boost.SharedPointerBlock* pointer, uint flags)
+    internal static void* DeleteUpdaterPointer(boost.SharedPointerBlock* pointer, uint flags)
     {
         ReleaseSharedCount(pointer);
         // Bit 0 of the flags controls freeing the block itself. With 0, which is how the release
@@ -978,7 +978,7 @@ internal unsafe partial class Module1
         return returnValue;
     }
 
-    internal static void* DeleteDsPointer(boost.ElementPointerBlock* pointer, uint flags)
+    internal static void* DeleteGevInterfacePointer(boost.ElementPointerBlock* pointer, uint flags)
     {
         ReleaseSharedInterfaceHandle(pointer);
         // As with the updater pointer, flag bit 0 decides whether the memory is freed after the
@@ -992,7 +992,7 @@ internal unsafe partial class Module1
         return returnValue;
     }
 
-    internal static void ConstructElementBdd(std.bdd* allocator, boost.SharedPointerBlock* _Ptr, boost.SharedPointerBlock* _Val)
+    internal static void ConstructUpdaterElement(std.UpdaterAllocator* allocator, boost.SharedPointerBlock* _Ptr, boost.SharedPointerBlock* _Val)
     {
         ConstructUpdaterHandle(_Ptr, _Val);
     }
@@ -1003,7 +1003,7 @@ internal unsafe partial class Module1
         SwapSharedCount((boost.detail.shared_count*)((byte*)pointer + 4), (boost.detail.shared_count*)((byte*)other + 4));
     }
 
-    internal static boost.detail.sp_any_pointer* ConvertAnyPointerBct(boost.detail.sp_any_pointer* anyPointer, boost.SharedPointerBlock* pointer)
+    internal static boost.detail.sp_any_pointer* ConvertAnyPointerUpdater(boost.detail.sp_any_pointer* anyPointer, boost.SharedPointerBlock* pointer)
     {
         return anyPointer;
     }
@@ -1018,7 +1018,7 @@ internal unsafe partial class Module1
         return anyPointer;
     }
 
-    internal static boost.ElementPointerBlock* MoveBackwardRangeDs(boost.ElementPointerBlock* _First, boost.ElementPointerBlock* _Last, boost.ElementPointerBlock* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal static boost.ElementPointerBlock* MoveGevInterfaceRangeBackward(boost.ElementPointerBlock* _First, boost.ElementPointerBlock* _Last, boost.ElementPointerBlock* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         while (_First != _Last)
         {
@@ -1033,19 +1033,19 @@ internal unsafe partial class Module1
         return returnValue;
     }
 
-    internal static boost.SharedPointerBlock* GetIteratorBctFromBuffer(std.BufferIterator* _It)
+    internal static boost.SharedPointerBlock* GetUpdaterFromBufferIterator(std.BufferIterator* _It)
     {
-        boost.SharedPointerBlock* returnValue = GetBctIteratorValue(_It, default(std._Different_checked_iterator_base_type_tag));
+        boost.SharedPointerBlock* returnValue = GetUpdaterIteratorValue(_It, default(std._Different_checked_iterator_base_type_tag));
         return returnValue;
     }
 
-    internal static std._Nonscalar_ptr_iterator_tag ComparePointerTagsBcr(std.BufferIterator* iterator, boost.SharedPointerBlock** pointer)
+    internal static std._Nonscalar_ptr_iterator_tag CompareUpdaterIteratorTags(std.BufferIterator* iterator, boost.SharedPointerBlock** pointer)
     {
         std._Nonscalar_ptr_iterator_tag returnValue = default(std._Nonscalar_ptr_iterator_tag);
         return returnValue;
     }
 
-    internal static boost.SharedPointerBlock* MoveRangeBct(boost.SharedPointerBlock* _First, boost.SharedPointerBlock* _Last, boost.SharedPointerBlock* _Dest, std.bdd* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal static boost.SharedPointerBlock* MoveUpdaterRange(boost.SharedPointerBlock* _First, boost.SharedPointerBlock* _Last, boost.SharedPointerBlock* _Dest, std.UpdaterAllocator* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         boost.SharedPointerBlock* returnValue = MoveUpdatersUninitialized(_First, _Last, _Dest, _Al);
         return returnValue;
@@ -1114,13 +1114,13 @@ internal unsafe partial class Module1
         DestructCountedBase((boost.detail.sp_counted_base*)holder);
     }
 
-    internal static boost.SharedPointerBlock* GetBctIteratorValue(std.BufferIterator* _It, std._Different_checked_iterator_base_type_tag __unnamed001)
+    internal static boost.SharedPointerBlock* GetUpdaterIteratorValue(std.BufferIterator* _It, std._Different_checked_iterator_base_type_tag __unnamed001)
     {
-        boost.SharedPointerBlock* returnValue = GetBctIteratorPointer(_It);
+        boost.SharedPointerBlock* returnValue = GetUpdaterIteratorPointer(_It);
         return returnValue;
     }
 
-    internal static boost.SharedPointerBlock* MoveBackwardRangeBct(boost.SharedPointerBlock* _First, boost.SharedPointerBlock* _Last, boost.SharedPointerBlock* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal static boost.SharedPointerBlock* MoveUpdaterRangeBackward(boost.SharedPointerBlock* _First, boost.SharedPointerBlock* _Last, boost.SharedPointerBlock* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         while (_First != _Last)
         {
@@ -1135,7 +1135,7 @@ internal unsafe partial class Module1
         return returnValue;
     }
 
-    internal static boost.SharedPointerBlock* GetBctIteratorPointer(std.BufferIterator* iterator)
+    internal static boost.SharedPointerBlock* GetUpdaterIteratorPointer(std.BufferIterator* iterator)
     {
         boost.SharedPointerBlock* returnValue = (boost.SharedPointerBlock*)*(int*)((byte*)iterator + 4);
         return returnValue;
