@@ -54,7 +54,7 @@ class CGXDevice : IGXDevice, IDisposable
     {
         if(null != this.m_pobjDevicePointer)
         {
-            Module1.DeallocateDl(m_pobjDevicePointer, 1u);
+            Module1.DeallocateDeviceHandle(m_pobjDevicePointer, 1u);
             m_pobjDevicePointer = null;
         }
 

@@ -49,7 +49,7 @@ class CGXDevicePoint : IDisposable
     {
         if(null != this.m_pobjDevicePointer)
         {
-            Module1.DeallocateDl(m_pobjDevicePointer, 1u);
+            Module1.DeallocateDeviceHandle(m_pobjDevicePointer, 1u);
             m_pobjDevicePointer = null;
         }
 

@@ -57,14 +57,14 @@ class CGXFeatureControl : IGXFeatureControl, IDisposable
     {
         if(m_pobjDevicePointer != null)
         {
-            Module1.DeallocateDl(m_pobjDevicePointer, 1u);
+            Module1.DeallocateDeviceHandle(m_pobjDevicePointer, 1u);
             m_pobjDevicePointer = null;
 
         }
 
         if(m_pobjDS != null)
         {
-            Module1.DeallocateIy(m_pobjDS, 1u);
+            Module1.DeallocateDataStreamHandle(m_pobjDS, 1u);
             m_pobjDS = null;
 
         }

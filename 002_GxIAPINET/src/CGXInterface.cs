@@ -45,7 +45,7 @@ class CGXInterface : IGXInterface, IDisposable
     {
         if(null != this.m_objInterfacePointer)
         {
-            Module1.DeallocateIz(m_objInterfacePointer, 1u);
+            Module1.DeallocateInterfaceHandle(m_objInterfacePointer, 1u);
             this.m_objInterfacePointer = null;
         }
 

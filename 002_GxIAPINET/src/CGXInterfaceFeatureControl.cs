@@ -49,7 +49,7 @@ class CGXInterfaceFeatureControl : CGXFeatureControl,IDisposable
     {
         if(m_objInterfacePointer != null)
         {
-            Module1.DeallocateIz(m_objInterfacePointer, 1u);
+            Module1.DeallocateInterfaceHandle(m_objInterfacePointer, 1u);
             m_objInterfacePointer = null;
         }
 

@@ -457,7 +457,7 @@ internal partial class Module1
 
     internal static void SetLogInfoFormat(CGxException.LOG_INFO_FORMAT emLogInfoFormat)
     {
-        kie = emLogInfoFormat;
+        m_emLogInfoFormat = emLogInfoFormat;
     }
 
     internal static unsafe void RethrowNotFoundDeviceError(CNotFoundDeviceError* p)
@@ -491,12 +491,12 @@ internal partial class Module1
         ReleaseUpdateAgency((IUpdateAgency*)pAgency);
     }
 
-    internal static unsafe void ReleaseSharedQzRecord(ListNodePointer* record)
+    internal static unsafe void ReleaseSharedGevTlHandleRecord(ListNodePointer* record)
     {
         DestroySharedCount((detail.shared_count*)((byte*)record + 4));
     }
 
-    internal static unsafe void ReleaseSharedHolder(SharedPtrRa* holder)
+    internal static unsafe void ReleaseSharedHolder(CxpInterfaceHandle* holder)
     {
         DestroySharedCount((detail.shared_count*)((byte*)holder + 4));
     }
@@ -559,7 +559,7 @@ internal partial class Module1
                 // size * 8.
                 if (GetRecordVectorSize((ListContainer*)_Right) <= GetRecordVectorSize((ListContainer*)container))
                 {
-                    var ptr = CopyRangeDr(*(RawPointerBlock**)((byte*)_Right + 12),
+                    var ptr = CopyRangeTlHandle(*(RawPointerBlock**)((byte*)_Right + 12),
                         *(RawPointerBlock**)((byte*)_Right + 16), *(RawPointerBlock**)((byte*)container + 12));
                     DestroyRecordRange((ListContainer*)container, (RawPointerBlock*)ptr, *(RawPointerBlock**)((byte*)container + 16));
                     *(int*)((byte*)container + 16) = *(int*)((byte*)container + 12) + (int)GetRecordVectorSize((ListContainer*)_Right) * 8;
@@ -573,9 +573,9 @@ internal partial class Module1
                     {
                         RawPointerBlock* second = (RawPointerBlock*)(*(int*)((byte*)_Right + 12) +
                             (int)(GetRecordVectorSize((ListContainer*)container) * 8u));
-                        CopyRangeDr(*(RawPointerBlock**)((byte*)_Right + 12), (RawPointerBlock*)second,
+                        CopyRangeTlHandle(*(RawPointerBlock**)((byte*)_Right + 12), (RawPointerBlock*)second,
                             *(RawPointerBlock**)((byte*)container + 12));
-                        *(int*)((byte*)container + 16) = (int)UninitializedCopyDrPtr((ListContainer*)container, (RawPointerBlock*)second,
+                        *(int*)((byte*)container + 16) = (int)UninitializedCopyTlHandlePtr((ListContainer*)container, (RawPointerBlock*)second,
                             *(RawPointerBlock**)((byte*)_Right + 16), *(RawPointerBlock**)((byte*)container + 16));
                     }
                     else
@@ -588,7 +588,7 @@ internal partial class Module1
                         {
                             DestroyRecordRange((ListContainer*)container, (RawPointerBlock*)(void*)(*(int*)((byte*)container + 12)),
                                 (RawPointerBlock*)(void*)(*(int*)((byte*)container + 16)));
-                            DeallocateDr((DrAllocator*)((byte*)container + 8u),
+                            DeallocateTlHandle((TlHandleAllocator*)((byte*)container + 8u),
                                 (RawPointerBlock*)(void*)(*(int*)((byte*)container + 12)),
                                 (uint)(*(int*)((byte*)container + 20) - *(int*)((byte*)container + 12) >> 3));
                         }
@@ -598,7 +598,7 @@ internal partial class Module1
                         // needs copying.
                         if (ReserveRecordVector((ListContainer*)container, GetRecordVectorSize((ListContainer*)_Right)))
                         {
-                            *(int*)((byte*)container + 16) = (int)UninitializedCopyDrPtr((ListContainer*)container,
+                            *(int*)((byte*)container + 16) = (int)UninitializedCopyTlHandlePtr((ListContainer*)container,
                                 *(RawPointerBlock**)((byte*)_Right + 12), *(RawPointerBlock**)((byte*)_Right + 16),
                                 (RawPointerBlock*)(void*)(*(int*)((byte*)container + 12)));
                         }
@@ -643,15 +643,15 @@ internal partial class Module1
         return (RawPointerBlock*)ptr;
     }
 
-    internal static unsafe uint GetQzVectorSize(QzVector* vector)
+    internal static unsafe uint GetGevTlHandleVectorSize(GevTlHandleVector* vector)
     {
         var result = (uint)(*(int*)((byte*)vector + 16u) - *(int*)((byte*)vector + 12u) >> 3);
         return result;
     }
 
-    internal static unsafe ListNodePointer* GetQzVectorAt(QzVector* vector, uint _Pos)
+    internal static unsafe ListNodePointer* GetGevTlHandleVectorAt(GevTlHandleVector* vector, uint _Pos)
     {
-        if (_Pos >= GetQzVectorSize((QzVector*)vector))
+        if (_Pos >= GetGevTlHandleVectorSize((GevTlHandleVector*)vector))
         {
             _invalid_parameter_noinfo();
         }
@@ -720,54 +720,54 @@ internal partial class Module1
         return (CGevTL*)result;
     }
 
-    internal static unsafe ListFlag* AssignIzVector(ListFlag* vector, ListFlag* _Right)
+    internal static unsafe ListFlag* AssignInterfaceHandleVector(ListFlag* vector, ListFlag* _Right)
     {
         // The same three-case assignment as AssignRecordVector, for 8-byte interface handles. The
         // self-check guards against destroying the source.
         if (vector != _Right)
         {
-            if (GetIzVectorSize((ListFlag*)_Right) == 0)
+            if (GetInterfaceHandleVectorSize((ListFlag*)_Right) == 0)
             {
-                EraseIzVector((ListFlag*)vector);
+                EraseInterfaceHandleVector((ListFlag*)vector);
             }
             else
             {
-                if (GetIzVectorSize((ListFlag*)_Right) <= GetIzVectorSize((ListFlag*)vector))
+                if (GetInterfaceHandleVectorSize((ListFlag*)_Right) <= GetInterfaceHandleVectorSize((ListFlag*)vector))
                 {
-                    var ptr = CopyRangeIz(*(InterfaceHandle**)((byte*)_Right + 12),
+                    var ptr = CopyRangeInterfaceHandle(*(InterfaceHandle**)((byte*)_Right + 12),
                         *(InterfaceHandle**)((byte*)_Right + 16), *(InterfaceHandle**)((byte*)vector + 12));
-                    DestroyIzRange((ListFlag*)vector, (InterfaceHandle*)ptr, *(InterfaceHandle**)((byte*)vector + 16));
-                    *(int*)((byte*)vector + 16) = *(int*)((byte*)vector + 12) + (int)GetIzVectorSize((ListFlag*)_Right) * 8;
+                    DestroyInterfaceHandleRange((ListFlag*)vector, (InterfaceHandle*)ptr, *(InterfaceHandle**)((byte*)vector + 16));
+                    *(int*)((byte*)vector + 16) = *(int*)((byte*)vector + 12) + (int)GetInterfaceHandleVectorSize((ListFlag*)_Right) * 8;
                 }
                 else
                 {
                     // Compares against capacity (end − first), which is 0 when there is no buffer.
-                    if (GetIzVectorSize((ListFlag*)_Right) <= GetIzVectorCapacity((ListFlag*)vector))
+                    if (GetInterfaceHandleVectorSize((ListFlag*)_Right) <= GetInterfaceHandleVectorCapacity((ListFlag*)vector))
                     {
                         InterfaceHandle* second = (InterfaceHandle*)(*(int*)((byte*)_Right + 12) +
-                            (int)(GetIzVectorSize((ListFlag*)vector) * 8u));
-                        CopyRangeIz(*(InterfaceHandle**)((byte*)_Right + 12), (InterfaceHandle*)second,
+                            (int)(GetInterfaceHandleVectorSize((ListFlag*)vector) * 8u));
+                        CopyRangeInterfaceHandle(*(InterfaceHandle**)((byte*)_Right + 12), (InterfaceHandle*)second,
                             *(InterfaceHandle**)((byte*)vector + 12));
-                        *(int*)((byte*)vector + 16) = (int)UninitializedCopyIzPtr((ListFlag*)vector, (InterfaceHandle*)second,
+                        *(int*)((byte*)vector + 16) = (int)UninitializedCopyInterfaceHandlePtr((ListFlag*)vector, (InterfaceHandle*)second,
                             *(InterfaceHandle**)((byte*)_Right + 16), *(InterfaceHandle**)((byte*)vector + 16));
                     }
                     else
                     {
-                        // The old buffer is destroyed and freed before ReserveIzVector allocates
+                        // The old buffer is destroyed and freed before ReserveInterfaceHandleVector allocates
                         // the new one.
                         if (*(int*)((byte*)vector + 12) != 0)
                         {
-                            DestroyIzRange((ListFlag*)vector,
+                            DestroyInterfaceHandleRange((ListFlag*)vector,
                                 (InterfaceHandle*)(void*)(*(int*)((byte*)vector + 12)),
                                 (InterfaceHandle*)(void*)(*(int*)((byte*)vector + 16)));
-                            DeallocateIz((NodeAllocator*)((byte*)vector + 8u),
+                            DeallocateInterfaceHandle((NodeAllocator*)((byte*)vector + 8u),
                                 (InterfaceHandle*)(void*)(*(int*)((byte*)vector + 12)),
                                 (uint)(*(int*)((byte*)vector + 20) - *(int*)((byte*)vector + 12) >> 3));
                         }
 
-                        if (ReserveIzVector((ListFlag*)vector, GetIzVectorSize((ListFlag*)_Right)))
+                        if (ReserveInterfaceHandleVector((ListFlag*)vector, GetInterfaceHandleVectorSize((ListFlag*)_Right)))
                         {
-                            *(int*)((byte*)vector + 16) = (int)UninitializedCopyIzPtr((ListFlag*)vector,
+                            *(int*)((byte*)vector + 16) = (int)UninitializedCopyInterfaceHandlePtr((ListFlag*)vector,
                                 *(InterfaceHandle**)((byte*)_Right + 12), *(InterfaceHandle**)((byte*)_Right + 16),
                                 (InterfaceHandle*)(void*)(*(int*)((byte*)vector + 12)));
                         }
@@ -779,15 +779,15 @@ internal partial class Module1
         return (ListFlag*)vector;
     }
 
-    internal static unsafe uint GetIzVectorSize(ListFlag* vector)
+    internal static unsafe uint GetInterfaceHandleVectorSize(ListFlag* vector)
     {
         var result = (uint)(*(int*)((byte*)vector + 16u) - *(int*)((byte*)vector + 12u) >> 3);
         return result;
     }
 
-    internal static unsafe InterfaceHandle* GetIzVectorAt(ListFlag* vector, uint _Pos)
+    internal static unsafe InterfaceHandle* GetInterfaceHandleVectorAt(ListFlag* vector, uint _Pos)
     {
-        if (_Pos >= GetIzVectorSize((ListFlag*)vector))
+        if (_Pos >= GetInterfaceHandleVectorSize((ListFlag*)vector))
         {
             _invalid_parameter_noinfo();
         }
@@ -802,7 +802,7 @@ internal partial class Module1
         return (CGevDevice*)result;
     }
 
-    internal static unsafe CCxpInterface* ReadCxpInterface(SharedPtrRa* holder)
+    internal static unsafe CCxpInterface* ReadCxpInterface(CxpInterfaceHandle* holder)
     {
         var result = *(int*)holder;
         return (CCxpInterface*)result;
@@ -823,13 +823,13 @@ internal partial class Module1
         ClearSpBase((SpBase*)holder);
     }
 
-    internal static unsafe NativeBufferRef* ReturnOcSelf(NativeBufferRef* buffer)
+    internal static unsafe NativeBufferRef* ReturnBufferAllocator(NativeBufferRef* buffer)
     {
         return (NativeBufferRef*)buffer;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe NativeBufferRef* AssignOc(NativeBufferRef* buffer, NativeBufferRef* other)
+    internal static unsafe NativeBufferRef* AssignBufferAllocator(NativeBufferRef* buffer, NativeBufferRef* other)
     {
         return (NativeBufferRef*)buffer;
     }
@@ -888,16 +888,16 @@ internal partial class Module1
         }
         else
         {
-            // Requests above the allocator's maximum count go to ThrowDrLengthError() and no storage is
+            // Requests above the allocator's maximum count go to ThrowTlHandleLengthError() and no storage is
             // allocated. The method still returns true on that path.
             if (GetRecordAllocatorCapacity((ListContainer*)container) < _Capacity)
             {
-                ThrowDrLengthError();
+                ThrowTlHandleLengthError();
             }
             else
             {
                 *(int*)((byte*)container + 12u) =
-                    (int)AllocateDr((DrAllocator*)((byte*)container + 8u), _Capacity);
+                    (int)AllocateTlHandle((TlHandleAllocator*)((byte*)container + 8u), _Capacity);
                 *(int*)((byte*)container + 16u) = *(int*)((byte*)container + 12u);
                 *(int*)((byte*)container + 20u) = *(int*)((byte*)container + 12u) + (int)_Capacity * 8;
             }
@@ -910,7 +910,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyRecordRange(ListContainer* container, RawPointerBlock* _First, RawPointerBlock* _Last)
     {
-        DestroyRangeDr(_First, _Last, (DrAllocator*)((byte*)container + 8u));
+        DestroyRangeTlHandle(_First, _Last, (TlHandleAllocator*)((byte*)container + 8u));
     }
 
     internal static unsafe void ClearRecordVector(ListContainer* container)
@@ -919,7 +919,7 @@ internal partial class Module1
         {
             DestroyRecordRange((ListContainer*)container, (RawPointerBlock*)(void*)(*(int*)((byte*)container + 12u)),
                 (RawPointerBlock*)(void*)(*(int*)((byte*)container + 16u)));
-            DeallocateDr((DrAllocator*)((byte*)container + 8u),
+            DeallocateTlHandle((TlHandleAllocator*)((byte*)container + 8u),
                 (RawPointerBlock*)(void*)(*(int*)((byte*)container + 12u)),
                 (uint)(*(int*)((byte*)container + 20u) - *(int*)((byte*)container + 12u) >> 3));
         }
@@ -931,30 +931,30 @@ internal partial class Module1
 
     internal static unsafe RawPointerBlock* FillRecordRange(ListContainer* container, RawPointerBlock* _Ptr, uint _Count, RawPointerBlock* _Val)
     {
-        UninitializedFillDrN((RawPointerBlock*)_Ptr, (uint)_Count, (RawPointerBlock*)_Val, (DrAllocator*)((byte*)container + 8u));
+        UninitializedFillTlHandleN((RawPointerBlock*)_Ptr, (uint)_Count, (RawPointerBlock*)_Val, (TlHandleAllocator*)((byte*)container + 8u));
         // Returns one past the filled range. Example: _Count 3 advances _Ptr by 24 bytes.
         var ptr = (RawPointerBlock*)((byte*)_Ptr + (int)(_Count * 8u));
         return ptr;
     }
 
-    internal static unsafe DrAllocator* ReturnSeSelf(DrAllocator* allocator)
+    internal static unsafe TlHandleAllocator* ReturnTlHandleAllocator(TlHandleAllocator* allocator)
     {
         return allocator;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe DrAllocator* AssignSe(DrAllocator* allocator, DrAllocator* other)
+    internal static unsafe TlHandleAllocator* AssignTlHandleAllocator(TlHandleAllocator* allocator, TlHandleAllocator* other)
     {
         return allocator;
     }
 
-    internal static unsafe void DeallocateDr(DrAllocator* allocator, RawPointerBlock* _Ptr, uint count)
+    internal static unsafe void DeallocateTlHandle(TlHandleAllocator* allocator, RawPointerBlock* _Ptr, uint count)
     {
         // The element count is ignored; the whole block goes to delete.
         @delete(_Ptr);
     }
 
-    internal static unsafe uint CountQzElements(QzVector* vector)
+    internal static unsafe uint CountGevTlHandleElements(GevTlHandleVector* vector)
     {
         int num;
 
@@ -971,26 +971,26 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ListIterator* GetQzVectorBegin(QzVector* vector, ListIterator* result)
+    internal static unsafe ListIterator* GetGevTlHandleVectorBegin(GevTlHandleVector* vector, ListIterator* result)
     {
         ConstructVectorIteratorFromPtr((ListIterator*)result, *(ListNodePointer**)((byte*)vector + 12u), (std._Container_base_aux*)(vector));
         return (ListIterator*)result;
     }
 
-    internal static unsafe QjEndIterator* GetQzVectorEndSr(QzVector* vector, QjEndIterator* result)
+    internal static unsafe GevTlHandleConstIterator* GetGevTlHandleVectorEnd(GevTlHandleVector* vector, GevTlHandleConstIterator* result)
     {
-        ConstructVectorRefFromPtr((QjEndIterator*)result, *(ListNodePointer**)((byte*)vector + 16u), (std._Container_base_aux*)(vector));
-        return (QjEndIterator*)result;
+        ConstructVectorRefFromPtr((GevTlHandleConstIterator*)result, *(ListNodePointer**)((byte*)vector + 16u), (std._Container_base_aux*)(vector));
+        return (GevTlHandleConstIterator*)result;
     }
 
-    internal static unsafe ListIterator* GetQzVectorEnd(QzVector* vector, ListIterator* result)
+    internal static unsafe ListIterator* GetGevTlHandleVectorEnd(GevTlHandleVector* vector, ListIterator* result)
     {
         ConstructVectorIteratorFromPtr((ListIterator*)result, *(ListNodePointer**)((byte*)vector + 16u), (std._Container_base_aux*)(vector));
         return (ListIterator*)result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ReserveQzVector(QzVector* vector, uint _Capacity)
+    internal static unsafe bool ReserveGevTlHandleVector(GevTlHandleVector* vector, uint _Capacity)
     {
         *(int*)((byte*)vector + 12u) = 0;
         *(int*)((byte*)vector + 16u) = 0;
@@ -1004,14 +1004,14 @@ internal partial class Module1
         }
         else
         {
-            if (GetQzAllocatorCapacity((QzVector*)vector) < _Capacity)
+            if (GetGevTlHandleAllocatorCapacity((GevTlHandleVector*)vector) < _Capacity)
             {
-                ThrowQzLengthError();
+                ThrowGevTlHandleLengthError();
             }
             else
             {
                 *(int*)((byte*)vector + 12u) =
-                    (int)AllocateQz((QzAllocator*)((byte*)vector + 8u), _Capacity);
+                    (int)AllocateGevTlHandle((GevTlHandleAllocator*)((byte*)vector + 8u), _Capacity);
                 *(int*)((byte*)vector + 16u) = *(int*)((byte*)vector + 12u);
                 *(int*)((byte*)vector + 20u) = *(int*)((byte*)vector + 12u) + (int)_Capacity * 8;
             }
@@ -1022,13 +1022,13 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void ClearQzVector(QzVector* vector)
+    internal static unsafe void ClearGevTlHandleVector(GevTlHandleVector* vector)
     {
         if (*(int*)((byte*)vector + 12u) != 0)
         {
-            DestroyQzRange((QzVector*)vector, (ListNodePointer*)(void*)(*(int*)((byte*)vector + 12u)),
+            DestroyGevTlHandleRange((GevTlHandleVector*)vector, (ListNodePointer*)(void*)(*(int*)((byte*)vector + 12u)),
                 (ListNodePointer*)(void*)(*(int*)((byte*)vector + 16u)));
-            DeallocateQz((QzAllocator*)((byte*)vector + 8u),
+            DeallocateGevTlHandle((GevTlHandleAllocator*)((byte*)vector + 8u),
                 (ListNodePointer*)(void*)(*(int*)((byte*)vector + 12u)),
                 (uint)(*(int*)((byte*)vector + 20u) - *(int*)((byte*)vector + 12u) >> 3));
         }
@@ -1038,20 +1038,20 @@ internal partial class Module1
         *(int*)((byte*)vector + 20u) = 0;
     }
 
-    internal static unsafe ListNodePointer* FillQzRange(QzVector* vector, ListNodePointer* _Ptr, uint _Count, ListNodePointer* _Val)
+    internal static unsafe ListNodePointer* FillGevTlHandleRange(GevTlHandleVector* vector, ListNodePointer* _Ptr, uint _Count, ListNodePointer* _Val)
     {
-        UninitializedFillQzN((ListNodePointer*)_Ptr, (uint)_Count, (ListNodePointer*)_Val, (QzAllocator*)((byte*)vector + 8u));
+        UninitializedFillGevTlHandleN((ListNodePointer*)_Ptr, (uint)_Count, (ListNodePointer*)_Val, (GevTlHandleAllocator*)((byte*)vector + 8u));
         var ptr = (ListNodePointer*)((byte*)_Ptr + (int)(_Count * 8u));
         return ptr;
     }
 
-    internal static unsafe QzAllocator* ReturnSiSelf(QzAllocator* allocator)
+    internal static unsafe GevTlHandleAllocator* ReturnGevTlHandleAllocator(GevTlHandleAllocator* allocator)
     {
         return allocator;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe QzAllocator* AssignSi(QzAllocator* allocator, QzAllocator* other)
+    internal static unsafe GevTlHandleAllocator* AssignGevTlHandleAllocator(GevTlHandleAllocator* allocator, GevTlHandleAllocator* other)
     {
         return allocator;
     }
@@ -1087,7 +1087,7 @@ internal partial class Module1
         return (IteratorSource*)result;
     }
 
-    internal static unsafe uint GetIzVectorCapacity(ListFlag* vector)
+    internal static unsafe uint GetInterfaceHandleVectorCapacity(ListFlag* vector)
     {
         int num;
 
@@ -1104,20 +1104,20 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ConstVectorIterator* GetIzVectorBeginQk(ListFlag* vector, ConstVectorIterator* result)
+    internal static unsafe ConstVectorIterator* GetInterfaceHandleVectorBegin(ListFlag* vector, ConstVectorIterator* result)
     {
         ConstructConstIteratorFromPtr((ConstVectorIterator*)result, *(InterfaceHandle**)((byte*)vector + 12u), (std._Container_base_aux*)(vector));
         return (ConstVectorIterator*)result;
     }
 
-    internal static unsafe ConstVectorIterator* GetIzVectorEndQk(ListFlag* vector, ConstVectorIterator* result)
+    internal static unsafe ConstVectorIterator* GetInterfaceHandleVectorEnd(ListFlag* vector, ConstVectorIterator* result)
     {
         ConstructConstIteratorFromPtr((ConstVectorIterator*)result, *(InterfaceHandle**)((byte*)vector + 16u), (std._Container_base_aux*)(vector));
         return (ConstVectorIterator*)result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ReserveIzVector(ListFlag* vector, uint _Capacity)
+    internal static unsafe bool ReserveInterfaceHandleVector(ListFlag* vector, uint _Capacity)
     {
         *(int*)((byte*)vector + 12u) = 0;
         *(int*)((byte*)vector + 16u) = 0;
@@ -1131,14 +1131,14 @@ internal partial class Module1
         }
         else
         {
-            if (GetIzAllocatorCapacity((ListFlag*)vector) < _Capacity)
+            if (GetInterfaceHandleAllocatorCapacity((ListFlag*)vector) < _Capacity)
             {
-                ThrowIzLengthError();
+                ThrowInterfaceHandleLengthError();
             }
             else
             {
                 *(int*)((byte*)vector + 12u) =
-                    (int)AllocateIz((NodeAllocator*)((byte*)vector + 8u), _Capacity);
+                    (int)AllocateInterfaceHandle((NodeAllocator*)((byte*)vector + 8u), _Capacity);
                 *(int*)((byte*)vector + 16u) = *(int*)((byte*)vector + 12u);
                 *(int*)((byte*)vector + 20u) = *(int*)((byte*)vector + 12u) + (int)_Capacity * 8;
             }
@@ -1149,18 +1149,18 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DestroyIzRange(ListFlag* vector, InterfaceHandle* _First, InterfaceHandle* _Last)
+    internal static unsafe void DestroyInterfaceHandleRange(ListFlag* vector, InterfaceHandle* _First, InterfaceHandle* _Last)
     {
-        DestroyRangeIz(_First, _Last, (NodeAllocator*)((byte*)vector + 8u));
+        DestroyRangeInterfaceHandle(_First, _Last, (NodeAllocator*)((byte*)vector + 8u));
     }
 
-    internal static unsafe void ClearIzVector(ListFlag* vector)
+    internal static unsafe void ClearInterfaceHandleVector(ListFlag* vector)
     {
         if (*(int*)((byte*)vector + 12u) != 0)
         {
-            DestroyIzRange((ListFlag*)vector, (InterfaceHandle*)(void*)(*(int*)((byte*)vector + 12u)),
+            DestroyInterfaceHandleRange((ListFlag*)vector, (InterfaceHandle*)(void*)(*(int*)((byte*)vector + 12u)),
                 (InterfaceHandle*)(void*)(*(int*)((byte*)vector + 16u)));
-            DeallocateIz((NodeAllocator*)((byte*)vector + 8u),
+            DeallocateInterfaceHandle((NodeAllocator*)((byte*)vector + 8u),
                 (InterfaceHandle*)(void*)(*(int*)((byte*)vector + 12u)),
                 (uint)(*(int*)((byte*)vector + 20u) - *(int*)((byte*)vector + 12u) >> 3));
         }
@@ -1170,18 +1170,18 @@ internal partial class Module1
         *(int*)((byte*)vector + 20u) = 0;
     }
 
-    internal static unsafe NodeAllocator* ReturnSmSelf(NodeAllocator* allocator)
+    internal static unsafe NodeAllocator* ReturnInterfaceHandleAllocator(NodeAllocator* allocator)
     {
         return allocator;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe NodeAllocator* AssignSm(NodeAllocator* allocator, NodeAllocator* other)
+    internal static unsafe NodeAllocator* AssignInterfaceHandleAllocator(NodeAllocator* allocator, NodeAllocator* other)
     {
         return allocator;
     }
 
-    internal static unsafe void DeallocateIz(NodeAllocator* allocator, InterfaceHandle* _Ptr, uint count)
+    internal static unsafe void DeallocateInterfaceHandle(NodeAllocator* allocator, InterfaceHandle* _Ptr, uint count)
     {
         // The element count is ignored; the whole block goes to delete.
         @delete(_Ptr);
@@ -1189,42 +1189,42 @@ internal partial class Module1
 
     internal static unsafe uint GetRecordAllocatorCapacity(ListContainer* container)
     {
-        var result = MaxAllocationCountAllocA((DrAllocator*)((byte*)container + 8u));
+        var result = MaxAllocationCountAllocA((TlHandleAllocator*)((byte*)container + 8u));
         return result;
     }
 
-    internal static unsafe RawPointerBlock* AllocateDr(DrAllocator* allocator, uint _Count)
+    internal static unsafe RawPointerBlock* AllocateTlHandle(TlHandleAllocator* allocator, uint _Count)
     {
-        var result = AllocateDrBlock((uint)_Count, 0);
+        var result = AllocateTlHandleBlock((uint)_Count, 0);
         return result;
     }
 
-    internal static unsafe QjEndIterator* GetQzVectorBeginSr(QzVector* vector, QjEndIterator* result)
+    internal static unsafe GevTlHandleConstIterator* GetGevTlHandleVectorBegin(GevTlHandleVector* vector, GevTlHandleConstIterator* result)
     {
-        ConstructVectorRefFromPtr((QjEndIterator*)result, *(ListNodePointer**)((byte*)vector + 12u), (std._Container_base_aux*)(vector));
-        return (QjEndIterator*)result;
+        ConstructVectorRefFromPtr((GevTlHandleConstIterator*)result, *(ListNodePointer**)((byte*)vector + 12u), (std._Container_base_aux*)(vector));
+        return (GevTlHandleConstIterator*)result;
     }
 
-    internal static unsafe uint GetQzAllocatorCapacity(QzVector* vector)
+    internal static unsafe uint GetGevTlHandleAllocatorCapacity(GevTlHandleVector* vector)
     {
-        var result = MaxAllocationCountAllocB((QzAllocator*)((byte*)vector + 8u));
+        var result = MaxAllocationCountAllocB((GevTlHandleAllocator*)((byte*)vector + 8u));
         return result;
     }
 
-    internal static unsafe void DestroyQzRange(QzVector* vector, ListNodePointer* _First, ListNodePointer* _Last)
+    internal static unsafe void DestroyGevTlHandleRange(GevTlHandleVector* vector, ListNodePointer* _First, ListNodePointer* _Last)
     {
-        DestroyRangeQz(_First, _Last, (QzAllocator*)((byte*)vector + 8u));
+        DestroyRangeGevTlHandle(_First, _Last, (GevTlHandleAllocator*)((byte*)vector + 8u));
     }
 
-    internal static unsafe void DeallocateQz(QzAllocator* allocator, ListNodePointer* _Ptr, uint count)
+    internal static unsafe void DeallocateGevTlHandle(GevTlHandleAllocator* allocator, ListNodePointer* _Ptr, uint count)
     {
         // The element count is ignored; the whole block goes to delete.
         @delete(_Ptr);
     }
 
-    internal static unsafe ListNodePointer* AllocateQz(QzAllocator* allocator, uint _Count)
+    internal static unsafe ListNodePointer* AllocateGevTlHandle(GevTlHandleAllocator* allocator, uint _Count)
     {
-        var result = AllocateQzBlock((uint)_Count, 0);
+        var result = AllocateGevTlHandleBlock((uint)_Count, 0);
         return result;
     }
 
@@ -1260,27 +1260,27 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe NodeIterator* GetIzVectorBeginSu(ListFlag* vector, NodeIterator* result)
+    internal static unsafe NodeIterator* GetInterfaceHandleVectorBegin(ListFlag* vector, NodeIterator* result)
     {
         ConstructConstVectorRef((NodeIterator*)result, *(InterfaceHandle**)((byte*)vector + 12u), (std._Container_base_aux*)(vector));
         return (NodeIterator*)result;
     }
 
-    internal static unsafe NodeIterator* GetIzVectorEndSu(ListFlag* vector, NodeIterator* result)
+    internal static unsafe NodeIterator* GetInterfaceHandleVectorEnd(ListFlag* vector, NodeIterator* result)
     {
         ConstructConstVectorRef((NodeIterator*)result, *(InterfaceHandle**)((byte*)vector + 16u), (std._Container_base_aux*)(vector));
         return (NodeIterator*)result;
     }
 
-    internal static unsafe uint GetIzAllocatorCapacity(ListFlag* vector)
+    internal static unsafe uint GetInterfaceHandleAllocatorCapacity(ListFlag* vector)
     {
         var result = MaxAllocationCountAllocC((NodeAllocator*)((byte*)vector + 8u));
         return result;
     }
 
-    internal static unsafe InterfaceHandle* AllocateIz(NodeAllocator* allocator, uint _Count)
+    internal static unsafe InterfaceHandle* AllocateInterfaceHandle(NodeAllocator* allocator, uint _Count)
     {
-        var result = AllocateIzBlock((uint)_Count, 0);
+        var result = AllocateInterfaceHandleBlock((uint)_Count, 0);
         return result;
     }
 }

@@ -208,29 +208,29 @@ internal partial class Module1 {
         return b;
     }
 
-    internal static unsafe boost.RawPointerBlock* UninitializedCopyDr(std.ListContainer* a, std.CheckedIterator _First, std.CheckedIterator _Last, boost.RawPointerBlock* _Ptr) {
+    internal static unsafe boost.RawPointerBlock* UninitializedCopyTlHandle(std.ListContainer* a, std.CheckedIterator _First, std.CheckedIterator _Last, boost.RawPointerBlock* _Ptr) {
         // The allocator sits at offset 8 inside the container and is passed through to the copy.
-        boost.RawPointerBlock* b = UninitializedCopyCheckedDr(_First, _Last, _Ptr, (std.RawPointerAllocator*)((nint)a + 8));
+        boost.RawPointerBlock* b = UninitializedCopyCheckedTlHandle(_First, _Last, _Ptr, (std.RawPointerAllocator*)((nint)a + 8));
         return b;
     }
 
-    internal static unsafe boost.RawPointerBlock* UninitializedCopyDrPtr(std.ListContainer* a, boost.RawPointerBlock* _First, boost.RawPointerBlock* _Last, boost.RawPointerBlock* _Ptr) {
-        boost.RawPointerBlock* b = UninitializedCopyRangeDr(_First, _Last, _Ptr, (std.RawPointerAllocator*)((nint)a + 8));
+    internal static unsafe boost.RawPointerBlock* UninitializedCopyTlHandlePtr(std.ListContainer* a, boost.RawPointerBlock* _First, boost.RawPointerBlock* _Last, boost.RawPointerBlock* _Ptr) {
+        boost.RawPointerBlock* b = UninitializedCopyRangeTlHandle(_First, _Last, _Ptr, (std.RawPointerAllocator*)((nint)a + 8));
         return b;
     }
 
-    internal static unsafe boost.ListNodePointer* UninitializedCopyQz(std.ListNodeVector* a, std.ListIterator _First, std.ListIterator _Last, boost.ListNodePointer* _Ptr) {
-        boost.ListNodePointer* b = UninitializedCopyCheckedQz(_First, _Last, _Ptr, (std.ListNodePointerAllocator*)((nint)a + 8));
+    internal static unsafe boost.ListNodePointer* UninitializedCopyGevTlHandle(std.ListNodeVector* a, std.ListIterator _First, std.ListIterator _Last, boost.ListNodePointer* _Ptr) {
+        boost.ListNodePointer* b = UninitializedCopyCheckedGevTlHandle(_First, _Last, _Ptr, (std.ListNodePointerAllocator*)((nint)a + 8));
         return b;
     }
 
-    internal static unsafe boost.InterfaceHandle* UninitializedCopyIz(std.ListFlag* a, std.ConstVectorIterator _First, std.ConstVectorIterator _Last, boost.InterfaceHandle* _Ptr) {
-        boost.InterfaceHandle* b = UninitializedCopyCheckedIz(_First, _Last, _Ptr, (std.NodeAllocator*)((nint)a + 8));
+    internal static unsafe boost.InterfaceHandle* UninitializedCopyInterfaceHandle(std.ListFlag* a, std.ConstVectorIterator _First, std.ConstVectorIterator _Last, boost.InterfaceHandle* _Ptr) {
+        boost.InterfaceHandle* b = UninitializedCopyCheckedInterfaceHandle(_First, _Last, _Ptr, (std.NodeAllocator*)((nint)a + 8));
         return b;
     }
 
-    internal static unsafe boost.InterfaceHandle* UninitializedCopyIzPtr(std.ListFlag* a, boost.InterfaceHandle* _First, boost.InterfaceHandle* _Last, boost.InterfaceHandle* _Ptr) {
-        boost.InterfaceHandle* b = UninitializedCopyRangeIz(_First, _Last, _Ptr, (std.NodeAllocator*)((nint)a + 8));
+    internal static unsafe boost.InterfaceHandle* UninitializedCopyInterfaceHandlePtr(std.ListFlag* a, boost.InterfaceHandle* _First, boost.InterfaceHandle* _Last, boost.InterfaceHandle* _Ptr) {
+        boost.InterfaceHandle* b = UninitializedCopyRangeInterfaceHandle(_First, _Last, _Ptr, (std.NodeAllocator*)((nint)a + 8));
         return b;
     }
 
@@ -243,29 +243,29 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe std.AllocatorBase2* NoOpFvOc(std.AllocatorBase2* a, std.NativeBufferRef* b) {
+    internal static unsafe std.AllocatorBase2* ConvertAllocator(std.AllocatorBase2* a, std.NativeBufferRef* b) {
         return a;
     }
 
-    internal static unsafe boost.RawPointerBlock* UninitializedFillDr(std.ListContainer* a, boost.RawPointerBlock* _First, boost.RawPointerBlock* _Last, boost.RawPointerBlock* _Ptr) {
-        boost.RawPointerBlock* b = UninitializedFillRangeDr(_First, _Last, _Ptr, (std.RawPointerAllocator*)((nint)a + 8));
+    internal static unsafe boost.RawPointerBlock* UninitializedFillTlHandle(std.ListContainer* a, boost.RawPointerBlock* _First, boost.RawPointerBlock* _Last, boost.RawPointerBlock* _Ptr) {
+        boost.RawPointerBlock* b = UninitializedFillRangeTlHandle(_First, _Last, _Ptr, (std.RawPointerAllocator*)((nint)a + 8));
         return b;
     }
 
-    internal static unsafe std.AllocatorBase2* NoOpFvSe(std.AllocatorBase2* a, std.RawPointerAllocator* b) {
+    internal static unsafe std.AllocatorBase2* ConvertAllocator(std.AllocatorBase2* a, std.RawPointerAllocator* b) {
         return a;
     }
 
-    internal static unsafe boost.ListNodePointer* UninitializedFillQz(std.ListNodeVector* a, boost.ListNodePointer* _First, boost.ListNodePointer* _Last, boost.ListNodePointer* _Ptr) {
-        boost.ListNodePointer* b = UninitializedFillRangeQz(_First, _Last, _Ptr, (std.ListNodePointerAllocator*)((nint)a + 8));
+    internal static unsafe boost.ListNodePointer* UninitializedFillGevTlHandle(std.ListNodeVector* a, boost.ListNodePointer* _First, boost.ListNodePointer* _Last, boost.ListNodePointer* _Ptr) {
+        boost.ListNodePointer* b = UninitializedFillRangeGevTlHandle(_First, _Last, _Ptr, (std.ListNodePointerAllocator*)((nint)a + 8));
         return b;
     }
 
-    internal static unsafe std.AllocatorBase2* NoOpFvSi(std.AllocatorBase2* a, std.ListNodePointerAllocator* b) {
+    internal static unsafe std.AllocatorBase2* ConvertAllocator(std.AllocatorBase2* a, std.ListNodePointerAllocator* b) {
         return a;
     }
 
-    internal static unsafe std.AllocatorBase2* NoOpFvSm(std.AllocatorBase2* a, std.NodeAllocator* b) {
+    internal static unsafe std.AllocatorBase2* ConvertAllocator(std.AllocatorBase2* a, std.NodeAllocator* b) {
         return a;
     }
 
@@ -273,37 +273,37 @@ internal partial class Module1 {
 
     }
 
-    internal static unsafe boost.RawPointerBlock* UncheckedBeginDr(boost.RawPointerBlock** _It) {
+    internal static unsafe boost.RawPointerBlock* UncheckedBeginTlHandle(boost.RawPointerBlock** _It) {
         boost.RawPointerBlock* a;
         std._Unchanged_checked_iterator_base_type_tag b = default(std._Unchanged_checked_iterator_base_type_tag);
-        a = UncheckedDerefDr(_It, b);
+        a = UncheckedDerefTlHandle(_It, b);
         return a;
     }
 
-    internal static unsafe std.random_access_iterator_tag* RandomAccessTagDr(std.random_access_iterator_tag* a, boost.RawPointerBlock** b, boost.RawPointerBlock** c) {
+    internal static unsafe std.random_access_iterator_tag* RandomAccessTagTlHandle(std.random_access_iterator_tag* a, boost.RawPointerBlock** b, boost.RawPointerBlock** c) {
         std.random_access_iterator_tag* f = a;
         return f;
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag NonscalarPtrTagDr(boost.RawPointerBlock** a, boost.RawPointerBlock** b) {
+    internal static unsafe std._Nonscalar_ptr_iterator_tag NonscalarPtrTagTlHandle(boost.RawPointerBlock** a, boost.RawPointerBlock** b) {
         std._Nonscalar_ptr_iterator_tag c, f = default(std._Nonscalar_ptr_iterator_tag);
         c = f;
         return c;
     }
 
-    internal static unsafe boost.InterfaceHandle* UncheckedBeginIz(boost.InterfaceHandle** _It) {
+    internal static unsafe boost.InterfaceHandle* UncheckedBeginInterfaceHandle(boost.InterfaceHandle** _It) {
         boost.InterfaceHandle* a;
         std._Unchanged_checked_iterator_base_type_tag b = default(std._Unchanged_checked_iterator_base_type_tag);
-        a = UncheckedDerefIz(_It, b);
+        a = UncheckedDerefInterfaceHandle(_It, b);
         return a;
     }
 
-    internal static unsafe std.random_access_iterator_tag* RandomAccessTagIz(std.random_access_iterator_tag* a, boost.InterfaceHandle** b, boost.InterfaceHandle** c) {
+    internal static unsafe std.random_access_iterator_tag* RandomAccessTagInterfaceHandle(std.random_access_iterator_tag* a, boost.InterfaceHandle** b, boost.InterfaceHandle** c) {
         std.random_access_iterator_tag* f = a;
         return f;
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag NonscalarPtrTagIz(boost.InterfaceHandle** a, boost.InterfaceHandle** b) {
+    internal static unsafe std._Nonscalar_ptr_iterator_tag NonscalarPtrTagInterfaceHandle(boost.InterfaceHandle** a, boost.InterfaceHandle** b) {
         std._Nonscalar_ptr_iterator_tag c, f = default(std._Nonscalar_ptr_iterator_tag);
         c = f;
         return c;
@@ -312,73 +312,73 @@ internal partial class Module1 {
     /// <summary>
     /// Every element is destroyed in place, but the storage behind the range is not freed here.
     /// </summary>
-    internal static unsafe void DestroyRangeDr(boost.RawPointerBlock* _First, boost.RawPointerBlock* _Last, std.RawPointerAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003) {
+    internal static unsafe void DestroyRangeTlHandle(boost.RawPointerBlock* _First, boost.RawPointerBlock* _Last, std.RawPointerAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003) {
         while ((nint)_First != (nint)_Last) {
-            DestroyElementDr(_Al, _First);
+            DestroyElementTlHandle(_Al, _First);
             _First = (boost.RawPointerBlock*)((nint)_First + 8);
         }
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag NonscalarPtrTagQz(boost.ListNodePointer** a, boost.ListNodePointer** b) {
+    internal static unsafe std._Nonscalar_ptr_iterator_tag NonscalarPtrTagGevTlHandle(boost.ListNodePointer** a, boost.ListNodePointer** b) {
         std._Nonscalar_ptr_iterator_tag c, f = default(std._Nonscalar_ptr_iterator_tag);
         c = f;
         return c;
     }
 
-    internal static unsafe void DestroyRangeIz(boost.InterfaceHandle* _First, boost.InterfaceHandle* _Last, std.NodeAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003) {
+    internal static unsafe void DestroyRangeInterfaceHandle(boost.InterfaceHandle* _First, boost.InterfaceHandle* _Last, std.NodeAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003) {
         while ((nint)_First != (nint)_Last) {
-            DestroyElementIz(_Al, _First);
+            DestroyElementInterfaceHandle(_Al, _First);
             _First = (boost.InterfaceHandle*)((nint)_First + 8);
         }
     }
 
-    internal static unsafe void FillRangeDr(boost.RawPointerBlock* _First, boost.RawPointerBlock* _Last, boost.RawPointerBlock* _Val) {
+    internal static unsafe void FillRangeTlHandle(boost.RawPointerBlock* _First, boost.RawPointerBlock* _Last, boost.RawPointerBlock* _Val) {
         while ((nint)_First != (nint)_Last) {
-            AssignDr(_First, _Val);
+            AssignTlHandle(_First, _Val);
             _First = (boost.RawPointerBlock*)((nint)_First + 8);
         }
     }
 
-    internal static unsafe std._Undefined_move_tag UndefinedMoveTagDr(boost.RawPointerBlock** a) {
+    internal static unsafe std._Undefined_move_tag UndefinedMoveTagTlHandle(boost.RawPointerBlock** a) {
         std._Undefined_move_tag b, c = default(std._Undefined_move_tag);
         b = c;
         return b;
     }
 
-    internal static unsafe void DestroyRangeQz(boost.ListNodePointer* _First, boost.ListNodePointer* _Last, std.ListNodePointerAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003) {
+    internal static unsafe void DestroyRangeGevTlHandle(boost.ListNodePointer* _First, boost.ListNodePointer* _Last, std.ListNodePointerAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003) {
         while ((nint)_First != (nint)_Last) {
-            DestroyElementQz(_Al, _First);
+            DestroyElementGevTlHandle(_Al, _First);
             _First = (boost.ListNodePointer*)((nint)_First + 8);
         }
     }
 
-    internal static unsafe boost.ListNodePointer* UncheckedBeginQz(boost.ListNodePointer** _It) {
+    internal static unsafe boost.ListNodePointer* UncheckedBeginGevTlHandle(boost.ListNodePointer** _It) {
         boost.ListNodePointer* a;
         std._Unchanged_checked_iterator_base_type_tag b = default(std._Unchanged_checked_iterator_base_type_tag);
-        a = UncheckedDerefQz(_It, b);
+        a = UncheckedDerefGevTlHandle(_It, b);
         return a;
     }
 
-    internal static unsafe void FillRangeQz(boost.ListNodePointer* _First, boost.ListNodePointer* _Last, boost.ListNodePointer* _Val) {
+    internal static unsafe void FillRangeGevTlHandle(boost.ListNodePointer* _First, boost.ListNodePointer* _Last, boost.ListNodePointer* _Val) {
         while ((nint)_First != (nint)_Last) {
-            AssignQz(_First, _Val);
+            AssignGevTlHandle(_First, _Val);
             _First = (boost.ListNodePointer*)((nint)_First + 8);
         }
     }
 
-    internal static unsafe std.random_access_iterator_tag* RandomAccessTagQz(std.random_access_iterator_tag* a, boost.ListNodePointer** b, boost.ListNodePointer** c) {
+    internal static unsafe std.random_access_iterator_tag* RandomAccessTagGevTlHandle(std.random_access_iterator_tag* a, boost.ListNodePointer** b, boost.ListNodePointer** c) {
         std.random_access_iterator_tag* f = a;
         return f;
     }
 
-    internal static unsafe std._Undefined_move_tag UndefinedMoveTagQz(boost.ListNodePointer** a) {
+    internal static unsafe std._Undefined_move_tag UndefinedMoveTagGevTlHandle(boost.ListNodePointer** a) {
         std._Undefined_move_tag b, c = default(std._Undefined_move_tag);
         b = c;
         return b;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe boost.SharedPtrRa* AssignSharedRaFromPtr(boost.SharedPtrRa* a, boost.SharedPtrRa* b) {
+    internal static unsafe boost.CxpInterfaceHandle* AssignSharedCxpInterfaceHandleFromPtr(boost.CxpInterfaceHandle* a, boost.CxpInterfaceHandle* b) {
         *(int*)a = *(int*)b;
         CopySharedCount((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)b + 4));
         return a;
@@ -389,30 +389,30 @@ internal partial class Module1 {
         return b;
     }
 
-    internal static unsafe void ConstructElementDr(std.RawPointerAllocator* a, boost.RawPointerBlock* _Ptr, boost.RawPointerBlock* _Val) {
-        CopyConstructDr(_Ptr, _Val);
+    internal static unsafe void ConstructElementTlHandle(std.RawPointerAllocator* a, boost.RawPointerBlock* _Ptr, boost.RawPointerBlock* _Val) {
+        CopyConstructTlHandle(_Ptr, _Val);
     }
 
-    internal static unsafe void DestroyElementDr(std.RawPointerAllocator* a, boost.RawPointerBlock* _Ptr) {
-        FreeDr(_Ptr);
+    internal static unsafe void DestroyElementTlHandle(std.RawPointerAllocator* a, boost.RawPointerBlock* _Ptr) {
+        FreeTlHandle(_Ptr);
     }
 
-    internal static unsafe void ConstructElementQz(std.ListNodePointerAllocator* a, boost.ListNodePointer* _Ptr, boost.ListNodePointer* _Val) {
-        CopyConstructQz(_Ptr, _Val);
+    internal static unsafe void ConstructElementGevTlHandle(std.ListNodePointerAllocator* a, boost.ListNodePointer* _Ptr, boost.ListNodePointer* _Val) {
+        CopyConstructGevTlHandle(_Ptr, _Val);
     }
 
-    internal static unsafe void DestroyElementQz(std.ListNodePointerAllocator* a, boost.ListNodePointer* _Ptr) {
-        FreeQz(_Ptr);
+    internal static unsafe void DestroyElementGevTlHandle(std.ListNodePointerAllocator* a, boost.ListNodePointer* _Ptr) {
+        FreeGevTlHandle(_Ptr);
     }
 
-    internal static unsafe boost.ListNodePointer* ResetSharedQz(boost.ListNodePointer* a) {
+    internal static unsafe boost.ListNodePointer* ResetSharedGevTlHandle(boost.ListNodePointer* a) {
         *(int*)a = 0;
         ResetSharedCount((boost.detail.shared_count*)((nint)a + 4));
         return a;
     }
 
-    internal static unsafe void DestroyElementIz(std.NodeAllocator* a, boost.InterfaceHandle* _Ptr) {
-        FreeIz(_Ptr);
+    internal static unsafe void DestroyElementInterfaceHandle(std.NodeAllocator* a, boost.InterfaceHandle* _Ptr) {
+        FreeInterfaceHandle(_Ptr);
     }
 
     internal static unsafe CGevDevice* GetDevicePointer(boost.Part* a) {
@@ -420,65 +420,65 @@ internal partial class Module1 {
         return b;
     }
 
-    internal static unsafe boost.SharedPtrRa* ResetSharedRa(boost.SharedPtrRa* a) {
+    internal static unsafe boost.CxpInterfaceHandle* ResetSharedCxpInterfaceHandle(boost.CxpInterfaceHandle* a) {
         *(int*)a = 0;
         ResetSharedCount((boost.detail.shared_count*)((nint)a + 4));
         return a;
     }
 
-    internal static unsafe void SwapSharedDr(boost.RawPointerBlock* a, boost.RawPointerBlock* other) {
+    internal static unsafe void SwapSharedTlHandle(boost.RawPointerBlock* a, boost.RawPointerBlock* other) {
         SwapItlPtrs((ITL**)a, (ITL**)other);
         // The pointer and the count are swapped as separate steps; both must be swapped so each
         // handle keeps a matching pair.
         SwapSharedCount((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)other + 4));
     }
 
-    internal static unsafe void SwapSharedQz(boost.ListNodePointer* a, boost.ListNodePointer* other) {
+    internal static unsafe void SwapSharedGevTlHandle(boost.ListNodePointer* a, boost.ListNodePointer* other) {
         SwapTlPtrs((CGevTL**)a, (CGevTL**)other);
         SwapSharedCount((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)other + 4));
     }
 
-    internal static unsafe boost.ListNodePointer* ConstructSharedQzFromTl(boost.ListNodePointer* a, boost.RawPointerBlock* r, CGevTL* p) {
+    internal static unsafe boost.ListNodePointer* ConstructSharedGevTlHandleFromTlHandle(boost.ListNodePointer* a, boost.RawPointerBlock* r, CGevTL* p) {
         *(CGevTL**)a = p;
         CopySharedCount((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)r + 4));
         return a;
     }
 
-    internal static unsafe boost.DeviceHandle* ConstructSharedDlFromDevice(boost.DeviceHandle* a, boost.Part* r, IDevice* p) {
+    internal static unsafe boost.DeviceHandle* ConstructSharedDeviceHandleFromGevDevice(boost.DeviceHandle* a, boost.Part* r, IDevice* p) {
         *(IDevice**)a = p;
         CopySharedCount((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)r + 4));
         return a;
     }
 
-    internal static unsafe boost.SharedPtrRa* ConstructSharedRaFromCxp(boost.SharedPtrRa* a, boost.InterfaceHandle* r, CCxpInterface* p) {
+    internal static unsafe boost.CxpInterfaceHandle* ConstructSharedCxpInterfaceHandleFromInterfaceHandle(boost.CxpInterfaceHandle* a, boost.InterfaceHandle* r, CCxpInterface* p) {
         *(CCxpInterface**)a = p;
         CopySharedCount((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)r + 4));
         return a;
     }
 
-    internal static unsafe boost.RawPointerBlock* UncheckedBeginQiDr(std.CheckedIterator* _It) {
+    internal static unsafe boost.RawPointerBlock* UncheckedBeginTlHandleIterator(std.CheckedIterator* _It) {
         boost.RawPointerBlock* a;
         std._Different_checked_iterator_base_type_tag b = default(std._Different_checked_iterator_base_type_tag);
-        a = CheckedBeginQiDr(_It, b);
+        a = CheckedBeginTlHandleIterator(_It, b);
         return a;
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag NonscalarPtrTagQi(std.CheckedIterator* a, boost.RawPointerBlock** b) {
+    internal static unsafe std._Nonscalar_ptr_iterator_tag NonscalarPtrTagTlHandleIterator(std.CheckedIterator* a, boost.RawPointerBlock** b) {
         std._Nonscalar_ptr_iterator_tag c, f = default(std._Nonscalar_ptr_iterator_tag);
         c = f;
         return c;
     }
 
-    internal static unsafe boost.RawPointerBlock* UncheckedDerefDr(boost.RawPointerBlock** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001) {
+    internal static unsafe boost.RawPointerBlock* UncheckedDerefTlHandle(boost.RawPointerBlock** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001) {
         boost.RawPointerBlock* a = *_It;
         return a;
     }
 
-    internal static unsafe boost.RawPointerBlock* CopyRangeDr(boost.RawPointerBlock* _First, boost.RawPointerBlock* _Last, boost.RawPointerBlock* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005) {
+    internal static unsafe boost.RawPointerBlock* CopyRangeTlHandle(boost.RawPointerBlock* _First, boost.RawPointerBlock* _Last, boost.RawPointerBlock* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005) {
         while ((nint)_First != (nint)_Last) {
             // The copy runs from the front, so it suits destinations that overlap the source
             // further left.
-            AssignDr(_Dest, _First);
+            AssignTlHandle(_Dest, _First);
             _Dest = (boost.RawPointerBlock*)((nint)_Dest + 8);
             _First = (boost.RawPointerBlock*)((nint)_First + 8);
         }
@@ -487,40 +487,40 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe boost.ListNodePointer* UncheckedBeginQjQz(std.ListIterator* _It) {
+    internal static unsafe boost.ListNodePointer* UncheckedBeginGevTlHandleIterator(std.ListIterator* _It) {
         boost.ListNodePointer* a;
         std._Different_checked_iterator_base_type_tag b = default(std._Different_checked_iterator_base_type_tag);
-        a = CheckedBeginQjQz(_It, b);
+        a = CheckedBeginGevTlHandleIterator(_It, b);
         return a;
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag NonscalarPtrTagQj(std.ListIterator* a, boost.ListNodePointer** b) {
+    internal static unsafe std._Nonscalar_ptr_iterator_tag NonscalarPtrTagGevTlHandleIterator(std.ListIterator* a, boost.ListNodePointer** b) {
         std._Nonscalar_ptr_iterator_tag c, f = default(std._Nonscalar_ptr_iterator_tag);
         c = f;
         return c;
     }
 
-    internal static unsafe boost.InterfaceHandle* UncheckedBeginQkIz(std.ConstVectorIterator* _It) {
+    internal static unsafe boost.InterfaceHandle* UncheckedBeginInterfaceHandleIterator(std.ConstVectorIterator* _It) {
         boost.InterfaceHandle* a;
         std._Different_checked_iterator_base_type_tag b = default(std._Different_checked_iterator_base_type_tag);
-        a = CheckedBeginQkIz(_It, b);
+        a = CheckedBeginInterfaceHandleIterator(_It, b);
         return a;
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag NonscalarPtrTagQk(std.ConstVectorIterator* a, boost.InterfaceHandle** b) {
+    internal static unsafe std._Nonscalar_ptr_iterator_tag NonscalarPtrTagInterfaceHandleIterator(std.ConstVectorIterator* a, boost.InterfaceHandle** b) {
         std._Nonscalar_ptr_iterator_tag c, f = default(std._Nonscalar_ptr_iterator_tag);
         c = f;
         return c;
     }
 
-    internal static unsafe boost.InterfaceHandle* UncheckedDerefIz(boost.InterfaceHandle** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001) {
+    internal static unsafe boost.InterfaceHandle* UncheckedDerefInterfaceHandle(boost.InterfaceHandle** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001) {
         boost.InterfaceHandle* a = *_It;
         return a;
     }
 
-    internal static unsafe boost.InterfaceHandle* CopyRangeIz(boost.InterfaceHandle* _First, boost.InterfaceHandle* _Last, boost.InterfaceHandle* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005) {
+    internal static unsafe boost.InterfaceHandle* CopyRangeInterfaceHandle(boost.InterfaceHandle* _First, boost.InterfaceHandle* _Last, boost.InterfaceHandle* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005) {
         while ((nint)_First != (nint)_Last) {
-            AssignIz(_Dest, _First);
+            AssignInterfaceHandle(_Dest, _First);
             _Dest = (boost.InterfaceHandle*)((nint)_Dest + 8);
             _First = (boost.InterfaceHandle*)((nint)_First + 8);
         }
@@ -529,32 +529,32 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe boost.RawPointerBlock* MoveRangeDr(boost.RawPointerBlock* _First, boost.RawPointerBlock* _Last, boost.RawPointerBlock* _Dest, std.RawPointerAllocator* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005) {
-        boost.RawPointerBlock* a = UninitializedCopyRangeDr(_First, _Last, _Dest, _Al);
+    internal static unsafe boost.RawPointerBlock* MoveRangeTlHandle(boost.RawPointerBlock* _First, boost.RawPointerBlock* _Last, boost.RawPointerBlock* _Dest, std.RawPointerAllocator* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005) {
+        boost.RawPointerBlock* a = UninitializedCopyRangeTlHandle(_First, _Last, _Dest, _Al);
         return a;
     }
 
-    internal static unsafe boost.ListNodePointer* MoveRangeQz(boost.ListNodePointer* _First, boost.ListNodePointer* _Last, boost.ListNodePointer* _Dest, std.ListNodePointerAllocator* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005) {
-        boost.ListNodePointer* a = UninitializedCopyRangeQz(_First, _Last, _Dest, _Al);
+    internal static unsafe boost.ListNodePointer* MoveRangeGevTlHandle(boost.ListNodePointer* _First, boost.ListNodePointer* _Last, boost.ListNodePointer* _Dest, std.ListNodePointerAllocator* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005) {
+        boost.ListNodePointer* a = UninitializedCopyRangeGevTlHandle(_First, _Last, _Dest, _Al);
         return a;
     }
 
-    internal static unsafe boost.ListNodePointer* UncheckedDerefQz(boost.ListNodePointer** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001) {
+    internal static unsafe boost.ListNodePointer* UncheckedDerefGevTlHandle(boost.ListNodePointer** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001) {
         boost.ListNodePointer* a = *_It;
         return a;
     }
 
-    internal static unsafe void FreeDr(boost.RawPointerBlock* _Ptr) {
+    internal static unsafe void FreeTlHandle(boost.RawPointerBlock* _Ptr) {
         // Flag 0 runs the destructor only; the memory stays with the container's allocator.
-        DeallocateDr(_Ptr, 0u);
+        DeallocateTlHandle(_Ptr, 0u);
     }
 
-    internal static unsafe void FreeQz(boost.ListNodePointer* _Ptr) {
-        DeallocateQz(_Ptr, 0u);
+    internal static unsafe void FreeGevTlHandle(boost.ListNodePointer* _Ptr) {
+        DeallocateGevTlHandle(_Ptr, 0u);
     }
 
-    internal static unsafe void FreeIz(boost.InterfaceHandle* _Ptr) {
-        DeallocateIz(_Ptr, 0u);
+    internal static unsafe void FreeInterfaceHandle(boost.InterfaceHandle* _Ptr) {
+        DeallocateInterfaceHandle(_Ptr, 0u);
     }
 
     internal static unsafe void SwapItlPtrs(ITL** _Left, ITL** _Right) {
@@ -573,8 +573,8 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void* DeallocateDr(boost.RawPointerBlock* a, uint b) {
-        DestroyDr(a);
+    internal static unsafe void* DeallocateTlHandle(boost.RawPointerBlock* a, uint b) {
+        DestroyTlHandle(a);
         // Bit 0 of the flag decides whether the storage itself is also deleted after destruction.
         if ((b & 1u) != 0u) {
             delete((void*)a);
@@ -584,8 +584,8 @@ internal partial class Module1 {
         return c;
     }
 
-    internal static unsafe void* DeallocateQz(boost.ListNodePointer* a, uint b) {
-        DestroyQz(a);
+    internal static unsafe void* DeallocateGevTlHandle(boost.ListNodePointer* a, uint b) {
+        DestroyGevTlHandle(a);
         if ((b & 1u) != 0u) {
             delete((void*)a);
         }
@@ -594,7 +594,7 @@ internal partial class Module1 {
         return c;
     }
 
-    internal static unsafe void* DeallocateIz(boost.InterfaceHandle* a, uint b) {
+    internal static unsafe void* DeallocateInterfaceHandle(boost.InterfaceHandle* a, uint b) {
         // The interface element's shared reference is released before any delete.
         ReleaseSharedInterfaceRef(a);
         if ((b & 1u) != 0u) {
@@ -605,34 +605,34 @@ internal partial class Module1 {
         return c;
     }
 
-    internal static unsafe void ConstructElementIzPair(std.NodeAllocator* a, boost.InterfaceHandle* _Ptr, boost.InterfaceHandle* _Val) {
-        CopyConstructIz(_Ptr, _Val);
+    internal static unsafe void ConstructElementInterfaceHandlePair(std.NodeAllocator* a, boost.InterfaceHandle* _Ptr, boost.InterfaceHandle* _Val) {
+        CopyConstructInterfaceHandle(_Ptr, _Val);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe boost.InterfaceHandle* AssignSharedIzFromPtr(boost.InterfaceHandle* a, boost.InterfaceHandle* b) {
+    internal static unsafe boost.InterfaceHandle* AssignSharedInterfaceHandleFromPtr(boost.InterfaceHandle* a, boost.InterfaceHandle* b) {
         *(int*)a = *(int*)b;
         CopySharedCount((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)b + 4));
         return a;
     }
 
-    internal static unsafe void SwapSharedIz(boost.InterfaceHandle* a, boost.InterfaceHandle* other) {
+    internal static unsafe void SwapSharedInterfaceHandle(boost.InterfaceHandle* a, boost.InterfaceHandle* other) {
         SwapInterfacePtrs((IInterface**)a, (IInterface**)other);
         SwapSharedCount((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)other + 4));
     }
 
-    internal static unsafe boost.RawPointerBlock* CheckedBeginQiDr(std.CheckedIterator* _It, std._Different_checked_iterator_base_type_tag __unnamed001) {
-        boost.RawPointerBlock* a = GetPointerDr(_It);
+    internal static unsafe boost.RawPointerBlock* CheckedBeginTlHandleIterator(std.CheckedIterator* _It, std._Different_checked_iterator_base_type_tag __unnamed001) {
+        boost.RawPointerBlock* a = GetPointerTlHandle(_It);
         return a;
     }
 
-    internal static unsafe boost.ListNodePointer* CheckedBeginQjQz(std.ListIterator* _It, std._Different_checked_iterator_base_type_tag __unnamed001) {
-        boost.ListNodePointer* a = GetPointerQz(_It);
+    internal static unsafe boost.ListNodePointer* CheckedBeginGevTlHandleIterator(std.ListIterator* _It, std._Different_checked_iterator_base_type_tag __unnamed001) {
+        boost.ListNodePointer* a = GetPointerGevTlHandle(_It);
         return a;
     }
 
-    internal static unsafe boost.InterfaceHandle* CheckedBeginQkIz(std.ConstVectorIterator* _It, std._Different_checked_iterator_base_type_tag __unnamed001) {
-        boost.InterfaceHandle* a = GetPointerIz(_It);
+    internal static unsafe boost.InterfaceHandle* CheckedBeginInterfaceHandleIterator(std.ConstVectorIterator* _It, std._Different_checked_iterator_base_type_tag __unnamed001) {
+        boost.InterfaceHandle* a = GetPointerInterfaceHandle(_It);
         return a;
     }
 
@@ -640,22 +640,22 @@ internal partial class Module1 {
     /// The copy runs from the back, so it is correct when the destination overlaps the source
     /// further right. Both _Last and _Dest start one past the end of their ranges.
     /// </summary>
-    internal static unsafe boost.RawPointerBlock* CopyBackwardDr(boost.RawPointerBlock* _First, boost.RawPointerBlock* _Last, boost.RawPointerBlock* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005) {
+    internal static unsafe boost.RawPointerBlock* CopyBackwardTlHandle(boost.RawPointerBlock* _First, boost.RawPointerBlock* _Last, boost.RawPointerBlock* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005) {
         while ((nint)_First != (nint)_Last) {
             _Last = (boost.RawPointerBlock*)((nint)_Last - 8);
             _Dest = (boost.RawPointerBlock*)((nint)_Dest - 8);
-            AssignDr(_Dest, _Last);
+            AssignTlHandle(_Dest, _Last);
         }
 
         boost.RawPointerBlock* a = _Dest;
         return a;
     }
 
-    internal static unsafe boost.ListNodePointer* CopyBackwardQz(boost.ListNodePointer* _First, boost.ListNodePointer* _Last, boost.ListNodePointer* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005) {
+    internal static unsafe boost.ListNodePointer* CopyBackwardGevTlHandle(boost.ListNodePointer* _First, boost.ListNodePointer* _Last, boost.ListNodePointer* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005) {
         while ((nint)_First != (nint)_Last) {
             _Last = (boost.ListNodePointer*)((nint)_Last - 8);
             _Dest = (boost.ListNodePointer*)((nint)_Dest - 8);
-            AssignQz(_Dest, _Last);
+            AssignGevTlHandle(_Dest, _Last);
         }
 
         boost.ListNodePointer* a = _Dest;
@@ -670,17 +670,17 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe boost.RawPointerBlock* GetPointerDr(std.CheckedIterator* a) {
+    internal static unsafe boost.RawPointerBlock* GetPointerTlHandle(std.CheckedIterator* a) {
         boost.RawPointerBlock* b = *(boost.RawPointerBlock**)((nint)a + 4);
         return b;
     }
 
-    internal static unsafe boost.ListNodePointer* GetPointerQz(std.ListIterator* a) {
+    internal static unsafe boost.ListNodePointer* GetPointerGevTlHandle(std.ListIterator* a) {
         boost.ListNodePointer* b = *(boost.ListNodePointer**)((nint)a + 4);
         return b;
     }
 
-    internal static unsafe boost.InterfaceHandle* GetPointerIz(std.ConstVectorIterator* a) {
+    internal static unsafe boost.InterfaceHandle* GetPointerInterfaceHandle(std.ConstVectorIterator* a) {
         boost.InterfaceHandle* b = *(boost.InterfaceHandle**)((nint)a + 4);
         return b;
     }
@@ -719,17 +719,17 @@ internal partial class Module1 {
         return b;
     }
 
-    internal static unsafe boost.DataStreamHandle* ResetSharedIy(boost.DataStreamHandle* a) {
+    internal static unsafe boost.DataStreamHandle* ResetSharedDataStreamHandle(boost.DataStreamHandle* a) {
         *(int*)a = 0;
         ResetSharedCount((boost.detail.shared_count*)((nint)a + 4));
         return a;
     }
 
-    internal static unsafe void NoOpDlPtrPtr(boost.DeviceHandle*** a) {
+    internal static unsafe void NoOpDeviceHandlePtrPtr(boost.DeviceHandle*** a) {
 
     }
 
-    internal static unsafe void SwapSharedIy(boost.DataStreamHandle* a, boost.DataStreamHandle* other) {
+    internal static unsafe void SwapSharedDataStreamHandle(boost.DataStreamHandle* a, boost.DataStreamHandle* other) {
         SwapDataStreamPtrs((IDataStream**)a, (IDataStream**)other);
         SwapSharedCount((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)other + 4));
     }
@@ -751,20 +751,20 @@ internal partial class Module1 {
         DestroyNodeCallback((GenApi_3_0.CNodeCallback*)a);
     }
 
-    internal static unsafe boost.DeviceHandle* ConstructSharedDlFromIx(boost.DeviceHandle* a, boost.Handle* r, IDevice* p) {
+    internal static unsafe boost.DeviceHandle* ConstructSharedDeviceHandleFromHandle(boost.DeviceHandle* a, boost.Handle* r, IDevice* p) {
         *(IDevice**)a = p;
         CopySharedCount((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)r + 4));
         return a;
     }
 
-    internal static unsafe boost.DataStreamHandle* ConstructSharedIyFromStream(boost.DataStreamHandle* a, boost.Handle* r, IDataStream* p) {
+    internal static unsafe boost.DataStreamHandle* ConstructSharedDataStreamHandleFromHandle(boost.DataStreamHandle* a, boost.Handle* r, IDataStream* p) {
         *(IDataStream**)a = p;
         CopySharedCount((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)r + 4));
         return a;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe boost.Handle* AssignSharedIx(boost.Handle* a, boost.Handle* b) {
+    internal static unsafe boost.Handle* AssignSharedHandle(boost.Handle* a, boost.Handle* b) {
         *(int*)a = *(int*)b;
         CopySharedCount((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)b + 4));
         return a;
@@ -774,17 +774,17 @@ internal partial class Module1 {
 
     }
 
-    internal static unsafe boost.InterfaceHandle* ResetSharedIz(boost.InterfaceHandle* a) {
+    internal static unsafe boost.InterfaceHandle* ResetSharedInterfaceHandle(boost.InterfaceHandle* a) {
         *(int*)a = 0;
         ResetSharedCount((boost.detail.shared_count*)((nint)a + 4));
         return a;
     }
 
-    internal static unsafe void NoOpIzPtrPtr(boost.InterfaceHandle*** a) {
+    internal static unsafe void NoOpInterfaceHandlePtrPtr(boost.InterfaceHandle*** a) {
 
     }
 
-    internal static unsafe boost.InterfaceHandle* ConstructSharedIzFromInterface(boost.InterfaceHandle* a, boost.Handle* r, IInterface* p) {
+    internal static unsafe boost.InterfaceHandle* ConstructSharedInterfaceHandleFromHandle(boost.InterfaceHandle* a, boost.Handle* r, IInterface* p) {
         *(IInterface**)a = p;
         CopySharedCount((boost.detail.shared_count*)((nint)a + 4), (boost.detail.shared_count*)((nint)r + 4));
         return a;
@@ -895,7 +895,7 @@ internal partial class Module1 {
         return c;
     }
 
-    internal static unsafe void ResetSharedZe(boost.SharedHolder* a) {
+    internal static unsafe void ResetSharedHolder(boost.SharedHolder* a) {
         // Only the count is released; the stored pointer is neither cleared nor deleted here.
         ReleaseSharedCount((boost.detail.shared_count*)((nint)a + 4));
     }

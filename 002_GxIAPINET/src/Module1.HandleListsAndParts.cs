@@ -878,7 +878,7 @@ internal partial class Module1
 
     internal static unsafe void SwapNodes(boost.InterfaceHandle* a, boost.InterfaceHandle* b)
     {
-        Module1.SwapSharedIz(a, b);
+        Module1.SwapSharedInterfaceHandle(a, b);
     }
 
     internal static unsafe void SwapEntryValues(boost.DeviceHandle* a, boost.DeviceHandle* b)

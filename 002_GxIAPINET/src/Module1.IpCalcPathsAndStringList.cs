@@ -293,12 +293,12 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static AllocatorBase2* CopyFvFromStorage(AllocatorBase2* target, NativeValueHolder* source)
+	internal unsafe static AllocatorBase2* ConvertAllocator(AllocatorBase2* target, NativeValueHolder* source)
 	{
 		return target;
 	}
 
-	internal unsafe static AllocatorBase2* CopyFvFromFlat(AllocatorBase2* target, NativeRangeHandle* source)
+	internal unsafe static AllocatorBase2* ConvertAllocator(AllocatorBase2* target, NativeRangeHandle* source)
 	{
 		return target;
 	}
@@ -825,19 +825,19 @@ internal partial class Module1
 		return notInitialized != 0;
 	}
 
-	internal static void InitJxv()
+	internal static void InitFirstInitToken()
 	{
 		int token = GetInitializationToken();
 		FirstInitToken = token;
 	}
 
-	internal static void InitKaw()
+	internal static void InitSecondInitToken()
 	{
 		int token = GetInitializationToken();
 		SecondInitToken = token;
 	}
 
-	internal static void InitJxx()
+	internal static void InitThirdInitToken()
 	{
 		int token = GetSecondaryInitializationToken();
 		ThirdInitToken = token;
@@ -887,7 +887,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static std.DirectoryIteratorState* AssignAcz(std.DirectoryIteratorState* target, std.DirectoryIteratorState* source)
+	internal unsafe static std.DirectoryIteratorState* AssignDirectoryIteratorState(std.DirectoryIteratorState* target, std.DirectoryIteratorState* source)
 	{
 		return target;
 	}

@@ -179,11 +179,11 @@ internal unsafe partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool IsIzVectorEmpty(std.ListFlag* list)
+    internal static bool IsInterfaceHandleVectorEmpty(std.ListFlag* list)
     {
         int empty;
-        // The list is empty exactly when GetIzVectorSize reports zero.
-        if (GetIzVectorSize(list) == 0u)
+        // The list is empty exactly when GetInterfaceHandleVectorSize reports zero.
+        if (GetInterfaceHandleVectorSize(list) == 0u)
         {
             empty = 1;
         }
