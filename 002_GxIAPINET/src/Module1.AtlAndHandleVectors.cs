@@ -29,7 +29,7 @@ internal partial class Module1
         return (NativeString*)ptr;
     }
 
-    internal static unsafe NativeString* CopyElements28(NativeString* _First, NativeString* _Last, NativeString* _Dest, std.forward_iterator_tag _Dest_iterator_category, std._Nonscalar_ptr_iterator_tag _Dest_ptr_type_category, std._Range_checked_iterator_tag _Dest_range_checked_iterator_tag)
+    internal static unsafe NativeString* CopyNativeStrings(NativeString* _First, NativeString* _Last, NativeString* _Dest, std.forward_iterator_tag _Dest_iterator_category, std._Nonscalar_ptr_iterator_tag _Dest_ptr_type_category, std._Range_checked_iterator_tag _Dest_range_checked_iterator_tag)
     {
         // Elements are 28 bytes. Each is assigned through AssignNativeString, and the return value is one past
         // the last destination written.
@@ -1189,7 +1189,7 @@ internal partial class Module1
 
     internal static unsafe uint GetRecordAllocatorCapacity(ListContainer* container)
     {
-        var result = MaxAllocationCountAllocA((TlHandleAllocator*)((byte*)container + 8u));
+        var result = GetTlHandleAllocatorMaxCount((TlHandleAllocator*)((byte*)container + 8u));
         return result;
     }
 
@@ -1207,7 +1207,7 @@ internal partial class Module1
 
     internal static unsafe uint GetGevTlHandleAllocatorCapacity(GevTlHandleVector* vector)
     {
-        var result = MaxAllocationCountAllocB((GevTlHandleAllocator*)((byte*)vector + 8u));
+        var result = GetGevTlHandleAllocatorMaxCount((GevTlHandleAllocator*)((byte*)vector + 8u));
         return result;
     }
 
@@ -1230,7 +1230,7 @@ internal partial class Module1
 
     internal static unsafe CheckedIterator* InitIterator(CheckedIterator* iterator, RawPointerBlock* _Ptr, std._Container_base_aux* _Pvector)
     {
-        ResetVectorIteratorA((IteratorBase*)iterator);
+        ResetTlHandleIteratorBase((IteratorBase*)iterator);
 
         // The pointer must lie in [first, last] of the owning container. Last is allowed so that
         // end iterators can be built. A null container is rejected.
@@ -1274,7 +1274,7 @@ internal partial class Module1
 
     internal static unsafe uint GetInterfaceHandleAllocatorCapacity(ListFlag* vector)
     {
-        var result = MaxAllocationCountAllocC((NodeAllocator*)((byte*)vector + 8u));
+        var result = GetInterfaceHandleAllocatorMaxCount((NodeAllocator*)((byte*)vector + 8u));
         return result;
     }
 

@@ -1,5 +1,4 @@
 internal unsafe partial class Module1 {
-	# region GENERATED FUNCTION DEFINITIONS
 
 	internal static CNewBufferEvent * * CopyBufferEventPointers(CNewBufferEvent * * _First, CNewBufferEvent * * _Last, CNewBufferEvent * * _Dest, std.BufferEventPointerAllocator *_Al, std._Undefined_move_tag moveTag, std._Range_checked_iterator_tag rangeTag)
 	{
@@ -899,5 +898,4 @@ internal unsafe partial class Module1 {
 	{
 		SetBaseField(_Dest, * _Src);
 	}
-	# endregion
 }

@@ -1,6 +1,6 @@
 internal partial class Module1 {
     internal static unsafe std.ListIterator* ConstructVectorIteratorFromPtr(std.ListIterator* a, boost.ListNodePointer* _Ptr, std._Container_base_aux* _Pvector) {
-        ResetVectorIteratorB((std.ListIteratorBase*)a);
+        ResetGevTlHandleIteratorBase((std.ListIteratorBase*)a);
         // The pointer must lie within the container's storage, from the first element (offset 12)
         // up to and including one past the last (offset 16); a null container or an out-of-range
         // pointer goes to the invalid-parameter handler before the iterator is attached.
@@ -34,7 +34,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe std.ConstVectorIterator* ConstructConstIteratorFromPtr(std.ConstVectorIterator* a, boost.InterfaceHandle* _Ptr, std._Container_base_aux* _Pvector) {
-        ResetVectorIteratorC((std.ConstVectorIteratorBase*)a);
+        ResetInterfaceHandleIteratorBase((std.ConstVectorIteratorBase*)a);
         // This makes the same range check as the mutable iterator: the pointer must lie within the
         // span from offset 12 to offset 16 of the container.
         if (_Pvector == null || (uint)(*(int*)((nint)_Pvector + 12)) > (nuint)(nint)_Ptr || !((nuint)(nint)_Ptr <= (uint)(*(int*)((nint)_Pvector + 16)))) {
@@ -53,37 +53,37 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe std.CheckedIteratorBase* ResetVectorIteratorA(std.CheckedIteratorBase* a) {
-        ResetIteratorBaseA((std.CheckedIteratorAux*)a);
+    internal static unsafe std.CheckedIteratorBase* ResetTlHandleIteratorBase(std.CheckedIteratorBase* a) {
+        ResetTlHandleIteratorAux((std.CheckedIteratorAux*)a);
         return a;
     }
 
-    internal static unsafe std.ListIteratorBase* ResetVectorIteratorB(std.ListIteratorBase* a) {
-        ResetIteratorBaseB((std.ListIteratorAux*)a);
+    internal static unsafe std.ListIteratorBase* ResetGevTlHandleIteratorBase(std.ListIteratorBase* a) {
+        ResetGevTlHandleIteratorAux((std.ListIteratorAux*)a);
         return a;
     }
 
-    internal static unsafe std.ConstVectorIteratorBase* ResetVectorIteratorC(std.ConstVectorIteratorBase* a) {
-        ResetIteratorBaseC((std.ConstVectorIteratorAux*)a);
+    internal static unsafe std.ConstVectorIteratorBase* ResetInterfaceHandleIteratorBase(std.ConstVectorIteratorBase* a) {
+        ResetInterfaceHandleIteratorAux((std.ConstVectorIteratorAux*)a);
         return a;
     }
 
-    internal static unsafe std.CheckedIteratorAux* ResetIteratorBaseA(std.CheckedIteratorAux* a) {
+    internal static unsafe std.CheckedIteratorAux* ResetTlHandleIteratorAux(std.CheckedIteratorAux* a) {
         InitIteratorBase((std._Iterator_base_aux*)a);
         return a;
     }
 
-    internal static unsafe std.ListIteratorAux* ResetIteratorBaseB(std.ListIteratorAux* a) {
+    internal static unsafe std.ListIteratorAux* ResetGevTlHandleIteratorAux(std.ListIteratorAux* a) {
         InitIteratorBase((std._Iterator_base_aux*)a);
         return a;
     }
 
-    internal static unsafe std.ConstVectorIteratorAux* ResetIteratorBaseC(std.ConstVectorIteratorAux* a) {
+    internal static unsafe std.ConstVectorIteratorAux* ResetInterfaceHandleIteratorAux(std.ConstVectorIteratorAux* a) {
         InitIteratorBase((std._Iterator_base_aux*)a);
         return a;
     }
 
-    internal static unsafe uint MaxAllocationCountAllocA(std.RawPointerAllocator* a) {
+    internal static unsafe uint GetTlHandleAllocatorMaxCount(std.RawPointerAllocator* a) {
         // This is the largest element count whose 8-byte size still fits in 32 bits: 536870911 * 8
         // = 4294967288. The branch below always takes the first arm, because the constant is never
         // zero.
@@ -99,8 +99,8 @@ internal partial class Module1 {
         return c;
     }
 
-    internal static unsafe uint MaxAllocationCountAllocB(std.ListNodePointerAllocator* a) {
-        // This is the same 8-byte element limit as MaxAllocationCountAllocA.
+    internal static unsafe uint GetGevTlHandleAllocatorMaxCount(std.ListNodePointerAllocator* a) {
+        // This is the same 8-byte element limit as GetTlHandleAllocatorMaxCount.
         uint b = 536870911u;
         uint f;
         if (0u < b) {
@@ -113,14 +113,14 @@ internal partial class Module1 {
         return c;
     }
 
-    internal static unsafe std.IteratorSource* AdvanceCheckedIterA(std.IteratorSource* a, int _Off) {
-        AdvanceCheckedIterC((std.CheckedIterator*)a, _Off);
+    internal static unsafe std.IteratorSource* AdvanceTlHandleConstIterator(std.IteratorSource* a, int _Off) {
+        AdvanceTlHandleIterator((std.CheckedIterator*)a, _Off);
         std.IteratorSource* b = a;
         return b;
     }
 
-    internal static unsafe uint MaxAllocationCountAllocC(std.NodeAllocator* a) {
-        // This is the same 8-byte element limit as MaxAllocationCountAllocA.
+    internal static unsafe uint GetInterfaceHandleAllocatorMaxCount(std.NodeAllocator* a) {
+        // This is the same 8-byte element limit as GetTlHandleAllocatorMaxCount.
         uint b = 536870911u;
         uint f;
         if (0u < b) {
@@ -133,8 +133,8 @@ internal partial class Module1 {
         return c;
     }
 
-    internal static unsafe std.VectorIteratorRef* AdvanceCheckedIterB(std.VectorIteratorRef* a, int _Off) {
-        AdvanceCheckedIterD((std.ListIterator*)a, _Off);
+    internal static unsafe std.VectorIteratorRef* AdvanceGevTlHandleConstIterator(std.VectorIteratorRef* a, int _Off) {
+        AdvanceGevTlHandleIterator((std.ListIterator*)a, _Off);
         std.VectorIteratorRef* b = a;
         return b;
     }
@@ -157,7 +157,7 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe std.CheckedIterator* AdvanceCheckedIterC(std.CheckedIterator* a, int _Off) {
+    internal static unsafe std.CheckedIterator* AdvanceTlHandleIterator(std.CheckedIterator* a, int _Off) {
         if (!IsIteratorValid((std._Iterator_base_aux*)a)) {
             _invalid_parameter_noinfo();
         }
@@ -174,12 +174,12 @@ internal partial class Module1 {
         return b;
     }
 
-    internal static unsafe std.ListIterator* AdvanceCheckedIterD(std.ListIterator* a, int _Off) {
+    internal static unsafe std.ListIterator* AdvanceGevTlHandleIterator(std.ListIterator* a, int _Off) {
         if (!IsIteratorValid((std._Iterator_base_aux*)a)) {
             _invalid_parameter_noinfo();
         }
 
-        // This is the same bounds check as AdvanceCheckedIterC, applied to list-node iterators.
+        // This is the same bounds check as AdvanceTlHandleIterator, applied to list-node iterators.
         if ((uint)(*(int*)((nint)a + 4) + _Off * 8) > (uint)(*(int*)((nint)GetIteratorContainer((std._Iterator_base_aux*)a) + 16)) || (uint)(*(int*)((nint)a + 4) + _Off * 8) < (uint)(*(int*)((nint)GetIteratorContainer((std._Iterator_base_aux*)a) + 12))) {
             _invalid_parameter_noinfo();
         }

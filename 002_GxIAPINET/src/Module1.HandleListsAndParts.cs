@@ -679,7 +679,7 @@ internal partial class Module1
     {
         boost.Handle* _Ptr = a;
 
-        Module1.ReleaseSharedHandleB(_Ptr);
+        Module1.ReleaseSharedHandle(_Ptr);
         if ((b & 1U) != 0U)
         {
             Module1.delete(a);

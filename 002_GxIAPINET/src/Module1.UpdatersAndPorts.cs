@@ -6,7 +6,7 @@ internal unsafe partial class Module1
         return returnValue;
     }
 
-    internal static std.CopyRangeItem* CopyBackward16(std.CopyRangeItem* _First, std.CopyRangeItem* _Last, std.CopyRangeItem* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal static std.CopyRangeItem* CopyRangeItemsBackward(std.CopyRangeItem* _First, std.CopyRangeItem* _Last, std.CopyRangeItem* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         while (_First != _Last)
         {

@@ -150,7 +150,7 @@ internal partial class Module1
 		DestroySharedCount((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)));
 	}
 
-	internal unsafe static void ReleaseSharedHandleB(boost.Handle* self)
+	internal unsafe static void ReleaseSharedHandle(boost.Handle* self)
 	{
 		DestroySharedCount((boost.detail.shared_count*)checked(unchecked((long)self + (long)4U)));
 	}
@@ -222,7 +222,7 @@ internal partial class Module1
 				// When the target already holds at least as many slots, the source is copied over
 				// the front. The surplus tail, from the returned end to the old last, is
 				// destroyed. Last is then set to first + count × 28.
-				std.NativeString* last = CopyElements28((std.NativeString*)(*(int*)checked(unchecked((long)_Right + (long)12U))), (std.NativeString*)(*(int*)checked(unchecked((long)_Right + (long)16U))), (std.NativeString*)(*(int*)checked(unchecked((long)self + (long)12U))));
+				std.NativeString* last = CopyNativeStrings((std.NativeString*)(*(int*)checked(unchecked((long)_Right + (long)12U))), (std.NativeString*)(*(int*)checked(unchecked((long)_Right + (long)16U))), (std.NativeString*)(*(int*)checked(unchecked((long)self + (long)12U))));
 				DestroySlotRange(self, last, (std.NativeString*)(*(int*)checked(unchecked((long)self + (long)16U))));
 				*(int*)checked(unchecked((long)self + (long)16U)) = *(int*)checked(unchecked((long)self + (long)12U)) + (int)GetSlotVectorCount(_Right) * 28;
 			}
@@ -232,7 +232,7 @@ internal partial class Module1
 				// elements are copied onto live slots. The rest are copy-constructed into raw
 				// storage, and that route's return value becomes the new last.
 				std.NativeString* ptr = (std.NativeString*)(*(int*)checked(unchecked((long)_Right + (long)12U)) + (int)(GetSlotVectorCount(self) * 28U));
-				CopyElements28((std.NativeString*)(*(int*)checked(unchecked((long)_Right + (long)12U))), ptr, (std.NativeString*)(*(int*)checked(unchecked((long)self + (long)12U))));
+				CopyNativeStrings((std.NativeString*)(*(int*)checked(unchecked((long)_Right + (long)12U))), ptr, (std.NativeString*)(*(int*)checked(unchecked((long)self + (long)12U))));
 				*(int*)checked(unchecked((long)self + (long)16U)) = (int)UninitCopySlots(self, ptr, (std.NativeString*)(*(int*)checked(unchecked((long)_Right + (long)16U))), (std.NativeString*)(*(int*)checked(unchecked((long)self + (long)16U))));
 			}
 			else
